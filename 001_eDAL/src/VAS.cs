@@ -1,0 +1,93 @@
+using Dapper;
+using System.Data.SqlClient;
+using System.Security.Cryptography.X509Certificates;
+
+namespace eDAL
+{
+    /// <summary>
+    /// One value-added service charge as held in the local VAS table and sent by the server; only
+    /// rows with isDeleted equal to 0 are written locally.
+    /// </summary>
+    public class VAS
+    {
+
+            public int Id { get; set; }
+
+            public int Shipment_Type_Id { get; set; }
+
+            public string Vas_Type { get; set; }
+
+            public string Title { get; set; }
+
+            public string Vas_Code { get; set; }
+
+            /// <summary>
+            /// Kept as text in yyyy-MM-dd form when read back from the local table.
+            /// </summary>
+            public string ExpiryDate { get; set; }
+
+            /// <summary>
+            /// Charge for a local shipment; the same-zone and different-zone fields hold the other
+            /// two tiers.
+            /// </summary>
+            public int LocalVas { get; set; }
+
+            public int SameZoneVas { get; set; }
+
+            public int DifferentZoneVas { get; set; }
+
+            /// <summary>
+            /// A null value in the local table hides the row from getAllVas.
+            /// </summary>
+            public string isEditable { get; set; }
+
+            public int isActive { get; set; }
+
+            public int isDeleted { get; set; }
+
+            public long Lut { get; set; }
+
+            public string CreatedBy { get; set; }
+
+            public string UpdatedBy { get; set; }
+
+            public string DateCreated { get; set; }
+
+            public string DateUpdated { get; set; }
+
+
+            public int IsNorroBex { get; set; }
+            public int Min_Value { get; set; }
+            public int Max_Value { get; set; }
+            public string Calculation_Type { get; set; }
+            public string Rate_Type { get; set; }
+        
+    }
+
+    /// <summary>
+    /// One extra service attached to a consignment; sync is 0 until the row has been uploaded and 1
+    /// after.
+    /// </summary>
+    public class VasBooking
+    {
+        public int Id { get; set; }
+
+        public int Vas_Id { get; set; }
+
+        public string CN_Number { get; set; }
+
+        public string Vas_Code { get; set; }
+
+        public int Vas_Amount { get; set; }
+
+        public long Lut { get; set; }
+
+        public int sync { get; set; }
+        /// <summary>
+        /// Read back as yyyy-MM-dd HH:mm:ss text, or empty when the column is null.
+        /// </summary>
+        public string Activity { get; set; }
+
+
+    }
+}
