@@ -131,5 +131,13 @@ namespace eDAL
         public double TotalProductAmount { get; set; }
         public double Variant { get; set; }
         public double Vendor { get; set; }
+        public string Digital_Cn { get; set; }
+        public string Local_Cn { get; set; }
+        public int POS_TOTAL_CNS { get; set; }
+        public double POS_TOTAL_AMOUNT { get; set; }
+        public double POS_TOTAL_DISCOUNT { get; set; }
+        public double POS_TOTAL_GROSS { get; set; }
+        public long Pos_id { get; set; }
+        public string Flyer_Prefix { get; set; }
     }
 }

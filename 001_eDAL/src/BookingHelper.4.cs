@@ -8,7 +8,7 @@ namespace eDAL
     /// Holds the schema upgrade for the local booking database. Each step checks the current schema
     /// first, so the whole set can run again on a database that is already up to date.
     /// </summary>
-    public class BookingHelper
+    public partial class BookingHelper
     {
 
         /// <summary>

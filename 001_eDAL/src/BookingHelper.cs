@@ -388,7 +388,7 @@ namespace eDAL
                     cmd.Parameters.AddWithValue("@ntnFrom", ParamValue(item.Ntn_From));
                     cmd.Parameters.AddWithValue("@discount", ParamValue(item.Discount_Amount));
                     cmd.Parameters.AddWithValue("@gst", ParamValue(item.Gst_Amount));
-                    cmd.Parameters.AddWithValue("@issueDate", ParamValue(item.Booked_Date));
+                    cmd.Parameters.AddWithValue("@issueDate", ParamValue(item.Book_Date));
                     cmd.Parameters.AddWithValue("@remarks", ParamValue(item.Remarks));
                     cmd.Parameters.AddWithValue("@netAmount", ParamValue(item.Net_Amount));
                     cmd.Parameters.AddWithValue("@grossAmount", ParamValue(item.Gross_Amount));

@@ -19,5 +19,6 @@ namespace eDAL
         public bool ISACTIVE { get; set; }
         public string CREATED_DATE { get; set; }
         public int CREATED_BY { get; set; }
+        public double AMOUNT { get; set; }
     }
 }

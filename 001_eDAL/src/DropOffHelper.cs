@@ -452,7 +452,7 @@ namespace eDAL
                         cmd.CommandText = "INSERT into cod_dropoff_noncore_clients(Client_Id, Client_Name,Company_Id,Brand_Name)  values (@clientId, @clientName, @companyId, @brandName);";
                         cmd.Parameters.AddWithValue("@clientId", item.Client_Id);
                         cmd.Parameters.AddWithValue("@clientName", item.Client_Name ?? "");
-                        cmd.Parameters.AddWithValue("@companyId", item.company_id ?? "");
+                        cmd.Parameters.AddWithValue("@companyId", item.company_id);
                         cmd.Parameters.AddWithValue("@brandName", item.brand_name ?? "");
                         result = cmd.ExecuteNonQuery();
                         // The same command is reused for every row, so its parameters must be

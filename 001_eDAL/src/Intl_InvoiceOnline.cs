@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using TALRILIX.Classes;
 using MySql.Data.MySqlClient;
 
 namespace eDAL

@@ -117,6 +117,19 @@ namespace eDAL
             get { return _stationId; }
             set { _stationId = value; }
         }
+        public bool IsEnabled { get; set; }
+        public double DiscountAmount { get; set; }
+        public string ProductDescription { get; set; }
+        public int TotalStocks { get; set; }
+        public int BookedStocks { get; set; }
+        public int RemainingStocks { get; set; }
+        public string RemarksSNO { get; set; }
+        public string SNO { get; set; }
+        public int ProductID { get; set; }
+        public bool IsDefault { get; set; }
+        public long LUT { get; set; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
     }
     /// <summary>
     /// A plain holder for one complaint ticket, covering the shipment, both parties, status,

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Threading.Tasks;
 using System.Security.Cryptography;
-using System.Device.Location;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
