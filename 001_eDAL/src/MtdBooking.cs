@@ -60,6 +60,7 @@ namespace eDAL
             set { _Mtd_Date = value; }
         }
 
+        public string Received_By { get; set; }
         public string Activity
         {
             get { return _Activity; }

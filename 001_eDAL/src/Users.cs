@@ -57,6 +57,8 @@ namespace eDAL
 
         public string Express_Name { get; set; }
 
+        public bool U_Active { get; set; }
+        public bool U_Allowed { get; set; }
         public int Express_Type_Id { get; set; }
 
         public string Express_Type_Name { get; set; }

@@ -42,7 +42,7 @@ namespace DravoLio
                     {
                         // Sums every item's Amount, e.g. items of 120 and 80 give a custom value
                         // of 200.
-                        txt_CustomValue.Text = Invoice.ItemList.Sum(c => c.Amount).ToString();
+                        txt_CustomValue.Text = Invoice.ItemList.Sum(c => c.Item_SubTotal).ToString();
                     }
             }
             catch (Exception ex)

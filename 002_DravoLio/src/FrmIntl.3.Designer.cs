@@ -233,7 +233,7 @@ namespace DravoLio
                     ch.UpdateInsurance(ins[i]);
                 }
 
-                comFunction.Insurance = ch.CurrentInsurrence;
+                comFunction.Insurance = ch.get_CurrentInsurrence();
             }
             catch (Exception ex)
             {

@@ -466,7 +466,7 @@ namespace DravoLio
                 {
                     MessageBox.Show("Please update dollar rate before booking shipment.");
                 }
-                comFunction.Insurance = service.CurrentInsurrence;
+                comFunction.Insurance = service.get_CurrentInsurrence();
                 dtConsingee = obj.FillCosignee();
                 dtShipper = obj.FillShipper();
                 if (!_hasLoaded)

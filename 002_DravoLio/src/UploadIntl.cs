@@ -102,7 +102,7 @@ namespace DravoLio
                     }
                 }
                 URI = "http://www.shiphub.example:8080/api/IntlInvoice/";
-                List<Intl_Invoice> intInvoices = dravaRioExportHelper.getIntInvoices();
+                List<eDAL.IntExport.Intl_Invoice> intInvoices = dravaRioExportHelper.getIntInvoices();
                 if (intInvoices.Count > 0)
                 {
                     if (DataUpload(URI, intInvoices))

@@ -465,10 +465,10 @@ namespace DravoLio
         List<Insurance> source = webService.DataDownload<Insurance>(lUrl);
         if (source.Count > 0)
         {
-          List<Insurance> lInsurance = ((IEnumerable<Insurance>) source.OrderByDescending<Insurance, DateTime>((Func<Insurance, DateTime>) (q => q.Effective_Date))).ToList<Insurance>();
+          List<Insurance> lInsurance = ((IEnumerable<Insurance>) source.OrderByDescending<Insurance, DateTime>((Func<Insurance, DateTime>) (q => q.Start_Effect_Date))).ToList<Insurance>();
           insuranceHelper.UpdateInsurance(lInsurance[0]);
         }
-        comFunction.Insurance = insuranceHelper.CurrentInsurrence;
+        comFunction.Insurance = insuranceHelper.get_CurrentInsurrence();
       }
       catch (Exception ex)
       {

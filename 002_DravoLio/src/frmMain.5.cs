@@ -232,7 +232,7 @@ namespace DravoLio
                 {
                     if (DataUpload<ProductListUploadData>(url, giftlist))
                     {
-                        var times = giftlist.Select(w => w.CN_no).ToList();
+                        var times = giftlist.Select(w => w.CN_Number).ToList();
                         var strCns = $"'{string.Join("','", times.Select(w => w))}'";
                         ProdOjb.UpdateGiftBookingSyncStatus(strCns);
                     }
@@ -270,7 +270,7 @@ namespace DravoLio
                 {
                     if (DataUpload<MtdBooking>(url, mtdbooking))
                     {
-                        var times = mtdbooking.Select(w => w.Cnno).ToList();
+                        var times = mtdbooking.Select(w => w.CN_Number).ToList();
                         var strCns = $"'{string.Join("','", times.Select(w => w))}'";
                         mtdhelper.UpdateMtdSyncStatus(strCns);
                     }
@@ -446,7 +446,7 @@ namespace DravoLio
                 {
                     if (DataUpload<TicketsLogModel>(url, TicketsLogs))
                     {
-                        var numbers = TicketsLogs.Select(w => w.LogId).ToList();
+                        var numbers = TicketsLogs.Select(w => w.Id).ToList();
                         string LogId = $"{string.Join(",", numbers.Select(w => w))}";
                         ct.UpdateTicketsSync(LogId);
                     }

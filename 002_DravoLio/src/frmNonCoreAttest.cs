@@ -391,7 +391,7 @@ namespace DravoLio
                 {
                     clsInv.UpdateInsurance(lstData[j]);
                 }
-                comFunction.Insurance = clsInv.CurrentInsurrence;
+                comFunction.Insurance = clsInv.get_CurrentInsurrence();
 
                 // CurrentInsurrence may still be null, for example when nothing was downloaded and
                 // nothing is stored. In that case the insurance percent box stays unchanged.

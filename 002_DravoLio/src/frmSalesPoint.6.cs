@@ -560,7 +560,7 @@ namespace DravoLio
                 {
                     ibhelper.UpdateInsurance(InsurecaneList[i]);
                 }
-                comFunction.Insurance = ibhelper.CurrentInsurrence;
+                comFunction.Insurance = ibhelper.get_CurrentInsurrence();
                 // Keeps the current percentage text when no current insurance record exists.
                 if (comFunction.Insurance != null)
                 {

@@ -321,7 +321,7 @@ namespace DravoLio
                 CityHelper ctHelper = new CityHelper();
                 BookingHelper bHelper = new BookingHelper();
                 InsuranceHelper insuranceHelper = new InsuranceHelper();
-                comFunction.Insurance = insuranceHelper.CurrentInsurrence;
+                comFunction.Insurance = insuranceHelper.get_CurrentInsurrence();
                 listMtdCommision = bHelper.GetMtdCommisionlocal();
                 // Without local commission rows the commission cannot be computed, here or in the
                 // one-minute timer. The form closes and returns before any list is loaded.
