@@ -221,10 +221,13 @@ class Translator
         for (int i = 2; i < l.Count; i++)
             if (l[i].Kind == K.Group && l[i - 1].Is("VALUES") && l[i - 2].Kind == K.Group)
             {
-                var cols = Sql.SplitComma(l[i - 2].Kids); var vals = Sql.SplitComma(l[i].Kids);
-                for (int j = 0; j < Math.Min(cols.Count, vals.Count); j++)
-                    if (vals[j].Count == 1 && vals[j][0].Kind == K.Str && vals[j][0].ParamName != null && cols[j].Count > 0)
-                        vals[j][0] = Literal(vals[j][0].ParamName, new() { cols[j][^1].T });
+                var cols = Sql.SplitComma(l[i - 2].Kids); var kids = l[i].Kids;
+                for (int j = 0, k = 0; k < kids.Count && j < cols.Count; k++)
+                {
+                    bool single = (k == 0 || kids[k - 1].IsSym(",")) && (k + 1 == kids.Count || kids[k + 1].IsSym(","));
+                    if (single && kids[k].Kind == K.Str && kids[k].ParamName != null && cols[j].Count > 0) kids[k] = Literal(kids[k].ParamName, new() { cols[j][^1].T });
+                    if (kids[k].IsSym(",")) j++;
+                }
             }
     }
 
@@ -234,7 +237,6 @@ class Translator
 
     N Literal(object v, List<string> cands)
     {
-        if (v is string s0 && cands.Count > 0 && cands[0] != null && false) { }
         switch (v)
         {
             case null: return Sql.W("NULL");
@@ -605,7 +607,8 @@ class Translator
         {
             if (it.Count == 0) continue;
             int pk = it.FindIndex(1, t => t.Is("PRIMARY"));
-            if (pk > 0 && pk + 2 < it.Count && it[pk + 2].Kind == K.Group && !it[0].Is("CONSTRAINT"))
+            int pg = pk + 2; while (pk > 0 && pg < it.Count && (it[pg].Is("CLUSTERED") || it[pg].Is("NONCLUSTERED"))) pg++;
+            if (pk > 0 && pg < it.Count && it[pg].Kind == K.Group && !it[0].Is("CONSTRAINT"))
             {
                 int cut = pk >= 2 && it[pk - 2].Is("CONSTRAINT") ? pk - 2 : pk;
                 items.Add(it.GetRange(0, cut)); items.Add(it.GetRange(cut, it.Count - cut));
