@@ -169,7 +169,7 @@ class Session
                 break;
             case 12: // sp_execute
                 lock (Prepared) Prepared.TryGetValue(Convert.ToInt32(ps[0].value), out stmt);
-                var decl = stmt; Bind(ps.Skip(1), null, named);
+                Bind(ps.Skip(1), null, named);
                 break;
             case 15: break; // sp_unprepare
             default:

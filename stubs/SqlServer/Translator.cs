@@ -86,7 +86,7 @@ static class Sql
         var sb = new StringBuilder(); N prev = null;
         foreach (var t in l)
         {
-            if (prev != null && !(t.IsSym(".") || t.IsSym(",") || prev.IsSym(".") || (t.Kind == K.Group && prev.IsName && !prev.Is("INTERVAL") && !prev.Is("AS") && !prev.Is("IN") && !prev.Is("EXISTS") == true && !prev.Is("AND") && !prev.Is("OR") && !prev.Is("ON") && !prev.Is("WHERE"))))
+            if (prev != null && !(t.IsSym(".") || t.IsSym(",") || prev.IsSym(".") || (t.Kind == K.Group && prev.IsName && !prev.Is("INTERVAL") && !prev.Is("AS") && !prev.Is("IN") && !prev.Is("EXISTS") && !prev.Is("AND") && !prev.Is("OR") && !prev.Is("ON") && !prev.Is("WHERE"))))
                 sb.Append(' ');
             sb.Append(t.Kind switch
             {
@@ -160,7 +160,7 @@ static class Batch
         while (p < t.Count)
         {
             var x = t[p];
-            if (x.IsSym(";")) { if (first != "MERGE" || true) { p++; break; } }
+            if (x.IsSym(";")) { p++; break; }
             if (x.Is("END") || x.Is("ELSE")) break;
             if (x.Kind == K.Word && Starts.Contains(x.T) && first != "MERGE")
             {
@@ -342,7 +342,7 @@ class Translator
     {
         var a = Sql.SplitComma(g.Kids);
         string A(int i) => Sql.Emit(Expr(a[i]));
-        string DateArg(int i) => a[i].Count == 1 && a[i][0].Kind == K.Num && a[i][0].T == "0" ? "'1900-01-01'" : A(i);
+        string DateArg(int i) => a[i].Count == 1 && a[i][0].Kind == K.Num && a[i][0].T == "0" ? "CAST('1900-01-01' AS DATETIME)" : A(i);
         switch (name.U)
         {
             case "ISNULL": return Call("IFNULL", g);
