@@ -6,13 +6,12 @@ using System.Linq;
 using System.Windows.Forms;
 using eDAL;
 using System.Data;
-using eBusiness;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Net.Http;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json;
-using static DravoLio.frmCN;
 using ZXing;
+using System.Threading.Tasks;
 
 namespace DravoLio
 {
@@ -631,5 +630,147 @@ namespace DravoLio
 
 
 
+            private bool isLoading;
+        private List<VAS> VasList;
+        private List<VasBooking> VasBookingList = new List<VasBooking>();
+
+        /// <summary>
+        /// Posts the booking to the COD web service; on status 1 saves it with its items and VAS
+        /// and drops the CN off, as createCODShipment does. track stays empty on failure.
+        /// </summary>
+        private async Task<CNDetail> bookCod(ApiCODBooking bk)
+        {
+            CNDetail cn = new CNDetail();
+            using (HttpClient client = new HttpClient())
+            {
+                var content = new StringContent(JsonConvert.SerializeObject(bk, Formatting.Indented), System.Text.Encoding.UTF8, "application/json");
+                var response = await client.PostAsync("http://new.courier-cod.example/webservice/bookPacket/format/json/", content);
+                var result = JsonConvert.DeserializeObject<ApiCODBooking>(await response.Content.ReadAsStringAsync());
+                if (result == null || result.status != 1)
+                {
+                    MessageBox.Show("Shipment Booking Failed!\nTry Again.");
+                    return cn;
+                }
+                bk.track_number = result.track_number;
+                bk.slip_link = result.slip_link;
+                if (!ch.SaveCODBooking(trans_id, bk, comFunction.U_Name, AddItems(bk.track_number), AddVasBookingDetail(bk.track_number)))
+                {
+                    MessageBox.Show("Failed");
+                    return cn;
+                }
+                new CODBookingHelper().DropOffCNs(new[] { bk.track_number }, comFunction.U_Id, comFunction.U_Name, bk.Shipper_Id + "", "999991");
+                lblLastCN.Text = bk.track_number;
+                cmd_Save.Enabled = true;
+                txt_Counter.Text = (Convert.ToInt32(txt_Counter.Text) + 1).ToString();
+                txt_Total.Text = (Convert.ToInt32(txt_Total.Text) + bk.Leopard_Total_Charges).ToString();
+                cn.track = bk.track_number;
+            }
+            return cn;
+        }
+
+        private void BindTCS(int cityId, string type, int toBePaid)
+        {
+            cmb_shipperToBePaid.DataSource = new[] { new { Text = "Shipper", Value = 0 }, new { Text = "Receiver", Value = 1 } };
+            cmb_shipperToBePaid.DisplayMember = "Text";
+            cmb_shipperToBePaid.ValueMember = "Value";
+            cmb_shipperToBePaid.SelectedValue = toBePaid;
+        }
+
+        /// <summary>
+        /// frmCod's form of frmCodElroliaCn.chrge_wgt_Validate: fixed weights per COD service,
+        /// charge weight in grams, then the tariff rate and the total with insurance.
+        /// </summary>
+        private void chrge_wgt_Validate()
+        {
+            switch (Convert.ToInt32(cmb_ship_type.SelectedValue))
+            {
+                case 21: txt_VWeight.Text = "1"; break;
+                case 22: txt_VWeight.Text = "2"; break;
+                case 23: txt_VWeight.Text = "5"; break;
+                case 24: txt_VWeight.Text = "10"; break;
+                case 32: txt_VWeight.Text = "15"; break;
+                case 25: txt_VWeight.Text = "25"; break;
+                case 2: txt_VWeight.Text = "5"; break;
+                case 52: txt_VWeight.Text = "3"; break;
+                case 53: txt_VWeight.Text = "20"; break;
+            }
+            double weight = Convert.ToDouble(txt_Weight.Text), vweight = Convert.ToDouble(txt_VWeight.Text);
+            txt_ChargeWeight.Text = Convert.ToString(Math.Max(weight, vweight) * 1000);
+
+            double cw = Double.Parse(txt_ChargeWeight.Text);
+            if (cw <= 0 || cw > 100000)
+            {
+                MessageBox.Show("Weight must be entered between 0.25kg to 100kg");
+                txt_Weight.Focus();
+                return;
+            }
+            if (txt_item_amount.Text == "0")
+            {
+                MessageBox.Show("Kindly add Cod Item. Cod Amound cannot be 0.");
+                txt_item_title.Focus();
+                return;
+            }
+            if (cmb_City.SelectedIndex < 0 || cmb_ship_type.SelectedValue == null)
+                return;
+            try
+            {
+                Rates rate = new ClientRateCalculate().RateCalculator(new RateParam
+                {
+                    ClientId = "999999",
+                    Destination = cmb_City.SelectedValue.ToString(),
+                    PayMode = cmb_PayMode.Text,
+                    Shipment = Convert.ToInt16(cmb_ship_type.SelectedValue),
+                    Station = comFunction.d_city_id,
+                    Weight = Convert.ToDecimal(txt_ChargeWeight.Text)
+                });
+                if (rate.Rate > 0)
+                    txt_Rate.Text = Convert.ToDouble(rate.Amount).ToString();
+                txt_Amount.Text = (Math.Round(Convert.ToDouble(txt_decl_val.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100) + Convert.ToDouble(txt_Rate.Text) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_fuel_impact.Text)).ToString();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void txt_Weight_Validating(object sender, CancelEventArgs e)
+        {
+            CalculateTotalVas();
+            chrge_wgt_Validate();
+        }
+
+        private void txt_VWeight_TextChanged(object sender, EventArgs e)
+        {
+            chrge_wgt_Validate();
+        }
+
+        private void cmb_City_SelectedValueChanged(object sender, EventArgs e)
+        {
+            cmb_City_SelectedIndexChanged(sender, e);
+        }
+
+        private void cmb_City_Validating(object sender, CancelEventArgs e)
+        {
+            if (cmb_City.SelectedIndex < 0)
+            {
+                MessageBox.Show("Select Destination City!");
+                cmb_City.Focus();
+                return;
+            }
+            FormClear();
+            txt_fuel_impact.Text = "0";
+        }
+
+        private void cmb_ship_type_Validating(object sender, CancelEventArgs e)
+        {
+            if (cmb_ship_type.SelectedIndex < 0)
+            {
+                MessageBox.Show("Select Service Type!");
+                cmb_ship_type.Focus();
+                return;
+            }
+            FormClear();
+            txt_fuel_impact.Text = "0";
+        }
     }
 }
