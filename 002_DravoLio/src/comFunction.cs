@@ -8,6 +8,11 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Color = System.Drawing.Color;
 using eDAL;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Net.Http;
+using System.Net.NetworkInformation;
+using System.Threading.Tasks;
 
 namespace DravoLio
 {
@@ -28,11 +33,11 @@ namespace DravoLio
         }
 
         public static string d_city;
-        public static string d_city_id;
+        public static string d_city_id = "";
         public static string d_City_code;
         public static string d_Province;
         public static string login_city_zone;
-        public static int Express_Id;
+        public static int Express_Id = -1;
 
         public static string ExpressName;
         public static int Express_Type_Id;
@@ -70,6 +75,62 @@ namespace DravoLio
         public static Insurance Insurance;
         public static int globalRoleId;
         public static string DRAVARIOAccount { get; set; }
+
+        public static string d_Branch_Code, d_city_reg, d_region_org_id, d_RateMatrix_Org_id, d_shipper, Origin_city_id;
+        public static string login_city, login_city_id, login_branch_id, Station_Id, station_nm, staff_id, pcs_id, u_email, user_type, user_station;
+        public static string Start_CN = "", End_CN = "";
+        public static int StationID, user_branch_id, user_city_id, rate_id, cmb_check_vas, cmb_check_shiptype;
+        public static DateTime user_date = DateTime.Now;
+        public static bool DispatchTime;
+        public static ExpressInfo ExpressinfoByemployeecode = new ExpressInfo();
+
+        public static string codGetApiUrl = "https://merchantapi.courier.example/api/cod/booking";
+        public static string codPostApiUrl = "https://merchantapi.courier.example/api/cod/booking";
+        public static string rtcGetApiUrl = "https://merchantapi.courier.example/api/rtc/booking";
+        public static string rtcPostApiUrl = "https://merchantapi.courier.example/api/rtc/booking";
+        public static string apiBookingTokenV2 = "YOUR_API_TOKEN";
+        public static string apiClientId = "YOUR_CLIENT_ID";
+        public static string apiClientSecret = "YOUR_CLIENT_SECRET";
+
+        public static void AutoCompleteAll(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ComboBox cmb && cmb.DropDownStyle != ComboBoxStyle.DropDownList)
+                {
+                    cmb.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                    cmb.AutoCompleteSource = AutoCompleteSource.ListItems;
+                }
+                AutoCompleteAll(c);
+            }
+        }
+
+        public static async Task<bool> checkOffline()
+        {
+            try { return (await new Ping().SendPingAsync("www.google.com")).Status != IPStatus.Success; }
+            catch (Exception) { return true; }
+        }
+
+        public static async Task<string> DownlaodConsigNo(string cnNo)
+        {
+            using (HttpClient client = new HttpClient())
+                return (await client.GetStringAsync("http://api.courier.example:8082/api/Golootlo?cn=" + Uri.EscapeDataString(cnNo))).Trim('"');
+        }
+
+        public static async Task<bool> sendcncallapi<T>(T book, double amount)
+        {
+            try
+            {
+                using (HttpClient client = new HttpClient())
+                    return (await client.PostAsJsonAsync("http://api.courier.example:8082/api/Golootlo?amount=" + amount, book)).IsSuccessStatusCode;
+            }
+            catch (Exception) { return false; }
+        }
+
+        public static DataSet GetActivityByCn(string cn)
+        {
+            return SqlHelper.ExecuteDataset(GlobalVariables.connString, CommandType.Text, "select activity_date from NonCore_Booking where Concod = @cn", new SqlParameter("@cn", cn));
+        }
         public static byte[] MD5Hash(string value)
         {
             return MD5.ComputeHash(ASCIIEncoding.ASCII.GetBytes(value));
@@ -122,5 +183,10 @@ namespace DravoLio
             }
 
         }
+    }
+
+    public class ExpressInfo
+    {
+        public int Leopards_Userid { get; set; }
     }
 }

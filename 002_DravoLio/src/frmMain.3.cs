@@ -19,7 +19,6 @@ namespace DravoLio
 {
 public partial class frmMain : Form
     {
-        frmProgress frmProg;
 
         public void UpdateVas()
         {
@@ -204,7 +203,7 @@ public partial class frmMain : Form
 
                 codDiscList = webServ.DataDownload<Discount>(url);
 
-                var res =distDHelper.DownloadDynamicTariffDiscounts(eDAL.comFunction.Express_Id);
+                var res =distDHelper.DownloadDynamicTariffDiscounts(DravoLio.comFunction.Express_Id);
 
                 if (res.Count > 0)
                 { distDHelper.UpdateDynamicTariffDiscounts(res); }

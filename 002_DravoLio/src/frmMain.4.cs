@@ -19,10 +19,8 @@ namespace DravoLio
     public partial class frmMain : Form
     {
         #region Components
-        private System.ComponentModel.IContainer components;
 
         #endregion
-        frmProgress frmProg;
         private void updateCODToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
