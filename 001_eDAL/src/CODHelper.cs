@@ -205,6 +205,13 @@ namespace eDAL
         /// Returns one entry per city and shipment type pair, so a city appears once for each type.
         /// shipment_id must be a whole number, because a NULL would throw in Convert.ToInt32.
         /// </summary>
+        /// <summary>
+        /// The COD cities offered for booking; the shipper CNIC does not narrow the local list.
+        /// </summary>
+        public List<CODCity> GetCities(string cnic)
+        {
+            return getCODCities();
+        }
         public List<CODCity> getCODCities() {
             SqlConnection conn = new SqlConnection(GlobalVariables.connString);
             SqlCommand cmd = conn.CreateCommand();

@@ -173,11 +173,11 @@ namespace DravoLio
                     var vasid = Convert.ToInt32(cmb_vas.SelectedValue.ToString());
                     // IsManual "Y" lets the clerk edit the amount. Any other value, including no
                     // match, locks the box.
-                    string manual = vass.Where(v => v.Vas_Id == vasid).Select(m => m.IsManual).FirstOrDefault();
-                    VAS Va = vass.Where(v => v.Vas_Id == vasid).FirstOrDefault();
+                    string manual = vass.Where(v => v.Id == vasid).Select(m => m.IsManual).FirstOrDefault();
+                    VAS Va = vass.Where(v => v.Id == vasid).FirstOrDefault();
                     // This is the zone of the clerk's own city. It is compared against
                     // comFunction.zone, not against the destination's zone.
-                    string zone = listZones.Where(c => c.city_id == Convert.ToInt32(comFunction.d_city_id)).Select(s => s.zone_id).FirstOrDefault();
+                    string zone = listZones.Where(c => c.City_Id == Convert.ToInt32(comFunction.d_city_id)).Select(s => s.Color_Zone).FirstOrDefault();
                     // Cities 486 and 1202 are priced as local to each other in both directions,
                     // ahead of the same-city and zone rules.
                     if ((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 486)
@@ -273,10 +273,10 @@ namespace DravoLio
                 // The dialog edits _volumetricWeights in place. The fields are only copied back
                 // when some volumetric weight was entered, so cancelling or entering all zeros
                 // keeps the old values.
-                if (_volumetricWeights.Sum(w => w.VolWeight) > 0)
+                if (_volumetricWeights.Sum(w => w.Weight) > 0)
                 {
                     txt_Pcs.Text = _volumetricWeights.Count.ToString();
-                    txt_VWeight.Text = _volumetricWeights.Sum(w => w.VolWeight).ToString("N2");
+                    txt_VWeight.Text = _volumetricWeights.Sum(w => w.Weight).ToString("N2");
                 }
             }
             catch (Exception ex)
@@ -295,7 +295,7 @@ namespace DravoLio
                 // Setting this property also refreshes the piece count and total volumetric
                 // weight, shown to 2 decimals ("N2").
                 txt_Pcs.Text = _volumetricWeights.Count.ToString();
-                txt_VWeight.Text = _volumetricWeights.Sum(w => w.VolWeight).ToString("N2");
+                txt_VWeight.Text = _volumetricWeights.Sum(w => w.Weight).ToString("N2");
             }
         }
 

@@ -229,8 +229,8 @@ namespace DravoLio
                 // Only enabled rows are offered. lstcities holds one row per city and shipment
                 // type (see cmb_City_SelectedIndexChanged), so the next line keeps the first row
                 // of each City_Name to list every city once.
-                var citylist = lstcities.Where(c => c.enabled == 1).ToList();
-                citylist = citylist.GroupBy(v => v.City_Name, (key, g) => g.First()).ToList();
+                var citylist = lstcities.Where(c => c.is_destination_allowed == "1").ToList();
+                citylist = citylist.GroupBy(v => v.name, (key, g) => g.First()).ToList();
 
                 // The handler is detached while the list is bound and cleared. Otherwise setting
                 // DataSource and SelectedIndex would fill the shipment types before the user picks
@@ -307,7 +307,7 @@ namespace DravoLio
             {
                 // Shipment types are matched by the displayed city text, giving every row of that
                 // city.
-                var locations = lstcities.Where(c => c.City_Name == cmb_City.Text).ToList();
+                var locations = lstcities.Where(c => c.name == cmb_City.Text).ToList();
 
                 // The handler is detached so rebinding the shipment list does not raise a
                 // selection change.
