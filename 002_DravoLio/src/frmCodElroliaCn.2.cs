@@ -18,8 +18,6 @@ namespace DravoLio
 {
     public partial class frmCodElroliaCn : Form
     {
-        private TextBox txt_decl_val;
-
         private void btnAddVas_Click(object sender, EventArgs e)
         {
             try

@@ -141,6 +141,7 @@ namespace DravoLio
                             bk.ph_from = txt_FromMob.Text.Replace("'", "").Replace('"', ' ').Replace(";", "").Replace("/", "").Replace(@"\", "").Replace(",", "").Replace("`", "");
                             bk.cnic_from = txt_FromCnic.Text.Replace("'", "").Replace('"', ' ').Replace(";", "").Replace("/", "").Replace(@"\", "").Replace(",", "").Replace("`", "");
                             bk.ntn_from = "";
+                            bk.cn_number = comFunction.d_City_code + cn_Numbertext.Text.Replace("-", "");
                             bookCodPacket(bk);
                         }
                         catch (Exception ex)

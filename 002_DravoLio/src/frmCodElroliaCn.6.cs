@@ -1,4 +1,3 @@
-using ReceiptEngine;
 
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using DomesticProject;
 using eDAL;
 using System;
 using System.Collections.Generic;

@@ -11,12 +11,10 @@ using System.Drawing.Printing;
 using eDAL.Reports;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Drawing;
-using eDAL.PayPalAdaptivePaymentService;
 using ZXing;
 using ZXing.Common;
 using System.Net.Mail;
 using System.Diagnostics.Eventing.Reader;
-using DravoLio.DAL;
 using System.Resources;
 
 namespace DravoLio

@@ -11,11 +11,8 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using System.Net.Http;
-using zxing;
-using zxing.common;
 using System.Runtime.CompilerServices;
 using CrystalDecisions.CrystalReports.Engine;
-using DravoLio.ReportsForms.Bookings;
 
 
 namespace DravoLio

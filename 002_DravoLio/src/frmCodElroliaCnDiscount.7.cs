@@ -15,144 +15,6 @@ namespace DravoLio
     {
         #region Save Cod Cn
 
-        private void btn_Disc_Add_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (cmbDiscount.Text.Contains("GOLOOTLO") && string.IsNullOrEmpty(txt_Disc_Code.Text))
-                {
-                    txt_Disc_Code.Focus();
-                    MessageBox.Show("Please enter Golootlo dicount cupon code");
-                }
-                else if (dg_item.Rows.Count == 0)
-                {
-                    txt_item_title.Focus();
-                    MessageBox.Show("Please Enter an Item");
-                }
-                else if (GolootloDiscType == "GLMTD" && !chkMtd.Checked)
-                {
-                    GolootloDiscType = "GLMTD";
-                    MessageBox.Show("This cupon code required MTD. Please select MTD before proceeding.", "INFORMATION!", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    chkMtd.Focus();
-                }
-                else if (cmb_Disc_ship_type.Text.Contains("FLYER") && string.IsNullOrEmpty(txt_FlyerNo.Text))
-                {
-                    txt_FlyerNo.Focus();
-                    MessageBox.Show("Please enter flyer number");
-                }
-                else if (string.IsNullOrEmpty(txt_Disc_cnno.Text.Trim()) || txt_Disc_cnno.Text.Replace("-", "") == lblLastCN.Text.Replace("-", ""))
-                {
-                    txt_Disc_cnno.Focus();
-                    MessageBox.Show("Please download / enter new consignment no.");
-                }
-                else
-                {
-
-                    var compbo1 = new List<ComboBox> { cmbDiscount, cmb_Disc_ship_type, cmb_Disc_City };
-                    foreach (var c in compbo1)
-                    {
-                        if (string.IsNullOrEmpty(c.Text))
-                        {
-                            MessageBox.Show("Please enter required fields.");
-                            c.Focus();
-                            return;
-                        }
-                        else if (c.Text == "TESTING SERVICE" && cmbNts.Text == "")
-                        {
-                            MessageBox.Show("Please select discount code.");
-                            c.Focus();
-                            return;
-                        }
-                    }
-                    if (string.IsNullOrEmpty(txt_Disc_AddTo.Text.Trim()))
-                    {
-                        txt_Disc_AddTo.Focus();
-                        MessageBox.Show("Please enter consignee address.");
-                    }
-                    else if (txt_Disc_AddTo.Text.Length <= 25)
-                    {
-                        txt_Disc_AddTo.Focus();
-                        MessageBox.Show("Minimum Consignee Address Required 25 length");
-                    }
-                    else if (string.IsNullOrEmpty(txt_Disc_FromAdd.Text.Trim()))
-                    {
-                        txt_Disc_FromAdd.Focus();
-                        MessageBox.Show("Please enter shipper address.");
-                    }
-                    else if (txt_Disc_FromAdd.Text.Length <= 25)
-                    {
-                        txt_Disc_FromAdd.Focus();
-                        MessageBox.Show("Minimum shipper Address Required 25 length");
-                    }
-                    else
-                    {
-                        var combo2 = new List<TextBox> { txt_Disc_ToName, txt_Disc_FromName };
-                        foreach (var c in combo2)
-                        {
-                            if (string.IsNullOrEmpty(c.Text))
-                            {
-
-                                MessageBox.Show("Please enter required fields.");
-                                c.Focus();
-                                return;
-                            }
-                        }
-                        decimal declaredValue = 0;
-                        // If the text does not parse, TryParse leaves 0, so the check below also
-                        // rejects text that is not a number.
-                        decimal.TryParse(txt_Disc_DValue.Text, out declaredValue);
-                        if (declaredValue <= 0)
-                        {
-                            MessageBox.Show("Declared value must be greater than 0");
-                            txt_Disc_DValue.Focus();
-                        }
-                        else if (!rdoNI.Checked && !rdoPI.Checked && !rdoCI.Checked)
-                        {
-                            MessageBox.Show("Please select insurance type");
-                            rdoNI.Focus();
-                        }
-                        else if (System.Convert.ToDouble(txt_Rate.Text) <= 0)
-                        {
-                            MessageBox.Show("Rate not found...!\n\n Please Update Rate");
-                            txt_Rate.Focus();
-                        }
-                        else
-                        {
-                            // Recomputes the charge weight from the current weight fields before
-                            // Add reads the rate and weight, so a stale value is not saved.
-                            txt_Disc_TotalWeight_Validating_1(txt_Disc_ChargeWeight, new System.ComponentModel.CancelEventArgs(true));
-                            // Add is not awaited. Once Cod_Save yields, the lines below run
-                            // against form values that the save has not finished with yet.
-                            Add();
-                            // ChargeWeight is held in grams, so the sum is divided by 1000 to show
-                            // kilograms. For example, 250 + 1000 gives "1.25".
-                            txt_Disc_TotalWeight.Text = (Convert.ToDouble(lst.Sum(x => x.ChargeWeight))/1000).ToString("N2");
-                            txt_Total.Text = (Convert.ToDouble(lst.Sum(x => x.nts_Amount))).ToString("N2");
-                            GetCn();
-                            _volumetricWeights.Clear();
-                            Clear_Control();
-                            // The Save button is shown only once at least one consignment has been
-                            // added to the counter.
-                            if (Convert.ToInt32(txt_Disc_Counter.Text) > 0)
-                                cmd_Disc_Save.Visible = true;
-                            else
-                                cmd_Disc_Save.Visible = false;
-
-                            cmb_Disc_ship_type.Focus();
-
-                            // The shipper id is fixed after the first consignment so the whole
-                            // batch stays under one shipper.
-                            txt_shipperId.Enabled = false;
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-        }
-
         /// <summary>
         /// Saves one consignment from the current form: the rate after discounts, the main record,
         /// its items, detail row, optional fuel charge and add-ons. It then clears the form for the
@@ -184,7 +46,7 @@ namespace DravoLio
 
             // The discount is the rate times the discount percent, divided by 100 below. For
             // example, 450 × 20 = 9000, which gives 90.
-            var discount_amt = System.Convert.ToDouble(txt_Disc_Rate.Text) * System.Convert.ToInt32(bookingHelper.GetDiscountRateWise(Discount_Id, this.comFunction.Express_Id));
+            var discount_amt = System.Convert.ToDouble(txt_Disc_Rate.Text) * System.Convert.ToInt32(bookingHelper.GetDiscountRateWise(Discount_Id, DravoLio.comFunction.Express_Id));
 
             if (discount_amt > 0)
             {
@@ -314,7 +176,7 @@ namespace DravoLio
             // without waiting for the Save button.
             if (Is_Manual_Form == 0)
             {
-                btn_Disc_Save_Click(btn_Disc_Save, null);
+                cmd_save_Click(cmd_Disc_Save, null);
             }
 
             Clear_Control();

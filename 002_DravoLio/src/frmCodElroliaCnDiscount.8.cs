@@ -8,12 +8,10 @@ using System.Windows.Forms;
 using System.IO;
 using ZXing;
 using Microsoft.VisualBasic;
-using DravoLio.ExpressCentreDataSetTableAdapters;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
 using eDAL;
 using static eDAL.ApplicationEnum;
-using static eDAL.eTrakingLogs;
 using eDAL.Reports;
 
 namespace DravoLio
