@@ -8,6 +8,54 @@ namespace eDAL
     /// </summary>
     public class Booking
     {
+        public double weight { get; set; }
+        public double ActualWeight { get; set; }
+        public string BookingDate { get; set; }
+        public string BookingFor { get; set; }
+        public double Charge_weight { get; set; }
+        public string Cnno { get; set; }
+        public double Codamount { get; set; }
+        public string Consigneccountrycode { get; set; }
+        public string Consigneeaddress { get; set; }
+        public int Consigneecountryid { get; set; }
+        public string Consigneegstnumber { get; set; }
+        public string Consigneename { get; set; }
+        public string Consigneenic { get; set; }
+        public string Cupon_Code { get; set; }
+        public string Customertype { get; set; }
+        public double DeclareValue { get; set; }
+        public string Deliveryinstruction { get; set; }
+        public string Destinationcode { get; set; }
+        public double InsuranceAmount { get; set; }
+        public int InsuranceType { get; set; }
+        public int Mdestination { get; set; }
+        public int Morigin { get; set; }
+        public string MtdNo { get; set; }
+        public int Mtdid { get; set; }
+        public string Origincode { get; set; }
+        public string ReferenceNo { get; set; }
+        public string Review_Status { get; set; }
+        public string ServiceType { get; set; }
+        public int ShipmentType { get; set; }
+        public string Shipperaddress { get; set; }
+        public string Shippercellno { get; set; }
+        public string Shippercity { get; set; }
+        public string Shippercnic { get; set; }
+        public string Shippercompany { get; set; }
+        public string Shippercountrycode { get; set; }
+        public int Shippercountryid { get; set; }
+        public string Shipperemail { get; set; }
+        public string Shippereori { get; set; }
+        public string Shippergstnumber { get; set; }
+        public string Shippername { get; set; }
+        public string Shippernic { get; set; }
+        public string Specialinstruction { get; set; }
+        public double Tcs { get; set; }
+        public double Totalreceivable { get; set; }
+        public int designationid { get; set; }
+        public string shipment_type { get; set; }
+        public double total { get; set; }
+        public double totalWeight { get; set; }
         public string CN_NUMBER { get; set; }
         public string Book_Type_Code { get; set; }
         /// <summary>

@@ -7,6 +7,14 @@ namespace eDAL
     /// </summary>
     public class City
     {
+        public string Coverage { get; set; }
+        public string Color { get; set; }
+        public int City_Id { get; set; }
+        public string Location { get; set; }
+        public string Zone_Id { get; set; }
+        public int cityId { get; set; }
+        public int city_id { get; set; }
+        public int shipmentTypeID { get; set; }
         public int CITY_ID { get; set; }
         public string CITY_NAME { get; set; }
         public int Country_Id { get; set; }

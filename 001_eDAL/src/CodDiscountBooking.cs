@@ -10,6 +10,15 @@ namespace eDAL
     /// </summary>
     public class CodDiscountBooking
     {
+        public int BookingId { get; set; }
+        public double ChargeWeight { get; set; }
+        public string Dest_Zone_Code { get; set; }
+        public int Is_Mps_Main_Bkg { get; set; }
+        public int PaymentTypeID { get; set; }
+        public bool Selected { get; set; }
+        public double Total { get; set; }
+        public double charge_weight { get; set; }
+        public double nts_Amount { get; set; }
         public string CN_NUMBER { get; set; }
         public string Book_Type_Code { get; set; }
         /// <summary>

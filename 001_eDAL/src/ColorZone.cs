@@ -7,6 +7,32 @@ namespace eDAL
     /// </summary>
     public class ColorZone
     {
+        public string zone_id { get; set; }
+        public string Zone { get; set; }
+        public string Colour { get; set; }
+        public string Status { get; set; }
+        public string Zone_Sap { get; set; }
+        public string Zone_Name { get; set; }
+        public string razon_ID { get; set; }
+        public string City { get; set; }
+        public int CityID { get; set; }
+        public string CityId { get; set; }
+        public string City_ID { get; set; }
+        public string Cty_Id { get; set; }
+        public int Ezone_id { get; set; }
+        public string Location { get; set; }
+        public string OriginCity { get; set; }
+        public string Sector_Code { get; set; }
+        public string ZoneCode { get; set; }
+        public int Zone_City { get; set; }
+        public string Zone_Id { get; set; }
+        public int city_id { get; set; }
+        public string city_zone { get; set; }
+        public int client_Id { get; set; }
+        public string item { get; set; }
+        public string print_industry { get; set; }
+        public string value1 { get; set; }
+        public string zone { get; set; }
         public int Shipment_Type_Id { get; set; }
         public int City_Id { get; set; }
         /// <summary>

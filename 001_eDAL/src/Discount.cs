@@ -1,3 +1,4 @@
+using System;
 namespace eDAL
 {
     /// <summary>
@@ -7,6 +8,26 @@ namespace eDAL
     /// </summary>
     public class Discount
     {
+        public string Discount_Coverage_Zone { get; set; }
+        public string Discount_DPR { get; set; }
+        public string Discount_Name { get; set; }
+        public string Discount_Transit_type { get; set; }
+        public int Express_Id { get; set; }
+        public int Free_Shipment_Id { get; set; }
+        public bool Is_Active { get; set; }
+        public DateTime? Max_Date { get; set; }
+        public DateTime? Min_Date { get; set; }
+        public int Origin { get; set; }
+        public int Destination { get; set; }
+        public string DestinationCode { get; set; }
+        public string Origin_Region { get; set; }
+        public int Payment_Type_Id { get; set; }
+        public int Product_Id { get; set; }
+        public int Shipment_Type { get; set; }
+        public int Tariff_Id { get; set; }
+        public string Tariff_Type { get; set; }
+        public string tariff_type { get; set; }
+        public string Dest_Region { get; set; }
         int id;
         string cN_Number;
         int discount_Id;

@@ -5,6 +5,9 @@ namespace eDAL
     /// </summary>
     public class DistanceSlabsModel
     {
+        public int min { get; set; }
+        public int max { get; set; }
+        public string range { get; set; }
         string _zoneName;
         string _slabName;
         public string ZoneName { get => _zoneName; set => _zoneName = value; }

@@ -9,6 +9,12 @@ namespace eDAL
     /// </summary>
     public class DynamicDiscountModel
     {
+        public string Discount_Code { get; set; }
+        public string Discount_Title { get; set; }
+        public string Discount_Transit_type { get; set; }
+        public string Discount_Calculation { get; set; }
+        public string range { get; set; }
+        public int shp_type { get; set; }
         int id;
         string clientid;
         string shipmenttypeid;

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 namespace eDAL
 {
     /// <summary>
@@ -7,6 +9,88 @@ namespace eDAL
     /// </summary>
     public class NonCoreBooking
     {
+        public string Attested_Name { get; set; }
+        public string Attested_Rank { get; set; }
+        public string Organization { get; set; }
+        public string Attested_Contact { get; set; }
+        public string Attested_Email { get; set; }
+        public string Attested_Address { get; set; }
+        public string From_Name { get; set; }
+        public string From_Address { get; set; }
+        public string To_Name { get; set; }
+        public string To_Address { get; set; }
+        public int Employee_Id { get; set; }
+        public int Branch_Id { get; set; }
+        public string Pbag_No { get; set; }
+        public string Sap_Concat { get; set; }
+        public string Sender_Concod { get; set; }
+        public string Order_No { get; set; }
+        public string Region_Concod { get; set; }
+        public string Concod { get; set; }
+        public string Project_Concod { get; set; }
+        public int Origin_Location { get; set; }
+        public int Destination_Location { get; set; }
+        public string Actual_Weight { get; set; }
+        public int Service_Type_Id { get; set; }
+        public string Services_Concod { get; set; }
+        public int Rider_Id { get; set; }
+        public string Payment_Mode { get; set; }
+        public string Consignee_Concod { get; set; }
+        public string from_type { get; set; }
+        public string strEblNo { get; set; }
+        public string Chk_id { get; set; }
+        public int Pieces { get; set; }
+        public string UserType { get; set; }
+        public int Shipment_Type { get; set; }
+        public int Shipping_Method { get; set; }
+        public double Freight_Charges { get; set; }
+        public double Galdenix_Charges { get; set; }
+        public double Insurance_Charges { get; set; }
+        public double st_charges { get; set; }
+        public string strIDCardNo { get; set; }
+        public int IsNonCOD { get; set; }
+        public int ShipFlyerId { get; set; }
+        public string Bank_No { get; set; }
+        public string strVasDc { get; set; }
+        public string Latitude { get; set; }
+        public string Longitude { get; set; }
+        public int iszero_tariff { get; set; }
+        public string qrCode { get; set; }
+        public bool IsFcs { get; set; }
+        public bool IsRcs { get; set; }
+        public int temperature { get; set; }
+        public string bn_psid { get; set; }
+        public string s_type { get; set; }
+        public int course_id { get; set; }
+        public string Semester { get; set; }
+        public string strWeight_Time { get; set; }
+        public int se_id { get; set; }
+        public string strWeight_Unit { get; set; }
+        public string destination { get; set; }
+        public string origin { get; set; }
+        public string VendorName { get; set; }
+        public string ServiceName { get; set; }
+        public int Rate_City_Id { get; set; }
+        public string IsHub { get; set; }
+        public string Comission_Form_Num { get; set; }
+        public int Origin_Region { get; set; }
+        public int Destination_Region { get; set; }
+        public int Service_Region { get; set; }
+        public int Origin_Rate_Id { get; set; }
+        public int Origin_Rate_Matrix_Id { get; set; }
+        public int Destination_Rate_Id { get; set; }
+        public int Destination_Rate_Matrix_Id { get; set; }
+        public string Vendor_Type { get; set; }
+        public string Booking_Status { get; set; }
+        public string IS_IRREGULAR { get; set; }
+        public DateTime Activity_Date { get; set; }
+        public string Consignment_No { get; set; }
+        public int Charge_Weight { get; set; }
+        public double Cheque_Amount { get; set; }
+        public string Country_name { get; set; }
+        public string extra { get; set; }
+        public List<productdetail> proddetail { get; set; }
+        public int Parent_Product_id { get; set; }
         int mId;
         /// <summary>
         /// Dates and times are kept as strings, not DateTime, so no format is enforced here;

@@ -6,6 +6,12 @@ namespace eDAL
     /// </summary>
     public class NonCoreRates
     {
+        public int City_Id { get; set; }
+        public bool Is_Detail { get; set; }
+        public int NonCore_ID { get; set; }
+        public int Prod_Id { get; set; }
+        public int Ship_Mode_ID { get; set; }
+        public int Ven_ID { get; set; }
         private int NC_Rate_Id_;
         private int Vendor_Id_;
         /// <summary>

@@ -8,6 +8,23 @@ namespace eDAL
     /// </summary>
     public class Shipment
     {
+        public int Allowed { get; set; }
+        public int Booking_Type { get; set; }
+        public string City_Id { get; set; }
+        public int Express_Id { get; set; }
+        public bool Is_Doc_Plus { get; set; }
+        public bool Is_Only_For_TypeM { get; set; }
+        public int Ship_id { get; set; }
+        public int ShipmentType { get; set; }
+        public string Shipment_Code { get; set; }
+        public int Shipment_Type_Id { get; set; }
+        public int Shp_type_id { get; set; }
+        public string bill_zone { get; set; }
+        public bool is_selected { get; set; }
+        public bool is_visable { get; set; }
+        public int serv_shipment_mode { get; set; }
+        public int shipment_Id { get; set; }
+        public uint shipment_type_id { get; set; }
         private int _shipment_code_id;
         private string _shipment_type;
         private string _code;

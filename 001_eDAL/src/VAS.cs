@@ -10,6 +10,34 @@ namespace eDAL
     /// </summary>
     public class VAS
     {
+            public string vas_type { get; set; }
+            public string Status { get; set; }
+            public string Fix_rate { get; set; }
+            public int Cod { get; set; }
+            public string Consignment_No { get; set; }
+            public bool IsUnique { get; set; }
+            public string IsVarifyRequired { get; set; }
+            public string IsWeightBased { get; set; }
+            public int Is_Cod { get; set; }
+            public string ReplaceRate { get; set; }
+            public int Shp_Code { get; set; }
+            public string StatusPop { get; set; }
+            public string VasType { get; set; }
+            public int Vas_Id { get; set; }
+            public int Vas_type { get; set; }
+            public int city_ID { get; set; }
+            public int code { get; set; }
+            public string isOptional { get; set; }
+            public string item { get; set; }
+            public double max_weight { get; set; }
+            public double min_weight { get; set; }
+            public string name { get; set; }
+            public int shipment { get; set; }
+            public string vas { get; set; }
+            public int vas_id { get; set; }
+            public int Quantity { get; set; }
+            public double value { get; set; }
+            public string IsManual { get; set; }
 
             public int Id { get; set; }
 
@@ -70,6 +98,22 @@ namespace eDAL
     /// </summary>
     public class VasBooking
     {
+        public int Booking_Id { get; set; }
+        public bool Code { get; set; }
+        public int Codgc { get; set; }
+        public string Consignment_No { get; set; }
+        public string CreatedBy { get; set; }
+        public bool IsActive { get; set; }
+        public int Pieces { get; set; }
+        public int Quantity { get; set; }
+        public int ServiceCharges { get; set; }
+        public string ShipperEmail { get; set; }
+        public int TaxCharges { get; set; }
+        public int Total_Amount { get; set; }
+        public int VasId { get; set; }
+        public int Weight { get; set; }
+        public int tcsPaidByReceiver { get; set; }
+        public int tcsPaidbyShipper { get; set; }
         public int Id { get; set; }
 
         public int Vas_Id { get; set; }

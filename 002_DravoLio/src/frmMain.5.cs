@@ -79,7 +79,7 @@ namespace DravoLio
                 {
                     if (DataUpload<Discount>(url, discounts))
                     {
-                        var times = discounts.Select(w => w.CN_NUMBER).ToList();
+                        var times = discounts.Select(w => w.CN_Number).ToList();
                         var strCns = $"'{string.Join("','", times.Select(w => w))}'";
                         discountMngr.UpdateDiscountBookingSyncStatus(strCns);
                     }
@@ -97,7 +97,7 @@ namespace DravoLio
                 {
                     if (DataUpload<Discount>(url, discount))
                     {
-                        var times = discount.Select(w => w.CN_NUMBER).ToList();
+                        var times = discount.Select(w => w.CN_Number).ToList();
                         var strCns = $"'{string.Join("','", times.Select(w => w))}'";
                         codhelperobj.UpdateCodDiscountBookingSyncStatus(strCns);
                     }
@@ -251,7 +251,7 @@ namespace DravoLio
                 {
                     if (DataUpload<VasBooking>(url, vasbooking))
                     {
-                        var times = vasbooking.Select(w => w.Cn_number).ToList();
+                        var times = vasbooking.Select(w => w.CN_Number).ToList();
                         var strCns = $"'{string.Join("','", times.Select(w => w))}'";
                         VAS.UpdateVasSyncStatus(strCns);
                     }
@@ -351,7 +351,7 @@ namespace DravoLio
                 {
                     if (DataUpload<NonCoreBooking>(url, serviceAttest))
                     {
-                        var times = serviceAttest.Select(x => x.service_attest_id).ToList();
+                        var times = serviceAttest.Select(x => x.CN_Number).ToList();
                         foreach (var time in times)
                         {
                             ncObj.UpdateServiceAttestSyncStatus(time);
@@ -365,7 +365,7 @@ namespace DravoLio
                 {
                     if (DataUpload<NonCoreBooking>(url, ncBk))
                     {
-                        var names = ncBk.Select(w => w.service_attest_id).ToList();
+                        var names = ncBk.Select(w => w.CN_Number).ToList();
                         foreach (var time in names)
                         {
                             ncObj.UpdateAttestProductsDetailStatus(time);
@@ -378,7 +378,7 @@ namespace DravoLio
                 {
                     if (DataUpload<NonCoreBooking>(url, nonCoreBookings))
                     {
-                        var numbers = nonCoreBookings.Select(w => w.CN_id).ToList();
+                        var numbers = nonCoreBookings.Select(w => w.Id).ToList();
                         string CN_id = $"{string.Join(",", numbers.Select(w => w))}";
                         bool result = ncObj.UpdateNonCoreSyncStatus(CN_id);
                     }
