@@ -8,6 +8,9 @@ namespace eDAL
     /// </summary>
     public class ApiCODBooking
     {
+        public double Charge_weight { get; set; }
+        public string Cn_Type { get; set; }
+        public string cn_number { get; set; }
         public string api_key { set; get; }
         public string api_password { set; get; }
         public string booked_packet_cn { set; get; }

@@ -12,6 +12,15 @@ namespace eDAL
    /// </summary>
    public class CODCity
     {
+       public string Name { get; set; }
+       public bool COD_retail { get; set; }
+       public string City_Name { get; set; }
+       public string Express_Flag { get; set; }
+       public int Id { get; set; }
+       public bool Is_Deleted { get; set; }
+       public string connote_code { get; set; }
+       public int enabled { get; set; }
+       public string shipping_type_one_attribute { get; set; }
        private string _id;
        private string _name;
        private List<string> _shipment_type;

@@ -8,6 +8,7 @@ namespace eDAL
 {
     public class Category
     {
+        public string IsActive { get; set; }
         private int _Id;
 
         public int Id

@@ -76,6 +76,11 @@ namespace eDAL
     /// </summary>
     public class MtdRates
     {
+        public DateTime Effective_At { get; set; }
+        public int Is_Online { get; set; }
+        public int Mtd_Id { get; set; }
+        public int Status { get; set; }
+        public int Weight { get; set; }
         public int Id { get; set; }
         public string Rate_Type { get; set; }
         public int Min_Value { get; set; }

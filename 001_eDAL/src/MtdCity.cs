@@ -6,6 +6,12 @@ namespace eDAL
     /// </summary>
     public class MtdCity
     {
+        public string City { get; set; }
+        public int CityId { get; set; }
+        public string City_Code { get; set; }
+        public int M_mtd_id { get; set; }
+        public string city_code { get; set; }
+        public string city_name { get; set; }
         private int _Country_Id;
         private int _Origin_Id;
         private int _Dest_Id;

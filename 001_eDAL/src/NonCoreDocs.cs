@@ -6,6 +6,8 @@ namespace eDAL
     /// </summary>
     public class NonCoreDocs
     {
+        public string Document_name { get; set; }
+        public int Attestation_Product_Id { get; set; }
         private int Doc_Id_;
         private int Prod_Id_;
         private string Doc_Name_;

@@ -6,6 +6,9 @@ namespace eDAL
     /// </summary>
     public class NonCoreProduct
     {
+        public int Prod_Id { get; set; }
+        public string NonCoreProByRateName { get; set; }
+        public int Parent_Id { get; set; }
         private int Product_Id_;
         private int Vendor_Id_;
         private string Vendor_Name_;

@@ -7,6 +7,8 @@ namespace eDAL
     /// </summary>
     public class NonCoreVendor
     {
+        public string Ship_type { get; set; }
+        public int Vendor_ID { get; set; }
         int mVendorId;
         string mVendorName;
         /// <summary>

@@ -5,6 +5,12 @@ namespace eDAL
    /// </summary>
    public class OSARate
     {
+       public decimal? service_charges { get; set; }
+       public decimal? sact_charges { get; set; }
+       public decimal? Rate2015 { get; set; }
+       public double Weight { get; set; }
+       public double min_weight { get; set; }
+       public double max_weight { get; set; }
        public int osa_rate_id { get; set; }
        public int payment_id { get; set; }
        /// <summary>

@@ -36,7 +36,7 @@ namespace eDAL
             public string vas { get; set; }
             public int vas_id { get; set; }
             public int Quantity { get; set; }
-            public double value { get; set; }
+            public int value { get; set; }
             public string IsManual { get; set; }
 
             public int Id { get; set; }

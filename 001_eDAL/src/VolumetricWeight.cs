@@ -8,6 +8,9 @@ namespace eDAL
     /// </summary>
     public class VolumetricWeight
     {
+        public double ActWeight { get; set; }
+        public double VW { get; set; }
+        public double VolWeight { get; set; }
         private const double RoundFactor = 0.5;
         private const double WeightDivisor = 5000;
 

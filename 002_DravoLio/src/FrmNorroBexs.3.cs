@@ -392,7 +392,7 @@ namespace DravoLio
                     {
                         if (!IsSms)
                         {
-                            var vas = listVas.Where(v => v.Vas_Code == 19).FirstOrDefault();
+                            var vas = listVas.Where(v => v.Vas_Code == "19").FirstOrDefault();
                             dg_vas.Rows.Add(19, vas.Title, vas.Vas_Code, vas.LocalVas);
 
                             // Column 4 of the added row is replaced with a read-only text cell so

@@ -52,7 +52,7 @@ namespace DravoLio
                     // also decide which shipment types appear.
                     List<int> cities = listDiscount.Where(d => d.Discount_Code == cmbDiscount.Text).Select(d => d.City_Id).Distinct().ToList();
                     shipment_Ids.AddRange(cities);
-                    List<CODCity> codCities = listCodCities.Where(s => cities.Contains(s.id)).ToList();
+                    List<CODCity> codCities = listCodCities.Where(s => cities.Contains(Convert.ToInt32(s.id))).ToList();
                     // Rows that share a city name collapse to the first one, so each city shows
                     // once even if it appears under several ids.
                     codCities = codCities.GroupBy(p => p.name, (key, grp) => grp.First()).ToList();

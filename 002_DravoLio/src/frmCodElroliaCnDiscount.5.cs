@@ -116,7 +116,7 @@ namespace DravoLio
                                             // login city's region whose Min_Value is at or below
                                             // the batch count is used. Entry order in listDiscount
                                             // decides which tier wins.
-                                            discount = listDiscount.Where(x => x.Discount_Title == disc_text && x.Dest_Region == des_ov_zone && x.Min_Value <= totalBooking).FirstOrDefault();
+                                            discount = listDiscount.Where(x => x.Discount_Title == disc_text && x.Dest_Region == des_ov_zone && Convert.ToInt32(x.Min_Value) <= totalBooking).FirstOrDefault();
                                         }
                                         else
                                         {

@@ -394,7 +394,7 @@ namespace DravoLio
                 {
                     if (DataUpload<DropCNDetailsResponseData>(url, dropOffs))
                     {
-                        var numbers = dropOffs.Select(w => w.DropOff_Id).ToList();
+                        var numbers = dropOffs.Select(w => w.id).ToList();
                         string DropOff_Ids = $"{string.Join(",", numbers.Select(w => w))}";
                         bool result = doObj.UpdateDropOffSyncStatus(DropOff_Ids);
                     }
@@ -410,7 +410,7 @@ namespace DravoLio
                 {
                     if (DataUpload<PralBooking>(url, pralBooking))
                     {
-                        var numbers = pralBooking.Select(w => w.Trip_No).ToList();
+                        var numbers = pralBooking.Select(w => w.CN_Number).ToList();
                         string Trip_No = $"{string.Join(",", numbers.Select(w => w))}";
                         foreach (var num in numbers)
                         {
@@ -426,7 +426,7 @@ namespace DravoLio
                 {
                     if (DataUpload<PralItem>(url, pralBookingItem))
                     {
-                        var numbers = pralBookingItem.Select(w => w.Pral_Item_ID).ToList();
+                        var numbers = pralBookingItem.Select(w => w.ItemCode).ToList();
                         string Pral_Item_ID = $"{string.Join(",", numbers.Select(w => w))}";
                         foreach (var num in numbers)
                         {

@@ -382,7 +382,7 @@ namespace DravoLio
                 //Booking Details
                 Booking_Type = "NON-COD",
                 Product_Id = Convert.ToInt32(cmb_attest_prod.SelectedValue),
-                Weight = "0",
+                Weight = 0,
                 Actual_Weight = "0",
                 Vas = 0,
                 Vendor_Id = Convert.ToInt32(cmb_vendor.SelectedValue),
@@ -397,7 +397,7 @@ namespace DravoLio
 
 
                 strEblNo = "",
-                Booking_Time = System.DateTime.Now,
+                Booking_Time = System.DateTime.Now.ToString("HH:mm:ss"),
                 Chk_id = "notchecked",
                 Pieces = Convert.ToInt32(1),
                 UserType = comFunction.user_type,
@@ -494,7 +494,7 @@ namespace DravoLio
 
                 DateField = Convert.ToDateTime(GetAccountDailyDate(Convert.ToInt32(comFunction.Station_Id), DateTime.Now));
 
-            objBooking.Booking_Date = Convert.ToDateTime(DateField);
+            objBooking.Booking_Date = DateField.ToString("yyyy-MM-dd");
             
             //ST-13697
             string Concod = objBooking.Concod;
@@ -535,7 +535,7 @@ namespace DravoLio
                 NonCore_COD cod = new NonCore_COD();
                 // The QR-code task is started and not awaited, so the booking flow continues
                 // without waiting for it or seeing its outcome.
-                Task.Run(() => cod.GenerateSystemGeneratedGivenDateQRCode(objBooking.Concod, $"{objBooking.Booking_Date:dd-MMM-yyyy hh:mm tt}", objBooking.Vendor_Id,objBooking.ServiceName));
+                Task.Run(() => cod.GenerateSystemGeneratedGivenDateQRCode(objBooking.Concod, $"{DateField:dd-MMM-yyyy hh:mm tt}", objBooking.Vendor_Id,objBooking.ServiceName));
                 if (cmb_vendor.SelectedValue.ToString() == "26")
                 {
                     bool flag1 = false;
@@ -546,7 +546,7 @@ namespace DravoLio
                     // next stage starts only after that.
                     do
                     {
-                        var org = await Task.Run(() => IntComFunction.CallOfficePickup(objBooking.Concod, objBooking.Booking_Date.ToString("dd-MMM-yyyy HH:mm"), objBooking.From_Name, objBooking.Vendor_Id, objBooking.Chk_id, objBooking.Branch_Id, objBooking.Product_Id, objBooking.Concod));
+                        var org = await Task.Run(() => IntComFunction.CallOfficePickup(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), objBooking.From_Name, objBooking.Vendor_Id, objBooking.Chk_id, objBooking.Branch_Id, objBooking.Product_Id, objBooking.Concod));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
                         flag1 = JsonStrings.ApiPickupResult(jds);
                         if (flag1 == true)
@@ -555,7 +555,7 @@ namespace DravoLio
 
                     do
                     {
-                        var org = await Task.Run(() => IntComFunction.CallBookApi(objBooking.Concod, objBooking.Booking_Date.ToString("dd-MMM-yyyy HH:mm"), objBooking.From_Name, "DUMMY", "DUMMY", objBooking.Vendor_Id, objBooking.Chk_id));
+                        var org = await Task.Run(() => IntComFunction.CallBookApi(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), objBooking.From_Name, "DUMMY", "DUMMY", objBooking.Vendor_Id, objBooking.Chk_id));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
                         flag2 = JsonStrings.ApiBookingResult(jds);
                         if (flag2 == true)
@@ -564,7 +564,7 @@ namespace DravoLio
 
                     do
                     {
-                        var org = await Task.Run(() => IntComFunction.CallArrivedApi(objBooking.Concod, objBooking.Booking_Date.ToString("dd-MMM-yyyy HH:mm"), "", "", "", objBooking.Vendor_Id, objBooking.Chk_id));
+                        var org = await Task.Run(() => IntComFunction.CallArrivedApi(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), "", "", "", objBooking.Vendor_Id, objBooking.Chk_id));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
                         flag3 = JsonStrings.ApiArrivedResult(jds);
                         if (flag3 == true)

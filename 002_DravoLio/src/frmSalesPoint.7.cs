@@ -593,7 +593,7 @@ namespace DravoLio
                 {
                     MtdHelper mth = new MtdHelper();
                     MT_Rate_List = mth.getMtdRates();
-                    MT_Rate_List = MT_Rate_List.Where(r => r.Status == true).ToList();
+                    MT_Rate_List = MT_Rate_List.Where(r => r.Status == 1).ToList();
                     MtdRates MTR = MT_Rate_List.Where(r => r.Id == Convert.ToInt32(ddlistMtdRates.SelectedValue)).FirstOrDefault();
                     String shipperzonename = listZones.Where(z => z.Ezone_id == Convert.ToInt32(lc.Where(exp => exp.Id == Convert.ToInt32(comFunction.Origin_city_id)).Select(exp => exp.ezone_id).FirstOrDefault())).Select(l => l.EzoneName).FirstOrDefault();
                     // If the chosen rate is not found among active rates, the previous Mt_Rate is
