@@ -1790,6 +1790,18 @@ namespace eDAL
 
                 #endregion [distance_tariff_junction_matrix]
 
+                // Local copies of the MTD commission table, the distance slabs and the MOFA apostille countries.
+                cmd.CommandText = @"IF OBJECT_ID('Mtd_Commision') IS NULL
+                    CREATE TABLE [Mtd_Commision] ([Id] INT NOT NULL PRIMARY KEY, [Product_name] VARCHAR(100) NULL, [Commision_calculation] VARCHAR(50) NULL,
+                        [Shipment_type_id] INT NOT NULL DEFAULT 0, [Commision] VARCHAR(20) NULL, [Min_value] INT NOT NULL DEFAULT 0, [Max_value] INT NOT NULL DEFAULT 0,
+                        [City_id] INT NOT NULL DEFAULT 0, [Is_deleted] INT NOT NULL DEFAULT 0, [Is_addkg] INT NOT NULL DEFAULT 0, [Is_cod] INT NOT NULL DEFAULT 0,
+                        [Shipment_type] VARCHAR(50) NULL, [Is_international] INT NOT NULL DEFAULT 0, [Is_attest] INT NOT NULL DEFAULT 0);
+                IF OBJECT_ID('Distance_Slabs') IS NULL
+                    CREATE TABLE [Distance_Slabs] ([ZoneName] VARCHAR(100) NULL, [DistanceSlab] VARCHAR(100) NULL, [min] INT NOT NULL DEFAULT 0, [max] INT NOT NULL DEFAULT 0, [range] VARCHAR(100) NULL);
+                IF OBJECT_ID('Mofa_Apostille_Countries') IS NULL
+                    CREATE TABLE [Mofa_Apostille_Countries] ([id] INT NOT NULL PRIMARY KEY, [country_name] VARCHAR(100) NULL);";
+                res = cmd.ExecuteNonQuery();
+
 
                 // The connection is closed only after the last statement runs. Any failure earlier
                 // jumps to the catch block, which also closes it.

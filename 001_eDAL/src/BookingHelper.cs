@@ -1,3 +1,4 @@
+using Dapper;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -545,6 +546,84 @@ namespace eDAL
                 throw SqlExcep;
             }
 
+        }
+    
+        // MTD commission for the current cycle (from the 21st), priced by the local commission table:
+        // a percent row takes Commision % of the amount, any other row Commision per consignment.
+        public double GetCommission(int uid, string empNo, List<MtdCommsion> commisions)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+            {
+                SqlCommand cmd = conn.CreateCommand();
+                cmd.CommandText = @"select shipment_type_id, sum(amount) as amount, count(*) as cns from [booking_info]
+                                    where status='RC' and user_id=@uid and convert(date,Book_date) between
+                                    case when day(getdate()) < 21 then convert(date,CONCAT(year(DATEADD(MONTH, DATEDIFF(MONTH, 0, GETDATE()) - 1, 0)),'-',month(DATEADD(MONTH, DATEDIFF(MONTH, 0, GETDATE()) - 1, 0)),'-','21')) else convert(date,CONCAT(year(GETDATE()),'-',month(GETDATE()),'-','21')) end
+                                    and convert(date,getdate()) group by shipment_type_id;";
+                cmd.Parameters.AddWithValue("@uid", uid);
+                conn.Open();
+                double total = 0;
+                using (SqlDataReader r = cmd.ExecuteReader())
+                    while (r.Read())
+                    {
+                        MtdCommsion c = commisions?.FirstOrDefault(m => m.Shipment_type_id == Convert.ToInt32(r["shipment_type_id"]) && m.Is_deleted == 0);
+                        if (c == null) continue;
+                        double rate = Convert.ToDouble(c.Commision, CultureInfo.InvariantCulture);
+                        total += (c.Commision_calculation ?? "").ToUpper().StartsWith("PERC") ? Convert.ToDouble(r["amount"]) * rate / 100 : Convert.ToInt32(r["cns"]) * rate;
+                    }
+                return Math.Floor(total);
+            }
+        }
+
+        public List<MtdCommsion> GetMtdCommision(int cityId) =>
+            new WebService().DataDownload<MtdCommsion>("http://shipping.example:8082/api/MtdCommision?city=" + cityId);
+
+        public List<MtdCommsion> GetMtdCommisionlocal()
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+                return conn.Query<MtdCommsion>("select * from Mtd_Commision where Is_deleted = 0;").ToList();
+        }
+
+        public void UpdateMtdCommision(List<MtdCommsion> list)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+            {
+                conn.Open();
+                conn.Execute("delete from Mtd_Commision;");
+                conn.Execute(@"insert into Mtd_Commision (Id, Product_name, Commision_calculation, Shipment_type_id, Commision, Min_value, Max_value, City_id, Is_deleted, Is_addkg, Is_cod, Shipment_type, Is_international, Is_attest)
+                               values (@Id, @Product_name, @Commision_calculation, @Shipment_type_id, @Commision, @Min_value, @Max_value, @City_id, @Is_deleted, @Is_addkg, @Is_cod, @Shipment_type, @Is_international, @Is_attest);", list);
+            }
+        }
+
+        public List<DistanceSlabsModel> downloadDistanceSlabs() =>
+            new WebService().DataDownload<DistanceSlabsModel>("http://shipping.example:8082/api/DistanceSlabs");
+
+        public void UpdateDistanceSlabs(List<DistanceSlabsModel> list)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+            {
+                conn.Open();
+                conn.Execute("delete from Distance_Slabs;");
+                conn.Execute("insert into Distance_Slabs (ZoneName, DistanceSlab, [min], [max], [range]) values (@ZoneName, @DistanceSlab, @min, @max, @range);", list);
+            }
+        }
+
+        public List<DistanceSlabsModel> getDistanceSlabs()
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+                return conn.Query<DistanceSlabsModel>("select * from Distance_Slabs order by [min];").ToList();
+        }
+
+        public List<MofaApostilleCountries> GetApostilleCountries() =>
+            new WebService().DataDownload<MofaApostilleCountries>("http://shipping.example:8082/api/ApostilleCountries");
+
+        public void UpdateApostilleCountries(List<MofaApostilleCountries> list)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+            {
+                conn.Open();
+                conn.Execute("delete from Mofa_Apostille_Countries;");
+                conn.Execute("insert into Mofa_Apostille_Countries (id, country_name) values (@id, @country_name);", list);
+            }
         }
     }
 }
