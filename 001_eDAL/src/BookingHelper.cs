@@ -550,7 +550,7 @@ namespace eDAL
     
         // MTD commission for the current cycle (from the 21st), priced by the local commission table:
         // a percent row takes Commision % of the amount, any other row Commision per consignment.
-        public double GetCommission(int uid, string empNo, List<MtdCommsion> commisions)
+        public double GetCommission(int uid, int empNo, List<MtdCommsion> commisions)
         {
             using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
             {

@@ -1,3 +1,5 @@
+using Dapper;
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
@@ -1582,6 +1584,12 @@ order by sale_date desc, sale_time desc;";
             {
                 return false;
             }
+        }
+    
+        public List<MofaApostilleCountries> getAllApostilleCountries()
+        {
+            using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+                return con.Query<MofaApostilleCountries>("select id, country_name from Mofa_Apostille_Countries order by country_name;").ToList();
         }
     }
 }

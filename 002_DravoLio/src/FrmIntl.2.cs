@@ -275,7 +275,7 @@ namespace DravoLio
                 if (country == "")
                     return 0;
                 
-                this._dollarDate = client.DollarRate;
+                this._dollarDate = client.get_DollarRate();
                 rateParam.ClientId = "999999";
                 rateParam.Destination = country;
                 rateParam.LocalRateApply = 0;

@@ -358,7 +358,7 @@ namespace DravoLio
         private void ValidateForm(System.Data.SqlClient.SqlConnection connection)
         {
             var clientRateHelper = new eDAL.ClientRateHelper();
-            var dollarRate = clientRateHelper.DollarRate;
+            var dollarRate = clientRateHelper.get_DollarRate();
             if (dollarRate <= 0)
             {
                 throw new ArgumentException("Please update dollar rate of current month.");

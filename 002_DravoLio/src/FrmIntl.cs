@@ -459,7 +459,7 @@ namespace DravoLio
             try
             {
 
-                dolar_rate = objRateCls.DollarRate;
+                dolar_rate = objRateCls.get_DollarRate();
                 // A zero or negative dollar rate only raises a warning and loading continues.
                 // Booking is not blocked here.
                 if (dolar_rate <= 0)
