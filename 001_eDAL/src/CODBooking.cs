@@ -6,6 +6,7 @@ using System.Text;
 using System.Net;
 using Newtonsoft.Json;
 using System.IO;
+using Dapper;
 
 namespace eDAL
 {
@@ -395,6 +396,32 @@ namespace eDAL
                 return "COD API Error: \n\n " + ex.Message;
             }
             return "OK";
+        }
+
+        // The single-CN discount save (frmCodElroliaCnDiscount.Add): scheme percent, items and VAS rows
+        // of one CN, and the VAS rows of a saved transaction marked for upload again.
+        public int GetDiscountRateWise(int discountId, int expressId)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+                return conn.ExecuteScalar<int?>("SELECT TOP 1 Discount_Local FROM Discount WHERE Id = @discountId AND Is_Deleted = 0", new { discountId }) ?? 0;
+        }
+
+        public void Add(List<COD_Items> items)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+                conn.Execute("INSERT INTO Cod_Items (CN_Number, Sr_No, Express_Id, Item_Title, Item_Amount, Activity, Sync) VALUES (@CN_Number, @Sr_No, @Express_Id, @Item_Title, @Item_Amount, GETDATE(), 0)", items);
+        }
+
+        public void Add_Booking_Vas_Info_CN(List<VasBooking> vas, int transId)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+                conn.Execute("INSERT INTO Vas_Booking_Detail (CN_Number, Vas_Id, Vas_Code, Vas_Amount, Activity) VALUES (@CN_Number, @Vas_Id, @Vas_Code, @Vas_Amount, GETDATE())", vas);
+        }
+
+        public static void Upd_DeliveryCN_Status_VAS(int transId)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+                conn.Execute("UPDATE Vas_Booking_Detail SET Sync = 0 WHERE CN_Number IN (SELECT CN_Number FROM Cod_Booking_Detail WHERE Trans_Id = @transId)", new { transId });
         }
 
        

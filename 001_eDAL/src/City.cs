@@ -11,6 +11,7 @@ namespace eDAL
         public string Color { get; set; }
         public int City_Id { get; set; }
         public string Location { get; set; }
+        public string Region { get; set; }
         public string Zone_Id { get; set; }
         public int cityId { get; set; }
         public int city_id { get; set; }

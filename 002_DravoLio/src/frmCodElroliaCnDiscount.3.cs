@@ -75,8 +75,8 @@ namespace DravoLio
                         CityHelper helper = new CityHelper();
                         List<City> source = helper.getOverlandZone(comFunction.login_city_zone);
                         string str = (from cty in source
-                                      where cty.CITY_ID == comFunction.login_city_id
-                                      select cty.OVERLAND_ZONE).FirstOrDefault<string>();
+                                      where cty.CITY_ID.ToString() == comFunction.login_city_id
+                                      select cty.Overland_Zone).FirstOrDefault<string>();
                         // For these discounts from an "A" overland zone with shipment type "3",
                         // the destination is swapped to the station's zone "B" city, so the rate
                         // follows that zone instead of the selected city.

@@ -2,8 +2,6 @@ namespace DravoLio
 {
     partial class frmCodElroliaCnDiscount
     {
-        private System.ComponentModel.IContainer components = null;
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
