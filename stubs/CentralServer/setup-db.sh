@@ -3,8 +3,9 @@
 #  - central: what the web-service stand-in serves and stores (central.sql); account central/central
 #  - the central MySQL databases the program reaches directly (elrolia, elrolia_int, elrolia_billing,
 #    elrolia_ref) with the accounts its connection strings name: root with the passwords
-#    YOUR_DB_PASSWORD, YOUR_PASSWORD and <db-password> (all three accepted for root@127.0.0.1, next to the
-#    empty password stubs/mariadb.sh gives it).
+#    YOUR_DB_PASSWORD, YOUR_PASSWORD and <db-password>, all accepted for root@127.0.0.1 next to the empty
+#    password stubs/mariadb.sh gives it (MySql.Data 6.9 manages the first two only; <db-password> has no
+#    caller). GlobalVariables.TeldefenServerconnString should use root / YOUR_DB_PASSWORD.
 # The host names db.example, db.courier.example, billing-db.example, dbserver.example must resolve to
 # 127.0.0.1 (/etc/hosts) and MariaDB must listen on 3306 there, since the code names no port.
 # Env: DB_SOCKET (preferred) or DB_HOST (127.0.0.1) + DB_PORT (3306); DB_USER (root), DB_PASSWORD ('').
@@ -19,9 +20,14 @@ CREATE USER IF NOT EXISTS 'central'@'localhost' IDENTIFIED BY 'central';
 GRANT ALL ON central.* TO 'central'@'127.0.0.1';
 GRANT ALL ON central.* TO 'central'@'localhost';
 CREATE USER IF NOT EXISTS 'root'@'127.0.0.1';
-ALTER USER 'root'@'127.0.0.1' IDENTIFIED VIA mysql_native_password USING PASSWORD('')
-  OR mysql_native_password USING PASSWORD('YOUR_DB_PASSWORD') OR mysql_native_password USING PASSWORD('YOUR_PASSWORD')
+-- MySql.Data 6.9 follows one authentication switch only: its passwords come first, in the order of use
+-- (MySqlConnector and the mariadb client follow any number of switches).
+ALTER USER 'root'@'127.0.0.1' IDENTIFIED VIA mysql_native_password USING PASSWORD('YOUR_DB_PASSWORD')
+  OR mysql_native_password USING PASSWORD('YOUR_PASSWORD') OR mysql_native_password USING PASSWORD('')
   OR mysql_native_password USING PASSWORD('<db-password>');
+-- MySql.Data 6.9 fails on the NULL collation ids of SHOW COLLATION (MariaDB >= 10.10) without this
+-- (better still: start mariadbd with --old-mode=NO_NULL_COLLATION_IDS).
+SET GLOBAL old_mode = CONCAT_WS(',', NULLIF(@@global.old_mode, ''), 'NO_NULL_COLLATION_IDS');
 GRANT ALL ON *.* TO 'root'@'127.0.0.1' WITH GRANT OPTION;
 
 CREATE DATABASE IF NOT EXISTS elrolia CHARACTER SET utf8mb4;
@@ -34,8 +40,7 @@ GRANT SELECT ON elrolia.* TO 'central'@'localhost';
 USE elrolia;
 CREATE TABLE IF NOT EXISTS rms_cod_booking (CN_Number VARCHAR(12) PRIMARY KEY, Trans_Id INT NOT NULL, Express_Id INT NOT NULL, Express_Name VARCHAR(60) NOT NULL,
   Shipment_Type VARCHAR(20) NOT NULL, Origin_Id INT NOT NULL, Status VARCHAR(4) NOT NULL, elrolia_cn INT NOT NULL DEFAULT 0, is_pushed INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL);
-CREATE TABLE IF NOT EXISTS test_rms_cod_booking LIKE rms_cod_booking;
-ALTER TABLE test_rms_cod_booking DROP PRIMARY KEY;
+CREATE TABLE IF NOT EXISTS test_rms_cod_booking AS SELECT * FROM rms_cod_booking WHERE 0;
 INSERT IGNORE INTO rms_cod_booking VALUES ('50100000101', 1, 101, 'KHI Express Centre', 'OVERNIGHT', 1, 'CB', 0, 0, 1),
   ('50100000102', 2, 101, 'KHI Express Centre', 'OVERNIGHT', 1, 'RC', 0, 0, 2), ('50200000101', 3, 102, 'LHE Express Centre', 'OVERLAND', 2, 'CB', 0, 0, 1);
 CREATE TABLE IF NOT EXISTS city (CITY_ID VARCHAR(5) PRIMARY KEY, CITY_NAME VARCHAR(60) NOT NULL, PROVINCE VARCHAR(20) NOT NULL);
