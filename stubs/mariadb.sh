@@ -24,7 +24,7 @@ start)
   mariadbd --no-defaults $USER_OPT --datadir="$DIR/data" --socket="$SOCK" \
     --pid-file="$DIR/mariadbd.pid" --log-error="$DIR/error.log" \
     --bind-address=127.0.0.1 --port="$PORT" --skip-name-resolve \
-    --sql-mode=NO_ENGINE_SUBSTITUTION --lower-case-table-names=1 \
+    --sql-mode=NO_ENGINE_SUBSTITUTION --lower-case-table-names=1 --old-mode=NO_NULL_COLLATION_IDS \
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
     --max-allowed-packet=64M --innodb-buffer-pool-size=64M >/dev/null 2>&1 &
   i=0

@@ -21,7 +21,7 @@ start)
   sh "$ROOT/stubs/CentralServer/trust-ca.sh" >/dev/null
   nohup dotnet "$SQLSERVER" 14330 > "$RUN/sqlserver.log" 2>&1 &
   echo $! > "$RUN/sqlserver.pid"
-  nohup dotnet "$CENTRAL" 18080 > "$RUN/central.log" 2>&1 &
+  CENTRAL_DB_PORT=3306 nohup dotnet "$CENTRAL" 18080 > "$RUN/central.log" 2>&1 &
   echo $! > "$RUN/central.pid"
   for port in 14330 18080; do
     i=0; until (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do
