@@ -3,6 +3,8 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build DravoLio.slnx -nologo -v q
+bash stubs/services.sh stop >/dev/null 2>&1 || true
+rm -rf run/mariadb
 bash stubs/services.sh start
 trap 'bash stubs/services.sh stop >/dev/null' EXIT
 . run/env.sh
