@@ -79,7 +79,7 @@ namespace DravoLio
                 {
                     if (DataUpload<Discount>(url, discounts))
                     {
-                        var times = discounts.Select(w => w.CN_NUMBER).ToList();
+                        var times = discounts.Select(w => w.CN_Number).ToList();
                         var strCns = $"'{string.Join("','", times.Select(w => w))}'";
                         discountMngr.UpdateDiscountBookingSyncStatus(strCns);
                     }
@@ -97,7 +97,7 @@ namespace DravoLio
                 {
                     if (DataUpload<Discount>(url, discount))
                     {
-                        var times = discount.Select(w => w.CN_NUMBER).ToList();
+                        var times = discount.Select(w => w.CN_Number).ToList();
                         var strCns = $"'{string.Join("','", times.Select(w => w))}'";
                         codhelperobj.UpdateCodDiscountBookingSyncStatus(strCns);
                     }
@@ -251,7 +251,7 @@ namespace DravoLio
                 {
                     if (DataUpload<VasBooking>(url, vasbooking))
                     {
-                        var times = vasbooking.Select(w => w.Cn_number).ToList();
+                        var times = vasbooking.Select(w => w.CN_Number).ToList();
                         var strCns = $"'{string.Join("','", times.Select(w => w))}'";
                         VAS.UpdateVasSyncStatus(strCns);
                     }
@@ -351,7 +351,7 @@ namespace DravoLio
                 {
                     if (DataUpload<NonCoreBooking>(url, serviceAttest))
                     {
-                        var times = serviceAttest.Select(x => x.service_attest_id).ToList();
+                        var times = serviceAttest.Select(x => x.CN_Number).ToList();
                         foreach (var time in times)
                         {
                             ncObj.UpdateServiceAttestSyncStatus(time);
@@ -365,7 +365,7 @@ namespace DravoLio
                 {
                     if (DataUpload<NonCoreBooking>(url, ncBk))
                     {
-                        var names = ncBk.Select(w => w.service_attest_id).ToList();
+                        var names = ncBk.Select(w => w.CN_Number).ToList();
                         foreach (var time in names)
                         {
                             ncObj.UpdateAttestProductsDetailStatus(time);
@@ -378,7 +378,7 @@ namespace DravoLio
                 {
                     if (DataUpload<NonCoreBooking>(url, nonCoreBookings))
                     {
-                        var numbers = nonCoreBookings.Select(w => w.CN_id).ToList();
+                        var numbers = nonCoreBookings.Select(w => w.Id).ToList();
                         string CN_id = $"{string.Join(",", numbers.Select(w => w))}";
                         bool result = ncObj.UpdateNonCoreSyncStatus(CN_id);
                     }
@@ -394,7 +394,7 @@ namespace DravoLio
                 {
                     if (DataUpload<DropCNDetailsResponseData>(url, dropOffs))
                     {
-                        var numbers = dropOffs.Select(w => w.DropOff_Id).ToList();
+                        var numbers = dropOffs.Select(w => w.id).ToList();
                         string DropOff_Ids = $"{string.Join(",", numbers.Select(w => w))}";
                         bool result = doObj.UpdateDropOffSyncStatus(DropOff_Ids);
                     }
@@ -410,7 +410,7 @@ namespace DravoLio
                 {
                     if (DataUpload<PralBooking>(url, pralBooking))
                     {
-                        var numbers = pralBooking.Select(w => w.Trip_No).ToList();
+                        var numbers = pralBooking.Select(w => w.CN_Number).ToList();
                         string Trip_No = $"{string.Join(",", numbers.Select(w => w))}";
                         foreach (var num in numbers)
                         {
@@ -426,7 +426,7 @@ namespace DravoLio
                 {
                     if (DataUpload<PralItem>(url, pralBookingItem))
                     {
-                        var numbers = pralBookingItem.Select(w => w.Pral_Item_ID).ToList();
+                        var numbers = pralBookingItem.Select(w => w.ItemCode).ToList();
                         string Pral_Item_ID = $"{string.Join(",", numbers.Select(w => w))}";
                         foreach (var num in numbers)
                         {
