@@ -91,7 +91,7 @@ namespace DravoLio
             try
             {
                 eDAL.CODBookingHelper bookingH = new eDAL.CODBookingHelper(); cn_Numbertext.Text = "";
-                var overnight_cities = lstcities.Where(c => c.Express_Flag.Contains("T")).ToList();
+                var overnight_cities = lstcities.Where(c => (c.Express_Flag ?? "").Contains("T")).ToList();
 
                 // -------------------- Start Another CN for Overnight -------------
                 if ((int)cmb_ship_type.SelectedValue == 17 || (int)cmb_ship_type.SelectedValue == 20 || (int)cmb_ship_type.SelectedValue == 21 || (int)cmb_ship_type.SelectedValue == 22 || (int)cmb_ship_type.SelectedValue == 23 || (int)cmb_ship_type.SelectedValue == 24 || (int)cmb_ship_type.SelectedValue == 25 || (int)cmb_ship_type.SelectedValue == 27 || (int)cmb_ship_type.SelectedValue == 28 || (int)cmb_ship_type.SelectedValue == 32 || (int)cmb_ship_type.SelectedValue == 35 || (int)cmb_ship_type.SelectedValue == 36 || (int)cmb_ship_type.SelectedValue == 37 || (int)cmb_ship_type.SelectedValue == 40 || (int)cmb_ship_type.SelectedValue == 41 || (int)cmb_ship_type.SelectedValue == 52 || (int)cmb_ship_type.SelectedValue == 53)
@@ -166,14 +166,14 @@ namespace DravoLio
                 rateParam.Destination = cmb_City.SelectedValue.ToString();
                 // FirstOrDefault yields null when no shipment row matches this express and city.
                 // Reading Local_Rates_Apply then throws, and the catch below shows the message.
-                rateParam.LocalRateApply = listShip.Where(x => x.Express_Id == comFunction.Express_Id && x.City_Id == cmb_City.SelectedValue.ToString()).FirstOrDefault().Local_Rates_Apply;
+                rateParam.LocalRateApply = listShip.Where(x => x.Shipment_Code_Id == Convert.ToInt32(cmb_ship_type.SelectedValue)).FirstOrDefault().Local_Rates_Apply;
                 rateParam.MinKg = 0;
                 rateParam.PayMode = cmb_PayMode.Text;
                 rateParam.Shipment = Convert.ToInt16(cmb_ship_type.SelectedValue);
                 rateParam.Station = comFunction.d_city_id;
                 rateParam.Weight = Convert.ToDecimal(txt_ChargeWeight.Text);
                 rateParam.Extra = 0;
-                List<eDAL.Shipment> packages = listShip.Where(x => x.Express_Id == comFunction.Express_Id && x.City_Id == cmb_City.SelectedValue.ToString()).ToList();
+                List<eDAL.Shipment> packages = listShip.Where(x => x.Shipment_Code_Id == Convert.ToInt32(cmb_ship_type.SelectedValue)).ToList();
                 // Pieces are sent only when at least one shipment row exists for the city;
                 // otherwise zero is passed.
                 if (packages.Count() > 0)

@@ -238,12 +238,12 @@ namespace DravoLio
 
                 // Only retail COD cities with the "domestic" shipping attribute are offered as
                 // destinations.
-                var data = this.lstcities.Where(x => x.COD_retail == true && x.shipping_type_one_attribute == "domestic").ToList();
+                var data = this.lstcities.Where(x => x.is_destination_allowed == "1").ToList();
 
                 // Several city rows can share a name; grouping by Name keeps only the row with the
                 // highest id, so each city appears once in the list.
                 data = data.GroupBy(
-                   p => p.Name,
+                   p => p.name,
                    (key, g) => g.OrderByDescending(pa => pa.id).FirstOrDefault()).ToList();
 
                 // The handler is detached while the data source and selection are set, so binding
@@ -251,7 +251,7 @@ namespace DravoLio
                 // reattached afterwards.
                 cmb_City.SelectedIndexChanged -= new System.EventHandler(this.cmb_City_SelectedIndexChanged);
                 cmb_City.DataSource = data;
-                cmb_City.DisplayMember = "Name";
+                cmb_City.DisplayMember = "name";
                 cmb_City.ValueMember = "id";
                 cmb_City.SelectedValue = comFunction.d_city_id;
                 cmb_City.SelectedIndexChanged += new System.EventHandler(cmb_City_SelectedIndexChanged);
