@@ -12,11 +12,9 @@ namespace eDAL
    /// </summary>
    public class CODCity
     {
-       public string Name { get; set; }
        public bool COD_retail { get; set; }
        public string City_Name { get; set; }
        public string Express_Flag { get; set; }
-       public int Id { get; set; }
        public bool Is_Deleted { get; set; }
        public string connote_code { get; set; }
        public int enabled { get; set; }

@@ -638,7 +638,6 @@ namespace DravoLio
                 var apiGetUrl = bk.Cn_Type == "Rtc" ? comFunction.rtcGetApiUrl + "/" + bk.cn_number.Trim() : comFunction.codGetApiUrl + "/" + bk.cn_number.Trim();
                 var apiAuthToken = bk.Cn_Type == "Rtc" ? comFunction.apiBookingTokenV2 : comFunction.apiBookingTokenV2;
 
-                httpClient.DefaultRequestHeaders.TransferEncodingChunked = true;
                 httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", apiAuthToken);
                 httpClient.DefaultRequestHeaders.Add("X-IBM-Client-Id", comFunction.apiClientId);
                 httpClient.DefaultRequestHeaders.Add("X-IBM-Client-Secret", comFunction.apiClientSecret);
@@ -674,6 +673,7 @@ namespace DravoLio
 
                         HttpContent content = new StringContent(payload, System.Text.Encoding.UTF8, "application/json");
 
+                        httpClient.DefaultRequestHeaders.TransferEncodingChunked = true;
                         var response_post = httpClient.PostAsync(postApiUrl, content).Result;
 
                         if (response_post.IsSuccessStatusCode == true)

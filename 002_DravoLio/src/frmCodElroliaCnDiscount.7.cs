@@ -664,7 +664,7 @@ namespace DravoLio
                 CODBookingHelper bookingHelper = new CODBookingHelper();
                 txt_Disc_cnno.Text = "";
 
-                var codCities = listCodCities.Where(x => x.Id == System.Convert.ToInt32(cmb_Disc_City.SelectedValue)).ToList();
+                var codCities = listCodCities.Where(x => System.Convert.ToInt32(x.id) == System.Convert.ToInt32(cmb_Disc_City.SelectedValue)).ToList();
 
                 // These shipment type ids draw from the overnight pool. The ids below draw from
                 // the detain pool. Any other id leaves the number blank.
