@@ -275,7 +275,7 @@ namespace DravoLio
                 booking.Express_Name = comFunction.ExpressName;
                 // Throws if the shipment type id has no entry in listShip, because FirstOrDefault
                 // returns null and the catch then shows the message.
-                booking.Min_Kg = (int)listShip.Where(r => r.shipment_type_id == Convert.ToUInt32(booking.Shipment_Type_Id)).FirstOrDefault().Min_Kg;
+                booking.Min_Kg = (int)listShip.Where(r => r.Shipment_Code_Id == booking.Shipment_Type_Id).FirstOrDefault().Min_Kg;
                 // Nothing is added unless a consignment number is present and neither rate nor
                 // amount is empty or the literal "0". Every field above has already been parsed,
                 // so bad input in any of them fails earlier in the catch.
@@ -322,10 +322,10 @@ namespace DravoLio
                         cmbDiscount.Enabled = false;
                     }
 
-                    GetCn();
                     // Marks the consignment number as temporarily used once it has joined the
                     // batch.
                     disc.TempUsedCodCN(booking.CN_NUMBER);
+                    GetCn();
                     if (!cmb_Disc_City.Enabled)
                     {
                         cmb_Disc_City.Enabled = true;

@@ -56,7 +56,7 @@ namespace DravoLio
                         param.Destination = this.cmb_Disc_City.SelectedValue.ToString();
                         // FirstOrDefault returns null when no shipment type matches, and reading
                         // Local_Rates_Apply then throws; the catch below shows the message.
-                        param.LocalRateApply = listShip.Where<Shipment>(s => Convert.ToInt32(s.ShipmentType) == Convert.ToInt32(this.cmb_Disc_ship_type.SelectedValue)).FirstOrDefault<Shipment>().Local_Rates_Apply;
+                        param.LocalRateApply = listShip.Where<Shipment>(s => s.Shipment_Code_Id == Convert.ToInt32(this.cmb_Disc_ship_type.SelectedValue)).FirstOrDefault<Shipment>().Local_Rates_Apply;
                         param.PayMode = this.cmb_PayMode.Text;
                         param.Shipment = Convert.ToInt16(this.cmb_Disc_ship_type.SelectedValue);
                         param.Station = comFunction.d_city_id;

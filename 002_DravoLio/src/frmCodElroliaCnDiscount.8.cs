@@ -316,7 +316,7 @@ namespace DravoLio
                 // The charges are summed over every row, so the "gst_val" text shows the combined
                 // charge for all consignments in the list, not each row's own charge. The column
                 // must come back typed as int, or Field<int> throws.
-                double CN_Charges = Math.Round(Convert.ToDouble(dt_prn.AsEnumerable().Sum(row => row.Field<int>("charge_amount"))));
+                double CN_Charges = Math.Round(Convert.ToDouble(dt_prn.AsEnumerable().Sum(row => row.Field<int>("Gross_Amount"))));
                 var Gst_Amount = Math.Round(Convert.ToDouble(dt_prn.Rows[0]["Gst_Amount"]));
                 // The columns returned by the query may be read-only, so they are unlocked before
                 // gst_val and province are overwritten below.
