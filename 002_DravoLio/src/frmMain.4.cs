@@ -9,7 +9,6 @@ using System.Data.OleDb;
 using Newtonsoft.Json;
 using eDAL;
 using System.Net;
-using TrackingUSLCS;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
