@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using DravoLio.Remarks.NewRemarks;
 using eDAL;
 
 namespace DravoLio

@@ -6,11 +6,10 @@ namespace DravoLio
     using System.Diagnostics;
     using System.Linq;
     using System.Windows.Forms;
+    using eDAL;
 
     public partial class FrmIntl : Form
     {
-        private DataTable dtConsingee;
-        private DataTable dtShipper;
 
         private void AutoCompleteConsignee()
         {
@@ -322,7 +321,7 @@ namespace DravoLio
                     MessageBox.Show("Please select insurance type");
                     rdoNI.Focus();
                 }
-                else if (this.comFunction.Insurance == null)
+                else if (comFunction.Insurance == null)
                 {
                     MessageBox.Show("Please update system to download insurance.");
                     return;
