@@ -1582,6 +1582,7 @@ namespace DravoLio
             // 
             this.cmbBank.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbBank.FormattingEnabled = true;
+            this.cmbBank.Enabled = false;
             this.cmbBank.Location = new System.Drawing.Point(345, 253);
             this.cmbBank.Name = "cmbBank";
             this.cmbBank.Size = new System.Drawing.Size(110, 20);
@@ -1601,6 +1602,7 @@ namespace DravoLio
             // 
             this.cmbCardType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCardType.FormattingEnabled = true;
+            this.cmbCardType.Enabled = false;
             this.cmbCardType.Location = new System.Drawing.Point(345, 280);
             this.cmbCardType.Name = "cmbCardType";
             this.cmbCardType.Size = new System.Drawing.Size(110, 20);
@@ -1618,6 +1620,7 @@ namespace DravoLio
             // 
             // txtCardNo
             // 
+            this.txtCardNo.Enabled = false;
             this.txtCardNo.Location = new System.Drawing.Point(345, 307);
             this.txtCardNo.Mask = "00000******0000";
             this.txtCardNo.Name = "txtCardNo";
@@ -1637,6 +1640,7 @@ namespace DravoLio
             // 
             // dtCardExpiry
             // 
+            this.dtCardExpiry.Enabled = false;
             this.dtCardExpiry.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtCardExpiry.Location = new System.Drawing.Point(345, 334);
             this.dtCardExpiry.Name = "dtCardExpiry";
