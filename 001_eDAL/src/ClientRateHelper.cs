@@ -215,7 +215,7 @@ namespace eDAL
         /// there is none. Comparing month ends matches any day of the month: for example, 3 March
         /// and 28 March both give 31 March.
         /// </summary>
-        public decimal DollarRate { get
+        public decimal get_DollarRate()
         {
             SqlConnection conn = new SqlConnection(GlobalVariables.connString);
             SqlCommand sqlCmd = conn.CreateCommand();
@@ -239,7 +239,7 @@ namespace eDAL
             {
                 throw ex;
             }
-        } }
+        }
         
         
         //for Distance Tariff Zone
