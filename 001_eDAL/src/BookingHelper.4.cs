@@ -416,6 +416,12 @@ namespace eDAL
                                         ADD [Vas] INT DEFAULT ((0)) NOT NULL;
                                     END;";
                 ExNQ42 = cmd.ExecuteNonQuery();
+                cmd.CommandText = @"IF COL_LENGTH('[dbo].Service_Attest_Booking', 'Detail_Sync') IS NULL
+                                    BEGIN
+                                        ALTER TABLE Service_Attest_Booking 
+                                        ADD [Detail_Sync] INT DEFAULT ((0)) NOT NULL;
+                                    END;";
+                ExNQ42 = cmd.ExecuteNonQuery();
                 // Existing cities get Mtd_Days = 1, not 0.
                 cmd.CommandText = @"IF COL_LENGTH('[dbo].Mtd_City', 'Mtd_Days') IS NULL
                                     BEGIN                       

@@ -1,3 +1,4 @@
+using Dapper;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -97,6 +98,24 @@ namespace eDAL
                     END;";
 
                 var result4 = cmd.ExecuteNonQuery();
+
+                cmd.CommandText = @"IF NOT EXISTS (select name from sysobjects where name = 'Dynamic_Tariff_Discount') 
+                   BEGIN
+                       CREATE TABLE [dbo].[Dynamic_Tariff_Discount]
+                       (
+                        [Id] INT NOT NULL PRIMARY KEY, [ClientId] NVARCHAR(10) NULL, [ShipmentTypeId] NVARCHAR(10) NULL,
+                        [DiscountCode] NVARCHAR(50) NULL, [DiscountTitle] NVARCHAR(50) NULL, [DiscountDetail] NVARCHAR(MAX) NULL,
+                        [MinValue] NVARCHAR(50) NULL, [MaxValue] INT DEFAULT ((0)) NOT NULL, [DiscountType] NVARCHAR(50) NULL,
+                        [DistanceFrom] NVARCHAR(20) NULL, [DistanceTo] NVARCHAR(20) NULL, [RatingZone] NVARCHAR(50) NULL,
+                        [WeightFrom] NVARCHAR(20) NULL, [WeightTo] NVARCHAR(20) NULL, [ExpressId] NVARCHAR(10) NULL,
+                        [DiscountedRate] INT DEFAULT ((0)) NOT NULL, [EffectFrom] NVARCHAR(20) NULL, [EffectTo] NVARCHAR(20) NULL,
+                        [ExpiryDate] NVARCHAR(20) NULL, [CityId] INT DEFAULT ((0)) NOT NULL, [Lut] NUMERIC(18) DEFAULT ((0)) NULL,
+                        [IsDeleted] TINYINT DEFAULT ((0)) NOT NULL, [DiscountCalculation] NVARCHAR(50) NULL, [IsAddKg] INT DEFAULT ((0)) NOT NULL,
+                        [ExpressName] NVARCHAR(100) NULL, [DistanceSlab] NVARCHAR(100) NULL
+                       );
+                    END;";
+
+                cmd.ExecuteNonQuery();
                 conn.Close();
                 return true;
 
@@ -1675,6 +1694,29 @@ WHERE   status  in ('RC') AND Book_date between @from and @to";
             {
                 throw ex;
             }
+        }
+
+        public List<DynamicDiscountModel> DownloadDynamicTariffDiscounts(int expressId) =>
+            new WebService().DataDownload<DynamicDiscountModel>("http://shipping.example:8082/api/DynamicTariff?exp=" + expressId);
+
+        public void UpdateDynamicTariffDiscounts(List<DynamicDiscountModel> list)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+            {
+                conn.Open();
+                conn.Execute("delete from Dynamic_Tariff_Discount;");
+                conn.Execute(@"insert into Dynamic_Tariff_Discount (Id, ClientId, ShipmentTypeId, DiscountCode, DiscountTitle, DiscountDetail, MinValue, [MaxValue], DiscountType, DistanceFrom, DistanceTo,
+                                   RatingZone, WeightFrom, WeightTo, ExpressId, DiscountedRate, EffectFrom, EffectTo, ExpiryDate, CityId, Lut, IsDeleted, DiscountCalculation, IsAddKg, ExpressName, DistanceSlab)
+                               values (@Id, @ClientId, @ShipmentTypeId, @DiscountCode, @DiscountTitle, @DiscountDetail, @MinValue, @MaxValue, @DiscountType, @DistanceFrom, @DistanceTo,
+                                   @RatingZone, @WeightFrom, @WeightTo, @ExpressId, @DiscountedRate, @EffectFrom, @EffectTo, @ExpiryDate, @CityId, @Lut, @IsDeleted, @DiscountCalculation, @IsAddKg, @ExpressName, @DistanceSlab);", list);
+            }
+        }
+
+        public List<DynamicDiscountModel> getDynamicTariffDiscounts()
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+                return conn.Query<DynamicDiscountModel>(@"select *, DiscountCode as Discount_Code, DiscountTitle as Discount_Title, DiscountCalculation as Discount_Calculation,
+                    DistanceSlab as [range], CAST(ShipmentTypeId AS INT) as shp_type from Dynamic_Tariff_Discount where IsDeleted = 0 order by DiscountTitle;").ToList();
         }
     }
 }

@@ -1586,6 +1586,22 @@ order by sale_date desc, sale_time desc;";
             }
         }
     
+        // attested products of the service attest bookings whose detail is not uploaded yet
+        public List<NonCoreBooking> getPendingAttestProductsDetail()
+        {
+            using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+                return con.Query<NonCoreBooking>(@"select b.CN_NUMBER as CN_Number, b.Trans_Id, b.Booking_Type, b.Express_Id, b.Vendor_Id, b.Product_Id, v.Vendor_Name, p.Product_Name,
+                    b.Unit_Price, b.Quantity, b.Quantity as PCS, b.Leopard_Rate, b.Gross_Amount, b.City_Id, b.Remarks, b.nic_number as Cnic_From
+                    from Service_Attest_Booking b LEFT JOIN NonCore_Products p on b.Product_Id = p.Product_Id LEFT JOIN NonCore_Vendors v on b.Vendor_Id = v.Vendor_Id
+                    where b.Detail_Sync = 0 and b.Is_Deleted = 0").ToList();
+        }
+
+        public bool UpdateAttestProductsDetailStatus(string cn)
+        {
+            using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+                return con.Execute("update Service_Attest_Booking set Detail_Sync = 1 where CN_NUMBER = @cn;", new { cn }) > 0;
+        }
+
         public List<MofaApostilleCountries> getAllApostilleCountries()
         {
             using (SqlConnection con = new SqlConnection(GlobalVariables.connString))

@@ -198,7 +198,7 @@ namespace DravoLio
                 {
                     if (DataUpload<_1LinkWrapperAPIModel>(url, _1linklist))
                     {
-                        var names = _1linklist.Select(x => x.CNNumber).ToList();
+                        var names = _1linklist.Select(x => x.Trans_Id).ToList();
                         var strCns = $"'{string.Join("','", names.Select(x => x))}'";
                         _1linkobj.update1linkBillTranSync(strCns);
                     }
@@ -212,7 +212,7 @@ namespace DravoLio
                 {
                     if (DataUpload<_1LinkWrapperAPIModel>(url, _1LinkInquirylist))
                     {
-                        var names = _1LinkInquirylist.Select(x => x.CNNumber).ToList();
+                        var names = _1LinkInquirylist.Select(x => x.Trans_Id).ToList();
                         var strCns = $"'{string.Join("','", names.Select(x => x))}'";
                         _1linkobj.update1linkBillInquirySync(strCns);
                     }

@@ -463,7 +463,7 @@ namespace DravoLio
 				URI = "http://parcelhub.example:8082/api/MtdRefund/";
 
 
-				List<MtdRefund> _refndbookings = @__mtd.getPendingRefundBooking();
+				List<Booking> _refndbookings = @__mtd.getPendingRefundBooking();
 
 				if (_refndbookings.Count > 0)
 				{

@@ -29,6 +29,7 @@ class Resp
 {
     public int Code = 200;
     public string Type = "application/json; charset=utf-8", Body = "";
+    public byte[] Raw;
     public static Resp Json(JsonNode n, int code = 200) => new() { Code = code, Body = n == null ? "null" : n.ToJsonString(Central.JOpt) };
 }
 
@@ -126,7 +127,7 @@ static partial class Central
             try { resp = await Dispatch(r); }
             catch (Exception e) { Console.Error.WriteLine($"{r.Method} {r.Path}: {e.Message}"); resp = Resp.Json(new JsonObject { ["status"] = 0, ["message"] = e.Message }, 500); }
             Console.WriteLine($"{DateTime.Now:HH:mm:ss} {r.Method} {(tlsHost != null ? "https" : "http")}://{r.Host}{u.PathAndQuery} -> {resp.Code}");
-            var body = Encoding.UTF8.GetBytes(resp.Body);
+            var body = resp.Raw ?? Encoding.UTF8.GetBytes(resp.Body);
             bool close = r.H.GetValueOrDefault("Connection", "").Equals("close", StringComparison.OrdinalIgnoreCase)
                 || r.H.GetValueOrDefault("Proxy-Connection", "").Equals("close", StringComparison.OrdinalIgnoreCase);
             var head = $"HTTP/1.1 {resp.Code} {(resp.Code == 200 ? "OK" : ((HttpStatusCode)resp.Code).ToString())}\r\nContent-Type: {resp.Type}\r\n"

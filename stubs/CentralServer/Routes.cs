@@ -19,6 +19,7 @@ static partial class Central
         new(G, "/api/City", "", DL("SELECT CITY_ID City_Id, CITY_NAME City_Name, BARCODE City_Short_Code, GW_City_Id FROM city WHERE Is_Delete = 1")),
         new(G, "/api/City/{}", "", DL("SELECT * FROM zone_color WHERE LUT > @p0")),
         new(G, "/api/City", "a,b", DL("SELECT * FROM dravario_country")),
+        new(G, "/api/City", "a,b,c", DL("SELECT * FROM dravario_city")),
         new(G, "/api/OverlandZone", "lut", DL("SELECT * FROM overland_zone WHERE Lut > @LUT")),
         new(G, "/api/gst", "p", DL("SELECT * FROM province")),
         new(G, "/api/Gst", "", DL("SELECT * FROM gst_province")),
@@ -72,6 +73,11 @@ static partial class Central
         new(G, "/api/ServerTime", "", _ => Task.FromResult(Now())),
         new(G, "/Svc/api/ServiceLocations/GetDateTime", "", _ => Task.FromResult(Now())),
         new(G, "/api/trackops", "cn", Track),
+        new(G, "/api/MtdCommision", "city", DL("SELECT * FROM mtd_commision WHERE City_id IN (0, @city)")),
+        new(G, "/api/DistanceSlabs", "", DL("SELECT * FROM distance_slab")),
+        new(G, "/api/ApostilleCountries", "", DL("SELECT * FROM apostille_country")),
+        new(G, "/api/DynamicTariff", "exp", DL("SELECT * FROM dynamic_tariff WHERE ExpressId IN ('0', @exp)")),
+        new(G, "/downloads/{}", "", Download),
         new(G, "/", "*", _ => Task.FromResult(new Resp { Type = "text/html", Body = "<html><body>CentralServer stand-in</body></html>" })),
 
         new(P, "/api/Booking", "*", UL("booking")),
@@ -100,6 +106,7 @@ static partial class Central
         new(P, "/api/DRAVARIO", "*", UL("dravario")),
         new(P, "/api/CreditDiscount", "*", UL("credit_discount")),
         new(P, "/api/CODExpressBooking", "*", UL("cod_express_booking")),
+        new(P, "/api/Log", "*", UL("log")),
         new(P, "/galdenix/api/Compaign/UpdateCompaign", "*", UL("compaign_use")),
         new(P, "/galdenix/api/Compaign/CheckCompaign", "*", DL("SELECT * FROM compaign WHERE COMPAIN_CODE = @body AND ISACTIVE = 1 ORDER BY EXPIRY_DATE DESC")),
         new(P, "/portal/api/Compaign/CheckCourier", "*", DL("SELECT * FROM courier WHERE COUR_ID = @body")),
@@ -145,6 +152,21 @@ static partial class Central
             return Resp.Json(new JsonObject { ["Message"] = "Authorization has been denied for this request." }, 401);
         await using var c = await Db();
         return Resp.Json(await Rows(c, "SELECT * FROM tracker WHERE CN_Number = @cn ORDER BY ord = 0 DESC, ord", r));
+    }
+
+    /// <summary>A file of run/downloads (application update); a missing .zip is made as a small archive with one note.</summary>
+    static Task<Resp> Download(Req r)
+    {
+        var f = Path.Combine(RunDir, "downloads", Path.GetFileName(r.Seg[0]));
+        if (!File.Exists(f) && f.EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(f));
+            using var z = System.IO.Compression.ZipFile.Open(f, System.IO.Compression.ZipArchiveMode.Create);
+            using var w = new StreamWriter(z.CreateEntry("update.txt").Open());
+            w.Write($"{Path.GetFileName(f)} from the CentralServer stand-in, {DateTime.Now:yyyy-MM-dd}\n");
+        }
+        return Task.FromResult(File.Exists(f) ? new Resp { Type = "application/zip", Raw = File.ReadAllBytes(f) }
+            : Resp.Json(new JsonObject { ["status"] = 0, ["message"] = "no such file" }, 404));
     }
 
     static async Task<Resp> DistanceTariff(Req r)

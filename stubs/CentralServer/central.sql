@@ -35,6 +35,11 @@ CREATE TABLE IF NOT EXISTS dravario_country (Country_Id INT PRIMARY KEY, Country
   HasZipCode VARCHAR(1) NOT NULL, Country_Zone VARCHAR(4) NOT NULL);
 INSERT IGNORE INTO dravario_country VALUES (1, 'PK', 'PAKISTAN', 'N', 'A'), (2, 'AE', 'UNITED ARAB EMIRATES', 'N', 'B'), (3, 'GB', 'UNITED KINGDOM', 'Y', 'D'), (4, 'US', 'UNITED STATES', 'Y', 'E');
 
+CREATE TABLE IF NOT EXISTS dravario_city (Country_Code VARCHAR(4) NOT NULL, Country_Name VARCHAR(60) NOT NULL, State_Code VARCHAR(10) NOT NULL, State VARCHAR(40) NOT NULL,
+  City_Name VARCHAR(60) NOT NULL, City_Code VARCHAR(10) NOT NULL, Short_Zip VARCHAR(10) NOT NULL, Long_Zip VARCHAR(10) NOT NULL, PRIMARY KEY (Country_Code, City_Name, Short_Zip));
+INSERT IGNORE INTO dravario_city VALUES ('GB', 'UNITED KINGDOM', '', '', 'LONDON', 'LON', 'E1', 'E20'), ('US', 'UNITED STATES', 'NY', 'NEW YORK', 'NEW YORK', 'NYC', '10001', '10299'),
+  ('AE', 'UNITED ARAB EMIRATES', '', '', 'DUBAI', 'DXB', '', '');
+
 CREATE TABLE IF NOT EXISTS overland_zone (Origin_Zone VARCHAR(10) NOT NULL, City_Id VARCHAR(10) NOT NULL, City_Name VARCHAR(60) NOT NULL,
   Ole_Zone VARCHAR(10) NOT NULL, Via VARCHAR(20) NOT NULL DEFAULT '', Lut BIGINT NOT NULL DEFAULT 1, PRIMARY KEY (Origin_Zone, City_Id));
 INSERT IGNORE INTO overland_zone VALUES ('OS', '1', 'KARACHI', 'A', '', 1), ('OS', '2', 'LAHORE', 'B', 'ROAD', 1), ('OS', '3', 'ISLAMABAD', 'C', 'ROAD', 1);
@@ -190,6 +195,26 @@ CREATE TABLE IF NOT EXISTS discount_distance (Id INT PRIMARY KEY, Shipment_Type_
   Discounted_Rate VARCHAR(10) NOT NULL, Add_Wgt_Slab VARCHAR(10) NOT NULL, Add_Local_Value VARCHAR(10) NOT NULL, Add_Same_Zone_Value VARCHAR(10) NOT NULL, Add_Diff_Zone_Value VARCHAR(10) NOT NULL,
   Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO discount_distance VALUES (1, 1, 1, 'S', '1', 'C', '2', 0, 500, 'LONG', '250', '220', '500', '100', '120', '140', 0, 1);
+
+CREATE TABLE IF NOT EXISTS dynamic_tariff (Id INT PRIMARY KEY, ClientId VARCHAR(10) NOT NULL DEFAULT '999999', ShipmentTypeId VARCHAR(5) NOT NULL, DiscountCode VARCHAR(20) NOT NULL,
+  DiscountTitle VARCHAR(50) NOT NULL, DiscountDetail VARCHAR(100) NOT NULL DEFAULT '', MinValue VARCHAR(10) NOT NULL DEFAULT '0', `MaxValue` INT NOT NULL DEFAULT 0,
+  DiscountType VARCHAR(20) NOT NULL DEFAULT 'DISTANCE', DistanceFrom VARCHAR(10) NOT NULL, DistanceTo VARCHAR(10) NOT NULL, RatingZone VARCHAR(10) NOT NULL DEFAULT '',
+  WeightFrom VARCHAR(10) NOT NULL DEFAULT '0', WeightTo VARCHAR(10) NOT NULL DEFAULT '0.5', ExpressId VARCHAR(10) NOT NULL DEFAULT '0', DiscountedRate INT NOT NULL,
+  EffectFrom VARCHAR(20) NOT NULL DEFAULT '2024-01-01', EffectTo VARCHAR(20) NOT NULL DEFAULT '2030-12-31', ExpiryDate VARCHAR(20) NOT NULL DEFAULT '2030-12-31',
+  CityId INT NOT NULL DEFAULT 1, Lut BIGINT NOT NULL DEFAULT 1, IsDeleted INT NOT NULL DEFAULT 0, DiscountCalculation VARCHAR(20) NOT NULL DEFAULT 'FIXED',
+  IsAddKg INT NOT NULL DEFAULT 0, ExpressName VARCHAR(60) NOT NULL DEFAULT '', DistanceSlab VARCHAR(10) NOT NULL);
+INSERT IGNORE INTO dynamic_tariff (Id, ShipmentTypeId, DiscountCode, DiscountTitle, DistanceFrom, DistanceTo, ExpressId, DiscountedRate, DistanceSlab) VALUES
+  (1, '2', 'DYN-C', 'Dynamic long distance', '501', '3000', '0', 200, 'C'), (2, '3', 'DYN-C', 'Dynamic long distance', '501', '3000', '0', 150, 'C'),
+  (3, '2', 'DYN-B', 'Dynamic LHE centre', '51', '500', '102', 120, 'B');
+CREATE TABLE IF NOT EXISTS distance_slab (ZoneName VARCHAR(20) NOT NULL, DistanceSlab VARCHAR(10) PRIMARY KEY, min INT NOT NULL, max INT NOT NULL, `range` VARCHAR(10) NOT NULL);
+INSERT IGNORE INTO distance_slab VALUES ('LOCAL', 'A', 0, 50, 'A'), ('SAME', 'B', 51, 500, 'B'), ('DIFFERENT', 'C', 501, 3000, 'C');
+CREATE TABLE IF NOT EXISTS mtd_commision (Id INT PRIMARY KEY, Product_name VARCHAR(40) NOT NULL, Commision_calculation VARCHAR(20) NOT NULL, Shipment_type_id INT NOT NULL,
+  Commision VARCHAR(10) NOT NULL, Min_value INT NOT NULL DEFAULT 0, Max_value INT NOT NULL DEFAULT 0, City_id INT NOT NULL DEFAULT 0, Is_deleted INT NOT NULL DEFAULT 0,
+  Is_addkg INT NOT NULL DEFAULT 0, Is_cod INT NOT NULL DEFAULT 0, Shipment_type VARCHAR(40) NOT NULL, Is_international INT NOT NULL DEFAULT 0, Is_attest INT NOT NULL DEFAULT 0);
+INSERT IGNORE INTO mtd_commision (Id, Product_name, Commision_calculation, Shipment_type_id, Commision, City_id, Shipment_type) VALUES
+  (1, 'OVERNIGHT', 'PERCENTAGE', 1, '5', 0, 'OVERNIGHT'), (2, 'OVERLAND', 'FIXED', 2, '10', 1, 'OVERLAND'), (3, 'DETAIN', 'FIXED', 3, '8', 2, 'DETAIN');
+CREATE TABLE IF NOT EXISTS apostille_country (id INT PRIMARY KEY, country_name VARCHAR(60) NOT NULL);
+INSERT IGNORE INTO apostille_country VALUES (1, 'UNITED KINGDOM'), (2, 'UNITED STATES'), (3, 'GERMANY');
 
 CREATE TABLE IF NOT EXISTS discount_cupon (Cupon_No VARCHAR(20) PRIMARY KEY, Cupon_Code VARCHAR(20) NOT NULL, Cupon_Type VARCHAR(20) NOT NULL, Is_RMS INT NOT NULL DEFAULT 1, Is_Used INT NOT NULL DEFAULT 0);
 INSERT IGNORE INTO discount_cupon VALUES ('GL0001', 'GOL10', 'GOLOOTLO', 1, 0), ('GL0002', 'GOL10', 'GOLOOTLO', 1, 1);
