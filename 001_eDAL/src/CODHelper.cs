@@ -1597,7 +1597,7 @@ namespace eDAL
                     cmd.ExecuteNonQuery();
                     foreach (CodCNRanges range in listRanges) {
                         cmd.Parameters.Clear();
-                        cmd.CommandText = @" Insert into Cod_Ranges(Start_Cn,End_Cn,Station_Id,Is_Daraz,Lut) " +
+                        cmd.CommandText = @" Insert into Cod_Ranges(Start_Cn,End_Cn,Station_Id,Is_Lanterio,Lut) " +
                                           "VALUES ( @Start_Cn,@End_Cn, @Station_Id, @Is_Daraz, @Lut); ";
                         AddParameter(cmd, "@Start_Cn", range.Start_Cn);
                         AddParameter(cmd, "@End_Cn", range.End_Cn);

@@ -87,6 +87,7 @@ namespace eDAL
                     sc.Rate_Calculation = reader["rate_calculation"].ToString();
                     // Only the text "1" counts as true.
                     sc.Is_Rms = reader["is_rms"].ToString() == "1" ? true : false;
+                    sc.Allowed = sc.Is_Rms ? 1 : 0;
                     sc.Is_International = Convert.ToInt16(reader["is_international"].ToString());
                     shipments.Add(sc);
                 }

@@ -811,7 +811,7 @@ namespace eDAL {
 
             try {
                 sqlcon.Open();
-                String SQL ="insert into country values";
+                String SQL ="insert into country (country_code, country_name, state_code, state, city_name, city_code, short_zip, zip_long) values";
                 // k counts rows from 1, so every 1000th row closes and sends a batch: 2500 cities
                 // give batches at k=1000 and k=2000 and a final batch of 500.
                 int k = 1;
@@ -824,7 +824,7 @@ namespace eDAL {
                         SQL = SQL + @"('" + EscapeSql(c.Country_Code) + @"','" + EscapeSql(c.Country_Name) + @"','" + EscapeSql(c.State_Code) + @"','" + EscapeSql(c.State) + @"','" + EscapeSql(c.City_Name) + @"','" + EscapeSql(c.City_Code) + @"','" + EscapeSql(c.Short_Zip) + @"','" + EscapeSql(c.Long_Zip) + @"')";
                         command.CommandText = SQL;
                         command.ExecuteNonQuery();
-                        SQL = "insert into country values";
+                        SQL = "insert into country (country_code, country_name, state_code, state, city_name, city_code, short_zip, zip_long) values";
                     }
                     else
                         SQL = SQL + @"('" + EscapeSql(c.Country_Code) + @"','" + EscapeSql(c.Country_Name) + @"','" + EscapeSql(c.State_Code) + @"','" + EscapeSql(c.State) + @"','" + EscapeSql(c.City_Name) + @"','" + EscapeSql(c.City_Code) + @"','" + EscapeSql(c.Short_Zip) + @"','" + EscapeSql(c.Long_Zip) + @"'),";

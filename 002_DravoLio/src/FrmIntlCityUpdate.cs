@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using eDAL;
 
@@ -26,6 +29,8 @@ namespace DravoLio
                     MessageBox.Show("No international cities received.");
                     return;
                 }
+                foreach (string code in cities.Select(c => c.Country_Code).Distinct())
+                    SqlHelper.ExecuteNonQuery(GlobalVariables.connString, CommandType.Text, "delete from country where country_code = @code", new SqlParameter("@code", code));
                 new CityHelper().AddNewCityDRAVARIO(cities);
                 lblStatus.Text = cities.Count + " cities updated.";
                 MessageBox.Show("International cities updated");

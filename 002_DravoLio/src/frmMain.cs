@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -163,11 +164,22 @@ namespace DravoLio
                     return;
                 }
             }
+
+            AppSetting setting = AppSetting.GetSettings() ?? new AppSetting();
+            comFunction.DefaultPrinterName = setting.DefaultPrinter;
+            comFunction.IsHeadOffice = setting.IsHeadOffice;
+            comFunction.UseNewSlipFormat = setting.UseNewSlipFormat;
+            comFunction.AutoFetchAwbOnSave = setting.AutoFetchAwbOnSave;
+            comFunction.AutoFetchAWB = setting.AutoFetchAWB;
+            comFunction.AtuoFetchAWBDuration = setting.AtuoFetchAWBDuration;
+            timerAWB.Interval = comFunction.AtuoFetchAWBDuration;
+            MacAddress = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()
+                .Select(n => n.GetPhysicalAddress().ToString()).FirstOrDefault(a => a.Length > 0);
         }
 
         System.Timers.Timer logtimer;
         private BackgroundWorker logBgWorker;
-        private LogHelper loghelper;
+        private LogHelper loghelper = new LogHelper();
         private void Logtimer_Elapsed(object sender, ElapsedEventArgs e)
         {
             if (logBgWorker.IsBusy == false)
@@ -348,6 +360,11 @@ namespace DravoLio
             {
                 ErrorLogger.LogError(ex);
             }
+        }
+
+        private void bgWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            UploadOnDemand();
         }
 
         private void SaleReportToolStripMenuItem_Click(object sender, EventArgs e)

@@ -6,7 +6,7 @@ using MySqlConnector;
 static partial class Central
 {
     const string G = "GET", P = "POST";
-    static JsonNode Wrap(string prop, JsonArray rows) => new JsonObject { ["status"] = 1, ["error"] = "", [prop] = rows };
+    static JsonNode Wrap(string prop, JsonArray rows, JsonNode error = null) => new JsonObject { ["status"] = 1, ["error"] = error ?? "", [prop] = rows };
     static JsonNode Lfs(JsonArray rows) => new JsonObject { ["status"] = 1, ["error"] = 0, ["totalrecords"] = rows.Count, ["data"] = rows };
     static Resp Now() => Resp.Json(JsonValue.Create(DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")));
 
@@ -68,7 +68,7 @@ static partial class Central
         new(G, "/api/ServiceAttest", "a,lut", DL("SELECT * FROM noncore_doc WHERE Prod_Id > 0 AND Lut > @lut")),
         new(G, "/api/ServiceAttest", "a,b,lut", DL("SELECT * FROM noncore_rate WHERE Lut > @lut")),
         new(G, "/api/getBankList/format/json", "api_key,api_password", Merchant(DL("SELECT * FROM cod_bank", rows => Wrap("bank_list", rows)))),
-        new(G, "/api/getAllCities/format/json", "api_key,api_password", Merchant(DL("SELECT * FROM cod_city", rows => Wrap("city_list", rows)))),
+        new(G, "/api/getAllCities/format/json", "api_key,api_password", Merchant(DL("SELECT * FROM cod_city", rows => Wrap("city_list", rows, 0)))),
         new(G, "/api/getShipperDetails/format/json", "api_key,api_password,request_param,request_value", Merchant(ShipperDetails)),
         new(G, "/api/ServerTime", "", _ => Task.FromResult(Now())),
         new(G, "/Svc/api/ServiceLocations/GetDateTime", "", _ => Task.FromResult(Now())),
@@ -178,7 +178,7 @@ static partial class Central
         await using var c = await Db();
         var rows = await Rows(c, "SELECT * FROM distance_tariff WHERE TableName = @t AND orgn_city_id + 0 = @city + 0", null, ("@t", table), ("@city", o["CityId"]?.ToString() ?? "0"));
         foreach (JsonObject row in rows) row.Remove("TableName");
-        return Resp.Json(new JsonObject { ["Status"] = 1, ["Data"] = rows, ["Message"] = "OK", ["ResponseType"] = "Success" });
+        return Resp.Json(new JsonObject { ["Status"] = 200, ["Data"] = rows, ["Message"] = "OK", ["ResponseType"] = "Success" });
     }
 
     static async Task<Resp> MtdClaim(Req r)
