@@ -346,10 +346,10 @@ namespace DravoLio
         {
             try
             {
-                await System.Threading.Tasks.Task.Factory.StartNew(() =>
+                System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
                     bgWorker.ReportProgress(0);
-                });
+                }).Wait();
 
             }
             catch (System.AggregateException ex)

@@ -301,11 +301,14 @@ static partial class Central
 
     static readonly string[] KeyNames = { "CN_NUMBER", "Cnno", "CN_no", "track_number", "CN_id", "booked_packet_cn", "CNNO", "Cn_number" };
 
+    static string Key(JsonObject o) => o.Where(p => KeyNames.Contains(p.Key, StringComparer.OrdinalIgnoreCase))
+        .Select(p => p.Value?.ToString()).FirstOrDefault(v => !string.IsNullOrWhiteSpace(v));
+
     static Resp UlResult(bool ok, string msg) => Resp.Json(new JsonObject
     { ["status"] = ok ? 1 : 0, ["message"] = msg, ["Success"] = ok, ["Response"] = msg });
 
     /// <summary>An upload: a JSON array (or one object) stored row by row in ul_{name}; the batch is
-    /// refused when a row has no consignment number or names an express centre the central data lacks.</summary>
+    /// refused when a row has consignment number fields all empty (and no Id) or names an express centre the central data lacks.</summary>
     static Func<Req, Task<Resp>> UL(string name) => async r =>
     {
         JsonNode n;
@@ -324,8 +327,9 @@ static partial class Central
         for (int i = 0; i < rows.Count; i++)
         {
             if (rows[i] is not JsonObject o) return ($"row {i + 1} is not an object", null);
-            var key = o.FirstOrDefault(p => KeyNames.Contains(p.Key, StringComparer.OrdinalIgnoreCase));
-            if (key.Key != null && string.IsNullOrWhiteSpace(key.Value?.ToString())) return ($"row {i + 1}: {key.Key} is empty", null);
+            var id = o.FirstOrDefault(p => p.Key.Equals("Id", StringComparison.OrdinalIgnoreCase)).Value?.ToString();
+            if (o.Any(p => KeyNames.Contains(p.Key, StringComparer.OrdinalIgnoreCase)) && Key(o) == null && id is null or "" or "0")
+                return ($"row {i + 1}: no consignment number", null);
             var ex = o.FirstOrDefault(p => p.Key.Equals("Express_Id", StringComparison.OrdinalIgnoreCase)).Value?.ToString();
             if (ex is { Length: > 0 } && ex != "0" && !express.Contains(ex)) return ($"row {i + 1}: unknown express centre {ex}", null);
         }
@@ -336,7 +340,7 @@ static partial class Central
         foreach (JsonObject o in rows)
         {
             var body = o.ToJsonString(JOpt);
-            var key = o.FirstOrDefault(p => KeyNames.Contains(p.Key, StringComparer.OrdinalIgnoreCase)).Value?.ToString();
+            var key = Key(o);
             var cmd = new MySqlCommand($"INSERT INTO `ul_{name}` (k, h, body, received) VALUES (@k, SHA1(@b), @b, NOW()) "
                 + "ON DUPLICATE KEY UPDATE received = NOW(), id = LAST_INSERT_ID(id)", c, tx);
             cmd.Parameters.AddWithValue("@k", key);
