@@ -28,6 +28,11 @@ namespace DravoLio
 
         private void frmLoader_Shown(object sender, EventArgs e)
         {
+            BeginInvoke(new Action(Run));
+        }
+
+        private void Run()
+        {
             Application.DoEvents();
             try
             {

@@ -470,7 +470,7 @@ public partial class frmMain : Form
             try
             {
                 WebService webServ = new WebService();
-                string path = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase.Remove(0, 8);
+                string path = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 bool filefound = false;
 
                 FileVersionInfo info = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);

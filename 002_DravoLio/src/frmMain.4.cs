@@ -224,7 +224,7 @@ namespace DravoLio
                             if (webResponse.ContentType.ToUpper().Contains("ZIP"))
                             {
                                 flag = true;
-                                fileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + @"\" + "express.zip";
+                                fileName = Application.StartupPath + @"\" + "express.zip";
                                 using (FileStream fileStream = File.Create(fileName))
                                 {
                                     byte[] buffer = new byte[bufferSize];
@@ -249,8 +249,8 @@ namespace DravoLio
                                 }
                             }
                         }
-                        DirectoryInfo dInfo = new DirectoryInfo(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + @"\" + "express");
-                        DirectoryInfo dInf = new DirectoryInfo(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + @"\" + "backup_dir");
+                        DirectoryInfo dInfo = new DirectoryInfo(Application.StartupPath + @"\" + "express");
+                        DirectoryInfo dInf = new DirectoryInfo(Application.StartupPath + @"\" + "backup_dir");
                         if (dInfo.Exists)
                         {
                             foreach (FileInfo file in dInfo.GetFiles())
@@ -280,7 +280,7 @@ namespace DravoLio
                         foreach (FileInfo file in Files)
                         {
 
-                            string dest = (Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + @"\" + file.Name);
+                            string dest = (Application.StartupPath + @"\" + file.Name);
                             if (File.Exists(dest))
                             {
                                 File.Move(dest, dInf + @"\" + file.Name);
@@ -288,10 +288,10 @@ namespace DravoLio
                         }
                         foreach (FileInfo file in Files)
                         {
-                            string dest = (Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + @"\" + file.Name);
+                            string dest = (Application.StartupPath + @"\" + file.Name);
                             File.Copy(file.FullName, dest, true);
                         }
-                        System.Diagnostics.Process.Start(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + @"\" + "DravoLio.exe");
+                        System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "DravoLio.exe"));
                         Application.Exit();
                     }
                 }
