@@ -10,59 +10,6 @@ namespace DravoLio
 	public partial class frmDiscount : Form
 	{
 		/// <summary>
-		/// These lists are static, so every open instance of this form shares them, and cities
-		/// added to listZones persist for the life of the process.
-		/// </summary>
-		private static List<Shipment> listShip;
-		private static List<Discount> listDiscount = new List<Discount>();
-		private static List<DynamicDiscountModel> listDynamicDiscount = new List<DynamicDiscountModel>();
-		private static List<City> listCities = new List<City>();
-		private static List<NTS> listNts = new List<NTS>();
-		private static List<ColorZone> listZones = new List<ColorZone>();
-		public List<DistanceSlabsModel> lst_distace_slabs = new List<DistanceSlabsModel>();
-		private MaskedTextBox txt_Disc_Mobto;
-		private TextBox txt_Disc_AddTo;
-		private TextBox txt_Disc_Phto;
-		private TextBox txt_Disc_ToName;
-		private TextBox TextBox1;
-		private ComboBox cmb_Disc_City;
-		private ComboBox cmb_Disc_ship_type;
-		private TextBox txt_Disc_DValue;
-		public TextBox txt_Disc_Rate;
-		private Label lbl_disc;
-		public TextBox txt_Amount;
-		private TextBox txt_Rate;
-		private TextBox txt_Disc_Counter;
-		private TextBox txt_Disc_ChargeWeight;
-		private ComboBox cmb_PayMode;
-		private MaskedTextBox txt_Disc_Clnt_id;
-		private ComboBox cmbNts;
-		private Label lbl_Disc_Rate_Percent;
-		private TextBox txt_Disc_Weight;
-		private TextBox txt_Disc_Code;
-		private ComboBox cmbDiscount;
-		private TextBox txt_FlyerNo;
-		public TextBox txt_disc_fuel_impact;
-		private TextBox txt_InsuranceValue;
-		public TextBox txt_SubTotal;
-		public TextBox txt_InsuranceAmount;
-		public TextBox txt_Mtd_Amount;
-		private RadioButton rdoCI;
-		private RadioButton rdoPI;
-		private RadioButton rdoNI;
-		public TextBox txt_Extra;
-		private Label lbl_pcs;
-		private TextBox total_pcs_txt;
-		private RadioButton Rdo_Insured;
-
-	    int GeoArea = 0;
-	    Rates elroliaRate;
-	    public int pcs_count = 1;
-	    public string tariff_type = null;
-		
-	    private List<string> OutOfServiceCity;
-
-		/// <summary>
 		/// Recalculates rate, subtotal, insurance, extras and total. It runs as the charge-weight
 		/// validator and is also called directly after a city is validated. Any exception is shown
 		/// to the clerk rather than propagated.
@@ -496,7 +443,7 @@ namespace DravoLio
 				{
 				    // If no NTS entry matches the code, nts is null and the exception is shown by
 				    // the catch below.
-				    nts = listNts.Where(d => d.Nts_Code == (int)cmbNts.SelectedValue).FirstOrDefault();
+				    nts = listNts.Where(d => d.Nts_Code == cmbNts.SelectedValue.ToString()).FirstOrDefault();
 					cmb_Disc_City.SelectedValue = Convert.ToInt32(nts.Nts_City);
 					txt_Disc_ToName.Text = nts.Nts_Name;
 					// An empty NTS mobile is replaced with a placeholder number, so the mobile

@@ -57,7 +57,7 @@ namespace DravoLio
                 // before Add reads it.
                 txt_Disc_ChargeWeight_Validating(this.txt_Disc_ChargeWeight, new System.ComponentModel.CancelEventArgs(true));
 
-                Add();
+                DispatchCN();
                 // Weights are kept in grams inside the booking and shown in kilograms. For
                 // example, 2500 g becomes "2.50".
                 this.txt_Disc_TotalWeight.Text = Convert.ToDouble((from bkng in listDiscountBooking select bkng.ActualWeight).Sum() / 1000).ToString("N2");

@@ -47,8 +47,8 @@ namespace DravoLio
                         // Within the slab, shipment type 2 gives the primary dynamic row and type
                         // 3 the secondary row. Only the primary one has to exist for the dynamic
                         // path to run.
-                        fromDynamicDiscountModel = this.listDynamicDiscount.Where(x => x.shp_type == 2 && x.range == new_distance_range).FirstOrDefault();
-                        toDynamicDiscountModel = this.listDynamicDiscount.Where(x => x.shp_type == 3 && x.range == new_distance_range).FirstOrDefault();
+                        fromDynamicDiscountModel = listDynamicDiscount.Where(x => x.shp_type == 2 && x.range == new_distance_range).FirstOrDefault();
+                        toDynamicDiscountModel = listDynamicDiscount.Where(x => x.shp_type == 3 && x.range == new_distance_range).FirstOrDefault();
                     }
 
                     if (fromDynamicDiscountModel != null)
@@ -56,8 +56,8 @@ namespace DravoLio
                         this.CalculateDynamicDiscount(fromDynamicDiscountModel, toDynamicDiscountModel);
                         // totalWeight is summed across all booked items and divided by 1000 for
                         // display, so 2500 shows as "2.50".
-                        txt_Disc_TotalWeight.Text = (Convert.ToDouble(this.listDiscountBooking.Sum(x => x.totalWeight)) / 1000).ToString("N2");
-                        txt_Total.Text = (Convert.ToDouble(this.listDiscountBooking.Sum(x => x.total))).ToString("N2");
+                        txt_Disc_TotalWeight.Text = (Convert.ToDouble(listDiscountBooking.Sum(x => x.totalWeight)) / 1000).ToString("N2");
+                        txt_Total.Text = (Convert.ToDouble(listDiscountBooking.Sum(x => x.total))).ToString("N2");
                         txt_Disc_Type.Text = "DYNAMIC";
                     }
                     else
@@ -78,7 +78,7 @@ namespace DravoLio
                 {
 
                     //*if total shipment is 0 then take 1
-                    if (this.listDiscountBooking != null)
+                    if (listDiscountBooking != null)
                     {
                         // Bulk schemes and shipment types 2 and 3 keep the single-booking count of
                         // 1 and the typed charge weight. Every other scheme counts and sums only
@@ -88,8 +88,8 @@ namespace DravoLio
                             // An empty booking list falls back to 1 shipment and the typed weight.
                             // If every item is BULK, the count and the weight both become 0, and
                             // the threshold checks below then fail.
-                            shp = this.listDiscountBooking.Count <= 0 ? 1 : this.listDiscountBooking.Where(x => !x.shipment_type.Contains("BULK")).ToList().Count();
-                            wgt = this.listDiscountBooking.Count <= 0 ? Convert.ToDouble(txt_Disc_ChargeWeight.Text) : this.listDiscountBooking.Where(x => !x.shipment_type.Contains("BULK")).Sum(x => x.weight);
+                            shp = listDiscountBooking.Count <= 0 ? 1 : listDiscountBooking.Where(x => !x.shipment_type.Contains("BULK")).ToList().Count();
+                            wgt = listDiscountBooking.Count <= 0 ? Convert.ToDouble(txt_Disc_ChargeWeight.Text) : listDiscountBooking.Where(x => !x.shipment_type.Contains("BULK")).Sum(x => x.weight);
                         }
                     }
                     // shp_wgt is captured here so the weight-range checks below compare against
@@ -97,7 +97,7 @@ namespace DravoLio
                     double shp_wgt = wgt;
 
 
-                    string zone_color = this.listZones.Where(x => x.city_zone == comFunction.login_city_zone).Select(x => x.color).FirstOrDefault();
+                    string zone_color = listZones.Where(x => x.city_zone == comFunction.login_city_zone).Select(x => x.color).FirstOrDefault();
 
                     //Checks if discount exits in list and return it with specific shp and wgt
                     List<Discount> list_disc_type = null;
@@ -527,8 +527,8 @@ namespace DravoLio
                                 this.ApplyDiscountRate();
                             }
                         }
-                        txt_Disc_TotalWeight.Text = (Convert.ToDouble(this.listDiscountBooking.Sum(x => x.totalWeight)) / 1000).ToString("N2");
-                        txt_Total.Text = (Convert.ToDouble(this.listDiscountBooking.Sum(x => x.total))).ToString("N2");
+                        txt_Disc_TotalWeight.Text = (Convert.ToDouble(listDiscountBooking.Sum(x => x.totalWeight)) / 1000).ToString("N2");
+                        txt_Total.Text = (Convert.ToDouble(listDiscountBooking.Sum(x => x.total))).ToString("N2");
                         // The rate label is hidden for MANGO OVERLAND and MANGO ECONOMY, even when
                         // a discount was found.
                         if (cmbDiscount.Text == "MANGO OVERLAND" || cmbDiscount.Text == "MANGO ECONOMY")

@@ -1,4 +1,3 @@
-using Config;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -7,9 +6,7 @@ using System.Data.OleDb;
 using Microsoft.VisualBasic;
 using System.Drawing.Printing;
 using eDAL;
-using eDAL.Services;
 using System.Net.Http;
-using DravoLio.BRIRODOR_Courier_Entry_V3;
 
 namespace DravoLio
 {

@@ -102,7 +102,7 @@ namespace DravoLio
                                         // booking's Discount_Value as calculation, and either the
                                         // login region or the overland zone. The rounded weight
                                         // must also fall within the row's Min and Max.
-                                        discount = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == des_ov_zone) && n.Discount_Title == disc_text && n.Min_Value <= shp_wgt && n.Max_Value >= shp_wgt && n.Discount_Calculation == b.Discount_Value).FirstOrDefault();
+                                        discount = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == des_ov_zone) && n.Discount_Title == disc_text && Convert.ToDouble(n.Min_Value) <= shp_wgt && Convert.ToDouble(n.Max_Value) >= shp_wgt && n.Discount_Calculation == b.Discount_Value).FirstOrDefault();
                                     }
                                 }
                                 else if (disc_list[0].Discount_Title == "MANGO OLE SPL KHI")
@@ -147,7 +147,7 @@ namespace DravoLio
                                 if (total_shp >= min_wgt)
                                 {
                                     // discount common function
-                                    discount = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == city_zone) && n.Discount_Title == disc_text && n.Min_Value <= total_shp && n.Max_Value >= total_shp && n.Discount_Calculation == b.Discount_Value).FirstOrDefault();
+                                    discount = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == city_zone) && n.Discount_Title == disc_text && Convert.ToDouble(n.Min_Value) <= total_shp && Convert.ToDouble(n.Max_Value) >= total_shp && n.Discount_Calculation == b.Discount_Value).FirstOrDefault();
 
                                     // The thresholds below are in the same units as Weight, and
                                     // the kilogram extras at line 170 use the same cut-offs
@@ -159,7 +159,7 @@ namespace DravoLio
                                         // The per-kg extra row is a RANK row whose count slab
                                         // holds total_shp. It is only looked up when the booking's
                                         // weight is over its type's threshold.
-                                        weekly = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == city_zone) && n.Discount_Calculation == "RANK" && n.Min_Value <= total_shp && n.Max_Value >= total_shp).FirstOrDefault();
+                                        weekly = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == city_zone) && n.Discount_Calculation == "RANK" && Convert.ToDouble(n.Min_Value) <= total_shp && Convert.ToDouble(n.Max_Value) >= total_shp).FirstOrDefault();
                                     }
 
 
@@ -174,14 +174,14 @@ namespace DravoLio
                                 if (shp_wgt >= min_wgt)
                                 {
                                     // discount common function
-                                    discount = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == city_zone) && n.Discount_Title == disc_text && n.Min_Value <= shp_wgt && n.Max_Value >= shp_wgt && n.Discount_Calculation == b.Discount_Value).FirstOrDefault();
+                                    discount = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == city_zone) && n.Discount_Title == disc_text && Convert.ToDouble(n.Min_Value) <= shp_wgt && Convert.ToDouble(n.Max_Value) >= shp_wgt && n.Discount_Calculation == b.Discount_Value).FirstOrDefault();
                                     // Type 17 bookings over 1000 take a RANK1 row whose Min_Value
                                     // and Max_Value are both 1.
                                     double disc_wgt = Convert.ToDouble(b.Weight);
                                     if (shp_type == 17 && disc_wgt > 1000)
                                     {
                                         // special disscount for hundi only above 1 KG
-                                        weekly = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == city_zone) && n.Discount_Calculation == "RANK1" && n.Max_Value == 1 && n.Min_Value == 1).FirstOrDefault();
+                                        weekly = listDiscount.Where(n => n.Is_Active == true && (n.DestinationCode == comFunction.d_city_reg || n.DestinationCode == city_zone) && n.Discount_Calculation == "RANK1" && n.Max_Value == "1" && n.Min_Value == "1").FirstOrDefault();
                                     }
                                     // special discount for NIFTY and Hundi (if greater than 1 KG)
                                     if (cmbDiscount.Text.Contains("SPECIAL DISCOUNT") && disc_wgt > 1000)

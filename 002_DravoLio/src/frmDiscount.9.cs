@@ -12,9 +12,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Net.Http.Headers;
 using eDAL;
 using eDAL.Reports;
-using ExpressApi.Models;
-using static eDAL.DAL;
-using dal = eDAL.dal1;
 using System.Security.Cryptography;
 using ZXing.QrCode;
 using ZXing.Common;
@@ -22,8 +19,6 @@ using ZXing;
 using System.Drawing.Printing;
 using System.IO;
 using static System.Net.Mime.MediaTypeNames;
-using AutoComplete;
-using WindowsFormsApp1;
 using System.Drawing.Imaging;
 
 namespace DravoLio

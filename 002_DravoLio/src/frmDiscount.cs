@@ -34,15 +34,15 @@ namespace DravoLio
         /// clearing one from any instance changes it for all.
         /// </summary>
         private static List<Shipment> listShip;
-        private static List<Discount> listDiscount;
-        private static List<DynamicDiscountModel> listDynamicDiscount;
+        private static List<Discount> listDiscount = new List<Discount>();
+        private static List<DynamicDiscountModel> listDynamicDiscount = new List<DynamicDiscountModel>();
         private Rates elroliaRate = new Rates();
         List<VolumetricWeight> _volumetricWeights = new List<VolumetricWeight>();
-        private static List<City> listCities;
-        public List<DistanceSlabsModel> lst_distace_slabs;
-        private static List<NTS> listNts;
+        private static List<City> listCities = new List<City>();
+        public List<DistanceSlabsModel> lst_distace_slabs = new List<DistanceSlabsModel>();
+        private static List<NTS> listNts = new List<NTS>();
         private static List<Booking> listDiscountBooking;
-        private static List<ColorZone> listZones;
+        private static List<ColorZone> listZones = new List<ColorZone>();
         /// <summary>
         /// Stays null until filled; code reading it must allow for null.
         /// </summary>

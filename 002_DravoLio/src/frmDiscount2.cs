@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DravoLio.Properties;
 using System.ComponentModel;
 using Microsoft.VisualBasic;
 
