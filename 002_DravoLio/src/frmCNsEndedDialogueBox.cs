@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace DravoLio
+{
+    public partial class frmCNsEndedDialogueBox : Form
+    {
+        public frmCNsEndedDialogueBox()
+        {
+            InitializeComponent();
+        }
+    }
+}
