@@ -11,7 +11,6 @@ using System.Drawing.Printing;
 using System.Media;
 using System.Data.SqlClient;
 using eDAL;
-using DravoLio.Reports;
 namespace DravoLio
 {
     public partial class frmSalesPoint : Form

@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using eDAL;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
-using DravoLio.Previews;
 using CrystalDecisions.CrystalReports.Engine;
 using Microsoft.VisualBasic;
-using zxing.common;
-using zxing;
 namespace DravoLio
 {
     public partial class frmSalesPoint : Form

@@ -9,12 +9,9 @@ using CrystalDecisions.Shared;
 using eDAL;
 using Microsoft.VisualBasic;
 using System.Timers;
-using DravoLio.Barcode;
-using DravoLio.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Drawing.Printing;
 using ZXing;
-using DravoLio.DynamicPrinting;
 
 namespace DravoLio
 {

@@ -1,7 +1,6 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using eDAL;
-using eDAL.Others;
 using eDAL.Reports;
 using Microsoft.VisualBasic;
 using System;

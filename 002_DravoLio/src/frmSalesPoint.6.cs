@@ -124,8 +124,8 @@ namespace DravoLio
                             // The radio button chooses cubic metres or cubic feet, priced for the
                             // returned geo area. With no geo area, VasAmount stays 0.
                             VasAmount = rdo_CBM.Checked
-                               ? Convert.ToDecimal(CalCbm(elroliaRate.Geo_Area.Area_Id))
-                               : Convert.ToDecimal(CalCft(elroliaRate.Geo_Area.Area_Id));
+                               ? Convert.ToDecimal(CalCbm(elroliaRate.Geo_Area))
+                               : Convert.ToDecimal(CalCft(elroliaRate.Geo_Area));
                         }
 
                     }

@@ -392,7 +392,7 @@ namespace DravoLio
             // the discount form takes over the flow.
             this.Hide();
             frmDiscount frm = new frmDiscount(this);
-            frm.FormClosed += new FormClosedEventHandler(CloseAllForms);
+            frm.FormClosed += new FormClosedEventHandler(ChildForm_FormClosed);
             frm.ShowDialog(); 
             frm.BringToFront();
             this.Close();

@@ -50,6 +50,7 @@ namespace DravoLio
 
         private static List<MtdCommsion> listMtdCommision;
         private List<OSARate> lstOSARate;
+        private List<(int Id, int ezone_id)> lc = new List<(int Id, int ezone_id)>();
         private System.ComponentModel.IContainer components = null;
         #endregion
 
@@ -491,7 +492,7 @@ namespace DravoLio
                 };
 			    // The promo handler is attached after the data source is set, so binding the list
 			    // does not trigger it. Its values are discount percentages: 0, 10, 20, 30, 40.
-			    cbxPromo.SelectedIndexChanged+= cbxPromo_SelectedIndexChanged;
+			    cbxPromo.SelectedIndexChanged+= PromoSelectionChanged;
 
                 lstOSARate = new CityHelper().getOSARate();
                 // Unlike the commission check, there is no return after Close here. That is
@@ -537,6 +538,16 @@ namespace DravoLio
             {
                 VCol.Add(r["mobile_from"].ToString());
             }
+        }
+
+        private double CalCbm(int areaId)
+        {
+            return Convert.ToDouble(txt_Lenght.Text) * Convert.ToDouble(txt_Width.Text) * Convert.ToDouble(txt_Height.Text) / 1000000d;
+        }
+
+        private double CalCft(int areaId)
+        {
+            return CalCbm(areaId) * 35.3147;
         }
     }
 }
