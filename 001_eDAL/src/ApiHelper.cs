@@ -11,6 +11,15 @@ namespace eDAL
     /// </summary>
     public class ApiHelper
     {
+        /// <summary>
+        /// How many consignment numbers of a series (e.g. MDI06) are left on the central server.
+        /// </summary>
+        public int getConsignmentRemain(string series)
+        {
+            using (var client = new System.Net.WebClient())
+                return Convert.ToInt32(client.DownloadString("http://api.courier.example:8082/api/Golootlo?series=" + Uri.EscapeDataString(series)).Trim('"'));
+        }
+
         public static async Task<bool> UpdateVasBookingAsync(List<VasBooking> lst)
         {
             HttpClient client = new HttpClient();

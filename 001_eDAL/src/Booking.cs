@@ -10,7 +10,7 @@ namespace eDAL
     {
         public double weight { get; set; }
         public double ActualWeight { get; set; }
-        public string BookingDate { get; set; }
+        public System.DateTime BookingDate { get; set; }
         public string BookingFor { get; set; }
         public double Charge_weight { get; set; }
         public string Cnno { get; set; }

@@ -1799,7 +1799,14 @@ namespace eDAL
                 IF OBJECT_ID('Distance_Slabs') IS NULL
                     CREATE TABLE [Distance_Slabs] ([ZoneName] VARCHAR(100) NULL, [DistanceSlab] VARCHAR(100) NULL, [min] INT NOT NULL DEFAULT 0, [max] INT NOT NULL DEFAULT 0, [range] VARCHAR(100) NULL);
                 IF OBJECT_ID('Mofa_Apostille_Countries') IS NULL
-                    CREATE TABLE [Mofa_Apostille_Countries] ([id] INT NOT NULL PRIMARY KEY, [country_name] VARCHAR(100) NULL);";
+                    CREATE TABLE [Mofa_Apostille_Countries] ([id] INT NOT NULL PRIMARY KEY, [country_name] VARCHAR(100) NULL);
+                IF OBJECT_ID('Dynamic_Tariff_Discount') IS NULL
+                    CREATE TABLE [Dynamic_Tariff_Discount] ([Id] INT NOT NULL PRIMARY KEY, [ClientId] VARCHAR(10) NULL, [ShipmentTypeId] VARCHAR(10) NULL, [DiscountCode] VARCHAR(50) NULL,
+                        [DiscountTitle] VARCHAR(100) NULL, [DiscountDetail] VARCHAR(200) NULL, [MinValue] VARCHAR(20) NULL, [MaxValue] INT NOT NULL DEFAULT 0, [DiscountType] VARCHAR(50) NULL,
+                        [DistanceFrom] VARCHAR(20) NULL, [DistanceTo] VARCHAR(20) NULL, [RatingZone] VARCHAR(50) NULL, [WeightFrom] VARCHAR(20) NULL, [WeightTo] VARCHAR(20) NULL,
+                        [ExpressId] VARCHAR(10) NULL, [DiscountedRate] INT NOT NULL DEFAULT 0, [EffectFrom] VARCHAR(20) NULL, [EffectTo] VARCHAR(20) NULL, [ExpiryDate] VARCHAR(20) NULL,
+                        [CityId] INT NOT NULL DEFAULT 0, [Sync] INT NOT NULL DEFAULT 0, [Lut] FLOAT NOT NULL DEFAULT 0, [Activity] VARCHAR(30) NULL, [IsDeleted] INT NOT NULL DEFAULT 0,
+                        [DiscountCalculation] VARCHAR(50) NULL, [IsAddKg] INT NOT NULL DEFAULT 0, [ExpressName] VARCHAR(100) NULL, [DistanceSlab] VARCHAR(100) NULL);";
                 res = cmd.ExecuteNonQuery();
 
 

@@ -9,14 +9,15 @@ namespace eDAL
     {
         public string Coverage { get; set; }
         public string Color { get; set; }
-        public int City_Id { get; set; }
+        public int City_Id { get => CITY_ID; set => CITY_ID = value; }
         public string Location { get; set; }
         public string Zone_Id { get; set; }
         public int cityId { get; set; }
-        public int city_id { get; set; }
+        public int city_id { get => CITY_ID; set => CITY_ID = value; }
         public int shipmentTypeID { get; set; }
         public int CITY_ID { get; set; }
         public string CITY_NAME { get; set; }
+        public string City_Name { get => CITY_NAME; set => CITY_NAME = value; }
         public int Country_Id { get; set; }
         public int Parent_Id { get; set; }
         public int Province_Id { get; set; }
@@ -38,6 +39,7 @@ namespace eDAL
         public string ZONE { get; set; }
         public string ZONE_Name { get; set; }
         public string Overland_Zone { get; set; }
+        public string overland_zone { get => Overland_Zone; set => Overland_Zone = value; }
         public string Province { get; set; }
         /// <summary>
         /// Kept as a 64-bit integer; its meaning is not fixed by this class.

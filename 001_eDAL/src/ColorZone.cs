@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace eDAL
 {
@@ -14,7 +15,7 @@ namespace eDAL
         public string Zone_Sap { get; set; }
         public string Zone_Name { get; set; }
         public string razon_ID { get; set; }
-        public string City { get; set; }
+        public List<int> City { get; set; }
         public int CityID { get; set; }
         public string CityId { get; set; }
         public string City_ID { get; set; }
@@ -44,5 +45,12 @@ namespace eDAL
         public DateTime Date_Modified { get; set; }
         public bool is_delete { get; set; }
         public string Color_Zone { get; set; }
+        public string Color { get => Color_Zone; set => Color_Zone = value; }
+        public string color { get => Color_Zone; set => Color_Zone = value; }
+        public string zone_Color { get => Color_Zone; set => Color_Zone = value; }
+        public string ZoneName { get; set; }
+        public string StationZoneName { get; set; }
+        public string EzoneName { get; set; }
+        public string value2 { get; set; }
     }
 }

@@ -561,6 +561,12 @@ namespace eDAL
             }
         }
 
+        public List<DynamicDiscountModel> getDynamicTariffDiscounts()
+        {
+            using (var conn = new SqlConnection(GlobalVariables.connString))
+                return Dapper.SqlMapper.Query<DynamicDiscountModel>(conn, "select * from Dynamic_Tariff_Discount where IsDeleted = 0 order by DiscountTitle;").ToList();
+        }
+
         public List<Discount> getCodCashDiscount()
         {
             var conn = new SqlConnection(GlobalVariables.connString);

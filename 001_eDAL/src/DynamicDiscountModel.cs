@@ -15,6 +15,7 @@ namespace eDAL
         public string Discount_Calculation { get; set; }
         public string range { get; set; }
         public int shp_type { get; set; }
+        public int ShipmentType { get; set; }
         int id;
         string clientid;
         string shipmenttypeid;

@@ -59,7 +59,7 @@ namespace DravoLio
 				}
 				rateParam.ClientId = txt_Disc_Clnt_id.Text;
 				rateParam.Destination = cmb_Disc_City.SelectedValue.ToString();
-				rateParam.LocalRateApply = listShip.Where(x => x.Geo_Area == (int)cmb_Disc_ship_type.SelectedValue).FirstOrDefault().Local_Rates_Apply;
+				rateParam.LocalRateApply = listShip.Where(x => x.Shipment_Code_Id == (int)cmb_Disc_ship_type.SelectedValue).FirstOrDefault().Local_Rates_Apply;
 				rateParam.PayMode = cmb_PayMode.Text;
 				rateParam.Shipment = Convert.ToInt16(cmb_Disc_ship_type.SelectedValue);
 				rateParam.Station = comFunction.d_city_id;

@@ -210,7 +210,7 @@ namespace DravoLio
 
                         // From here city_zone holds the destination's zone colour, and that is
                         // what the same-zone test at line 278 compares against.
-                        city_zone = listZones.Where(k => k.Zone_Id == Convert.ToInt32(b.Dest_City_Id)).Select(k => k.Color).FirstOrDefault();
+                        city_zone = listZones.Where(k => k.Zone_Id == b.Dest_City_Id).Select(k => k.Color).FirstOrDefault();
                         //Discount Rate calculation
                         b.Discount_Type = discount.Discount_Type;
                         // Type and code are copied before the pricing. A weekly code may overwrite
