@@ -23,7 +23,7 @@ namespace eDAL
         public string Origin_Region { get; set; }
         public int Payment_Type_Id { get; set; }
         public int Product_Id { get; set; }
-        public int Shipment_Type { get; set; }
+        public int Shipment_Type { get => Shipment_Type_Id; set => Shipment_Type_Id = value; }
         public int Tariff_Id { get; set; }
         public string Tariff_Type { get; set; }
         public string tariff_type { get; set; }
