@@ -21,8 +21,6 @@ namespace DravoLio.Tests
 
         public DiscountBookingTests()
         {
-            // booking_info.valuePrice is read by PrintDiscountReceipt but not in the shipped schema yet.
-            X("IF COL_LENGTH('booking_info','valuePrice') IS NULL ALTER TABLE booking_info ADD valuePrice INT DEFAULT ((0)) NOT NULL");
             foreach (var t in new[] { "city", "shipment_codes", "shipment_weight_ranges", "discount", "client", "client_rate", "client_rate_details", "geo_area", "Province_Gst", "zone_color", "Discount_Booking_Detail" })
                 X("delete from " + t);
             X("delete from booking_info where cn_number like 'KH4%'");

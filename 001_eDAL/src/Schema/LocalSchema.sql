@@ -4,6 +4,7 @@ CREATE TABLE booking_info (
     book_type_code NVARCHAR(10) NULL,
     Book_date DATE NULL,
     Book_Time TIME(0) NULL,
+    valuePrice INT DEFAULT ((0)) NOT NULL,
     cour_id INT NULL,
     cour_name NVARCHAR(100) NULL,
     name_to NVARCHAR(250) NULL,
