@@ -98,24 +98,6 @@ namespace eDAL
                     END;";
 
                 var result4 = cmd.ExecuteNonQuery();
-
-                cmd.CommandText = @"IF NOT EXISTS (select name from sysobjects where name = 'Dynamic_Tariff_Discount') 
-                   BEGIN
-                       CREATE TABLE [dbo].[Dynamic_Tariff_Discount]
-                       (
-                        [Id] INT NOT NULL PRIMARY KEY, [ClientId] NVARCHAR(10) NULL, [ShipmentTypeId] NVARCHAR(10) NULL,
-                        [DiscountCode] NVARCHAR(50) NULL, [DiscountTitle] NVARCHAR(50) NULL, [DiscountDetail] NVARCHAR(MAX) NULL,
-                        [MinValue] NVARCHAR(50) NULL, [MaxValue] INT DEFAULT ((0)) NOT NULL, [DiscountType] NVARCHAR(50) NULL,
-                        [DistanceFrom] NVARCHAR(20) NULL, [DistanceTo] NVARCHAR(20) NULL, [RatingZone] NVARCHAR(50) NULL,
-                        [WeightFrom] NVARCHAR(20) NULL, [WeightTo] NVARCHAR(20) NULL, [ExpressId] NVARCHAR(10) NULL,
-                        [DiscountedRate] INT DEFAULT ((0)) NOT NULL, [EffectFrom] NVARCHAR(20) NULL, [EffectTo] NVARCHAR(20) NULL,
-                        [ExpiryDate] NVARCHAR(20) NULL, [CityId] INT DEFAULT ((0)) NOT NULL, [Lut] NUMERIC(18) DEFAULT ((0)) NULL,
-                        [IsDeleted] TINYINT DEFAULT ((0)) NOT NULL, [DiscountCalculation] NVARCHAR(50) NULL, [IsAddKg] INT DEFAULT ((0)) NOT NULL,
-                        [ExpressName] NVARCHAR(100) NULL, [DistanceSlab] NVARCHAR(100) NULL
-                       );
-                    END;";
-
-                cmd.ExecuteNonQuery();
                 conn.Close();
                 return true;
 
@@ -578,12 +560,6 @@ namespace eDAL
             {
                 throw ex;
             }
-        }
-
-        public List<DynamicDiscountModel> getDynamicTariffDiscounts()
-        {
-            using (var conn = new SqlConnection(GlobalVariables.connString))
-                return Dapper.SqlMapper.Query<DynamicDiscountModel>(conn, "select * from Dynamic_Tariff_Discount where IsDeleted = 0 order by DiscountTitle;").ToList();
         }
 
         public List<Discount> getCodCashDiscount()
