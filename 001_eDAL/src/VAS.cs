@@ -41,8 +41,6 @@ namespace eDAL
 
             public int Id { get; set; }
 
-            public string IsManual { get; set; }
-            public string Consignment_No { get; set; }
 
             public int Shipment_Type_Id { get; set; }
 
@@ -118,22 +116,6 @@ namespace eDAL
         public int tcsPaidByReceiver { get; set; }
         public int tcsPaidbyShipper { get; set; }
         public int Id { get; set; }
-        public int Booking_Id { get; set; }
-        public string Consignment_No { get; set; }
-        public int VasId { get; set; }
-        public bool IsActive { get; set; }
-        public int Weight { get; set; }
-        public int Quantity { get; set; }
-        public int ServiceCharges { get; set; }
-        public int TaxCharges { get; set; }
-        public int Pieces { get; set; }
-        public int Total_Amount { get; set; }
-        public string CreatedBy { get; set; }
-        public int tcsPaidbyShipper { get; set; }
-        public int tcsPaidByReceiver { get; set; }
-        public string ShipperEmail { get; set; }
-        public bool Code { get; set; }
-        public int Codgc { get; set; }
 
         public int Vas_Id { get; set; }
 

@@ -81,6 +81,9 @@ static class Sql
         return r;
     }
 
+    // Names that T-SQL takes bare but MariaDB reserves.
+    static readonly HashSet<string> MariaReserved = new(StringComparer.OrdinalIgnoreCase) { "long" };
+
     public static string Emit(List<N> l)
     {
         var sb = new StringBuilder(); N prev = null;
@@ -93,6 +96,7 @@ static class Sql
                 K.Group => "(" + Emit(t.Kids) + ")",
                 K.Str => "'" + t.T.Replace("'", "''") + "'",
                 K.Ident => "`" + t.T.Replace("`", "``") + "`",
+                K.Word when MariaReserved.Contains(t.T) => "`" + t.T + "`",
                 _ => t.T
             });
             prev = t;

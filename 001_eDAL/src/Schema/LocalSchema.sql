@@ -79,7 +79,7 @@ CREATE TABLE shipment_codes (
 GO
 IF OBJECT_ID('intl_shipmentdetail') IS NULL
 CREATE TABLE intl_shipmentdetail (
-    [S.no] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [S.no] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     awb_no NVARCHAR(50) NULL,
     cn_number NVARCHAR(20) NULL,
     pieces INT NULL,
