@@ -1,8 +1,9 @@
 #!/bin/bash
 # Starts and stops what the program needs on this machine (see README): MariaDB (stubs/mariadb.sh), the
 # SQL Server stand-in (stubs/SqlServer) for the local database, the central databases and the central
-# web-service stand-in (stubs/CentralServer). It maps the central host names to 127.0.0.1, makes Mono
-# trust the stand-in's local CA and writes run/env.sh, which sets the program's environment (proxy).
+# web-service stand-in (stubs/CentralServer); builds the wininet stand-in (stubs/wininet). It maps the
+# central host names to 127.0.0.1, makes Mono trust the stand-in's local CA and writes run/env.sh,
+# which sets the program's environment (proxy, library path).
 # Usage: stubs/services.sh start|stop      Needs: stubs built (dotnet build DravoLio.slnx).
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
@@ -16,6 +17,7 @@ start)
   for h in db.example db.courier.example billing-db.example dbserver.example; do
     grep -q " $h\$" /etc/hosts || echo "127.0.0.1 $h" >> /etc/hosts
   done
+  mkdir -p "$RUN/lib" && gcc -shared -fPIC -O2 -o "$RUN/lib/libwininet.so" "$ROOT/stubs/wininet/wininet.c"
   sh "$ROOT/stubs/mariadb.sh" start
   DB_SOCKET=$MARIADB_DIR/mariadb.sock sh "$ROOT/stubs/CentralServer/setup-db.sh" >/dev/null
   sh "$ROOT/stubs/CentralServer/trust-ca.sh" >/dev/null
@@ -32,7 +34,7 @@ start)
 export http_proxy=http://127.0.0.1:18080 https_proxy=http://127.0.0.1:18080
 export HTTP_PROXY=http://127.0.0.1:18080 HTTPS_PROXY=http://127.0.0.1:18080
 export no_proxy=127.0.0.1 NO_PROXY=127.0.0.1
-export MONO_IOMAP=all
+export MONO_IOMAP=all LD_LIBRARY_PATH=$RUN/lib\${LD_LIBRARY_PATH:+:\$LD_LIBRARY_PATH}
 ENV
   echo "services running (SQL Server stand-in :14330, central stand-in :18080, MariaDB :3306)"
   ;;

@@ -799,7 +799,7 @@ class Translator
     List<Step> Merge(List<N> s)
     {
         int p = 1; if (s[p].Is("INTO")) p++;
-        var target = Sql.Emit(s.GetRange(p, 1)); p++;
+        int tp = p; var target = Sql.Emit(s.GetRange(p, 1)); p++;
         if (s[p].Is("AS")) p++;
         string ta = "a"; if (!s[p].Is("USING")) ta = s[p++].T;
         p++; // USING
@@ -819,6 +819,11 @@ class Translator
             var body = part.GetRange(th + 1, part.Count - th - 1);
             if (!notMatched && body[0].Is("UPDATE")) update = body.GetRange(2, body.Count - 2);
             else if (!notMatched && body[0].Is("DELETE")) del = true;
+            else if (notMatched && body[1].Is("VALUES"))
+            {   // INSERT VALUES (...) without a column list: the table's columns in order, identity skipped
+                var cols = Query($"SELECT column_name FROM information_schema.columns WHERE table_schema=DATABASE() AND table_name='{s[tp].T.Replace("'", "''")}' AND extra NOT LIKE '%auto_increment%' ORDER BY ordinal_position");
+                insCols = Sql.JoinComma(cols.Select(c => new List<N> { new N(K.Ident, c[0].ToString()) })); insVals = body[2].Kids;
+            }
             else if (notMatched) { insCols = body[1].Kids; insVals = body[3].Kids; }
             w = next;
             if (w < s.Count && s[w].Is("OUTPUT")) { output = s.GetRange(w + 1, s.Count - w - 1); break; }
