@@ -9,7 +9,6 @@ using System.Data.OleDb;
 using Newtonsoft.Json;
 using eDAL;
 using System.Net;
-using TrackingUSLCS;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -19,10 +18,8 @@ namespace DravoLio
     public partial class frmMain : Form
     {
         #region Components
-        private System.ComponentModel.IContainer components;
 
         #endregion
-        frmProgress frmProg;
         private void updateCODToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
