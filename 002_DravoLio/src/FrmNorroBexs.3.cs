@@ -135,7 +135,7 @@ namespace DravoLio
             {
                 if (cmb_Msg.SelectedIndex > -1)
                 {
-                    Smsv = listNorroBexSms.Where(v => cmb_Msg.Text == v.S_title).Select(v => v.S_detail).FirstOrDefault();
+                    Smsv = listNorroBexSms.Where(GetPredicatSms).Select(GetMesgeText).FirstOrDefault();
                     txtMsg.Text = Smsv;
                 }
             }
@@ -250,7 +250,7 @@ namespace DravoLio
                     // as a long. If nothing matches, prod is null and the error is shown in the
                     // message box.
                     var product = Convert.ToInt64(cmb_Products.SelectedValue.ToString());
-                    var prod = listnorrobexprod.Where(p => p.Name == product).FirstOrDefault();
+                    var prod = listnorrobexprod.Where(p => p.VariantId == product).FirstOrDefault();
                     txtProductPrice.Text = Convert.ToString(prod.Price);
                 }
             }
@@ -392,7 +392,7 @@ namespace DravoLio
                     {
                         if (!IsSms)
                         {
-                            var vas = listVas.Where(v => v.Vas_Code == 19).FirstOrDefault();
+                            var vas = listVas.Where(v => v.Id == 19).FirstOrDefault();
                             dg_vas.Rows.Add(19, vas.Title, vas.Vas_Code, vas.LocalVas);
 
                             // Column 4 of the added row is replaced with a read-only text cell so

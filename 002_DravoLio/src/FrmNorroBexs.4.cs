@@ -83,7 +83,7 @@ namespace DravoLio
                     booking.Net_Amount = netAmt;
                     booking.Gst_Amount = gstAmt;
 
-                    booking.Gst_Per = gst_per;
+                    booking.Gst_Per = Convert.ToInt32(gst_per);
 
                     List<Product> listProductBookingDetail = AddProductBookingDetail();
                     List<VasBooking> listVasBookingDetail = AddVasBookingDetail();
