@@ -13,6 +13,7 @@ namespace eDAL
         public string Location { get; set; }
         public string Zone_Id { get; set; }
         public int cityId { get; set; }
+        public string cityName { get; set; }
         public int city_id { get; set; }
         public int shipmentTypeID { get; set; }
         public int CITY_ID { get; set; }

@@ -17,6 +17,7 @@ namespace eDAL
         public string City { get; set; }
         public int CityID { get; set; }
         public string CityId { get; set; }
+        public string Name { get; set; }
         public string City_ID { get; set; }
         public string Cty_Id { get; set; }
         public int Ezone_id { get; set; }

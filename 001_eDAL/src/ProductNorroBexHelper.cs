@@ -16,6 +16,9 @@ namespace eDAL
         public int CountryId { get; set; }
         public string CityName { get; set; }
         public string Vendor { get; set; }
+        public string ShipmentType { get; set; }
+        public string IsActive { get; set; }
+        public int ProductCityId { get; set; }
         public long VariantId { get; set; }
         public int Product_Category_Mapping { get; set; }
         public string Sku { get; set; }

@@ -41,7 +41,7 @@ namespace DravoLio {
                     // comparison. So a destination equal to the sending city resolves through the
                     // branch code, and any other destination resolves through the client city
                     // name.
-                    var zo = listZones.Where(x => (string)(x.CityId == comFunction.d_city_id ? comFunction.d_Branch_Code : x.Name) == (string)(Convert.ToInt32(cmb_City.SelectedValue.ToString()) == comFunction.d_city_id ? comFunction.d_Branch_Code : clients.Where(c => c.cityId == Convert.ToInt32(cmb_City.SelectedValue.ToString())).Select(c => c.cityName).FirstOrDefault())).Select(x => x.Name).FirstOrDefault();
+                    var zo = listZones.Where(x => (string)(x.CityId == comFunction.d_city_id ? comFunction.d_Branch_Code : x.Name) == (string)(cmb_City.SelectedValue.ToString() == comFunction.d_city_id ? comFunction.d_Branch_Code : clients.Where(c => c.cityId == Convert.ToInt32(cmb_City.SelectedValue.ToString())).Select(c => c.cityName).FirstOrDefault())).Select(x => x.Name).FirstOrDefault();
                     // When both the sending and destination cities are among these two ids, the
                     // local charge applies even though the ids differ. This rule must be checked
                     // before the same-city and zone rules.
@@ -200,7 +200,7 @@ namespace DravoLio {
                 var clients = ct.getAllClients(true);
                 // The zone name is resolved here exactly as in cmb_vas_SelectedIndexChanged. It
                 // sets which minimum charge the entered amount is checked against further down.
-                var zon = listZones.Where(x => (string)(x.CityId == comFunction.d_city_id ? comFunction.d_Branch_Code : x.Name) == (string)(Convert.ToInt32(cmb_City.SelectedValue.ToString()) == comFunction.d_city_id ? comFunction.d_Branch_Code : clients.Where(c => c.cityId == Convert.ToInt32(cmb_City.SelectedValue.ToString())).Select(c => c.cityName).FirstOrDefault())).Select(x => x.Name).FirstOrDefault();
+                var zon = listZones.Where(x => (string)(x.CityId == comFunction.d_city_id ? comFunction.d_Branch_Code : x.Name) == (string)(cmb_City.SelectedValue.ToString() == comFunction.d_city_id ? comFunction.d_Branch_Code : clients.Where(c => c.cityId == Convert.ToInt32(cmb_City.SelectedValue.ToString())).Select(c => c.cityName).FirstOrDefault())).Select(x => x.Name).FirstOrDefault();
                 if (cmb_vas.SelectedIndex > -1)
                 {
 

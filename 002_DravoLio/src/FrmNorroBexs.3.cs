@@ -216,7 +216,7 @@ namespace DravoLio
                 // The timed-delivery checkbox is shown only when the selected city, trimmed,
                 // exactly matches a city in the timed-delivery list; otherwise both the checkbox
                 // and the time slot are hidden.
-                bool city = listMtdCity.Any(c => c.City.Equals(cmb_City.Text.Trim()));
+                bool city = listMtdCity.Any(GetPredicatMtdCity);
                 if (city)
                 {
                     chkMtd.Checked = false;
