@@ -29,6 +29,7 @@ class Resp
 {
     public int Code = 200;
     public string Type = "application/json; charset=utf-8", Body = "";
+    public byte[] Raw;
     public static Resp Json(JsonNode n, int code = 200) => new() { Code = code, Body = n == null ? "null" : n.ToJsonString(Central.JOpt) };
 }
 
@@ -126,7 +127,7 @@ static partial class Central
             try { resp = await Dispatch(r); }
             catch (Exception e) { Console.Error.WriteLine($"{r.Method} {r.Path}: {e.Message}"); resp = Resp.Json(new JsonObject { ["status"] = 0, ["message"] = e.Message }, 500); }
             Console.WriteLine($"{DateTime.Now:HH:mm:ss} {r.Method} {(tlsHost != null ? "https" : "http")}://{r.Host}{u.PathAndQuery} -> {resp.Code}");
-            var body = Encoding.UTF8.GetBytes(resp.Body);
+            var body = resp.Raw ?? Encoding.UTF8.GetBytes(resp.Body);
             bool close = r.H.GetValueOrDefault("Connection", "").Equals("close", StringComparison.OrdinalIgnoreCase)
                 || r.H.GetValueOrDefault("Proxy-Connection", "").Equals("close", StringComparison.OrdinalIgnoreCase);
             var head = $"HTTP/1.1 {resp.Code} {(resp.Code == 200 ? "OK" : ((HttpStatusCode)resp.Code).ToString())}\r\nContent-Type: {resp.Type}\r\n"
@@ -206,7 +207,8 @@ static partial class Central
             req.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.DigitalSignature | X509KeyUsageFlags.KeyEncipherment, true));
             req.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
             req.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(Ca, true, false));
-            using var leaf = req.Create(Ca, DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1), RandomNumberGenerator.GetBytes(16));
+            var from = DateTimeOffset.UtcNow.AddDays(-1);
+            using var leaf = req.Create(Ca, from > Ca.NotBefore ? from : Ca.NotBefore, DateTimeOffset.UtcNow.AddYears(1), RandomNumberGenerator.GetBytes(16));
             using var withKey = leaf.CopyWithPrivateKey(LeafKey);
             return Leaves[host] = X509CertificateLoader.LoadPkcs12(withKey.Export(X509ContentType.Pkcs12), null);
         }
@@ -299,11 +301,14 @@ static partial class Central
 
     static readonly string[] KeyNames = { "CN_NUMBER", "Cnno", "CN_no", "track_number", "CN_id", "booked_packet_cn", "CNNO", "Cn_number" };
 
+    static string Key(JsonObject o) => o.Where(p => KeyNames.Contains(p.Key, StringComparer.OrdinalIgnoreCase))
+        .Select(p => p.Value?.ToString()).FirstOrDefault(v => !string.IsNullOrWhiteSpace(v));
+
     static Resp UlResult(bool ok, string msg) => Resp.Json(new JsonObject
     { ["status"] = ok ? 1 : 0, ["message"] = msg, ["Success"] = ok, ["Response"] = msg });
 
     /// <summary>An upload: a JSON array (or one object) stored row by row in ul_{name}; the batch is
-    /// refused when a row has no consignment number or names an express centre the central data lacks.</summary>
+    /// refused when a row has consignment number fields all empty (and no Id) or names an express centre the central data lacks.</summary>
     static Func<Req, Task<Resp>> UL(string name) => async r =>
     {
         JsonNode n;
@@ -322,8 +327,9 @@ static partial class Central
         for (int i = 0; i < rows.Count; i++)
         {
             if (rows[i] is not JsonObject o) return ($"row {i + 1} is not an object", null);
-            var key = o.FirstOrDefault(p => KeyNames.Contains(p.Key, StringComparer.OrdinalIgnoreCase));
-            if (key.Key != null && string.IsNullOrWhiteSpace(key.Value?.ToString())) return ($"row {i + 1}: {key.Key} is empty", null);
+            var id = o.FirstOrDefault(p => p.Key.Equals("Id", StringComparison.OrdinalIgnoreCase)).Value?.ToString();
+            if (o.Any(p => KeyNames.Contains(p.Key, StringComparer.OrdinalIgnoreCase)) && Key(o) == null && id is null or "" or "0")
+                return ($"row {i + 1}: no consignment number", null);
             var ex = o.FirstOrDefault(p => p.Key.Equals("Express_Id", StringComparison.OrdinalIgnoreCase)).Value?.ToString();
             if (ex is { Length: > 0 } && ex != "0" && !express.Contains(ex)) return ($"row {i + 1}: unknown express centre {ex}", null);
         }
@@ -334,7 +340,7 @@ static partial class Central
         foreach (JsonObject o in rows)
         {
             var body = o.ToJsonString(JOpt);
-            var key = o.FirstOrDefault(p => KeyNames.Contains(p.Key, StringComparer.OrdinalIgnoreCase)).Value?.ToString();
+            var key = Key(o);
             var cmd = new MySqlCommand($"INSERT INTO `ul_{name}` (k, h, body, received) VALUES (@k, SHA1(@b), @b, NOW()) "
                 + "ON DUPLICATE KEY UPDATE received = NOW(), id = LAST_INSERT_ID(id)", c, tx);
             cmd.Parameters.AddWithValue("@k", key);

@@ -4,6 +4,7 @@ CREATE TABLE booking_info (
     book_type_code NVARCHAR(10) NULL,
     Book_date DATE NULL,
     Book_Time TIME(0) NULL,
+    valuePrice INT DEFAULT ((0)) NOT NULL,
     cour_id INT NULL,
     cour_name NVARCHAR(100) NULL,
     name_to NVARCHAR(250) NULL,
@@ -78,7 +79,7 @@ CREATE TABLE shipment_codes (
 GO
 IF OBJECT_ID('intl_shipmentdetail') IS NULL
 CREATE TABLE intl_shipmentdetail (
-    [S.no] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [S.no] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     awb_no NVARCHAR(50) NULL,
     cn_number NVARCHAR(20) NULL,
     pieces INT NULL,
