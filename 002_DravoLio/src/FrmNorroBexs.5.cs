@@ -198,6 +198,9 @@ namespace DravoLio
             return dg_vas.Rows.Count;
         }
 
+        /// <summary>
+        /// A gift booking is a cash booking (client 999999): its CN is the next of the CASH series.
+        /// </summary>
         public void GetCn()
         {
             BookingHelper bh = new BookingHelper();
