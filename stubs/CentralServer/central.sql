@@ -139,7 +139,8 @@ CREATE TABLE IF NOT EXISTS vas (Id INT PRIMARY KEY, Shipment_Type_Id INT NOT NUL
   Max_Value INT NOT NULL DEFAULT 0, Calculation_Type VARCHAR(20) NOT NULL DEFAULT 'FIXED', Rate_Type VARCHAR(20) NOT NULL DEFAULT 'AMOUNT');
 INSERT IGNORE INTO vas (Id, Shipment_Type_Id, Vas_Type, Title, Vas_Code, LocalVas, SameZoneVas, DifferentZoneVas, IsNorroBex) VALUES
   (1, 1, 'FRAGILE', 'Fragile handling', 'FRG', 50, 75, 100, 0), (2, 1, 'HOLIDAY DELIVERY', 'Holiday delivery', 'HLD', 200, 300, 400, 0),
-  (17, 1, 'SAME DAY DELIVERY', 'Same day delivery', 'SDD', 300, 0, 0, 1);
+  (17, 1, 'NORROBEX', 'SAME DAY DELIVERY', 'GSSD', 300, 0, 0, 1),
+  (19, 1, 'NORROBEX', 'SUNDAY/HOLIDAY DELIVERY', 'GSHD', 250, 250, 250, 1), (21, 1, 'NORROBEX', 'GREETING CARD', 'GGC', 150, 150, 150, 1);
 
 CREATE TABLE IF NOT EXISTS fuel_surcharge (fid INT PRIMARY KEY, frate FLOAT NOT NULL, updated_date VARCHAR(20) NOT NULL, updated_by VARCHAR(20) NOT NULL);
 INSERT IGNORE INTO fuel_surcharge VALUES (1, 22.5, '2025-01-01', 'admin');
@@ -148,7 +149,7 @@ INSERT IGNORE INTO int_osa VALUES (1, 'REMOTE AREA', 150, 2500, '2025-01-01', 'a
 
 CREATE TABLE IF NOT EXISTS mtd_slot (Id INT PRIMARY KEY, Delivery_Date VARCHAR(20) NOT NULL, Delivery_Time VARCHAR(20) NOT NULL, Mtd_Type VARCHAR(20) NOT NULL, Mtd_Code VARCHAR(10) NOT NULL,
   Mtd_Date VARCHAR(20) NOT NULL, Mtd_Days VARCHAR(5) NOT NULL, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO mtd_slot VALUES (1, 'NEXT DAY', '10:30', 'BEFORE', 'MTD1030', '', '1', 0, 1), (2, 'NEXT DAY', '12:00', 'BEFORE', 'MTD1200', '', '1', 0, 1);
+INSERT IGNORE INTO mtd_slot VALUES (1, 'NEXT DAY', '10:30', 'BEFORE', 'MTD1030', '', '1', 0, 1), (2, 'NEXT DAY', '12:00', 'NORROBEX', 'MTD1200', '', '1', 0, 1);
 CREATE TABLE IF NOT EXISTS mtd_rate (Id INT PRIMARY KEY, Rate_Type VARCHAR(20) NOT NULL, Min_Value INT NOT NULL, Max_Value INT NOT NULL, Local_Rate INT NOT NULL, Same_Zone_Rate INT NOT NULL,
   Diff_Zone_Rate INT NOT NULL, AddKg_Rate INT NOT NULL, Calculation_Type VARCHAR(20) NOT NULL, Vas_Type VARCHAR(20) NOT NULL, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO mtd_rate VALUES (1, 'MTD1030', 0, 500, 300, 400, 500, 100, 'FIXED', 'MTD', 0, 1), (2, 'MTD1200', 0, 500, 200, 300, 400, 80, 'FIXED', 'MTD', 0, 1);
@@ -228,9 +229,9 @@ CREATE TABLE IF NOT EXISTS norrobex_product (VariantId BIGINT PRIMARY KEY, Categ
   ProductGstAmount DOUBLE NOT NULL DEFAULT 0, ProductServiceNetAmount DOUBLE NOT NULL DEFAULT 0, ProductServiceGstAmount DOUBLE NOT NULL DEFAULT 0, GrossAmount DOUBLE NOT NULL DEFAULT 0,
   Delivery_Date VARCHAR(20) NOT NULL DEFAULT '', CN_Number VARCHAR(12) NOT NULL DEFAULT '', Express_Id INT NOT NULL DEFAULT 0, LUT BIGINT NOT NULL DEFAULT 1, Activity VARCHAR(10) NOT NULL DEFAULT '');
 INSERT IGNORE INTO norrobex_product (VariantId, CategoryId, CategoryName, GW_City_Id, CityName, Vendor, Sku, ProductId, ProductName, ProductFullName, Price, Weight, Grams, UnitPrice) VALUES
-  (9001, 1, 'CAKES', '501', 'KARACHI', 'Sample Bakers', 'CK-1', 901, 'Chocolate Cake', 'Chocolate Cake 2 lb', 2500, 1, 1000, 2500),
-  (9002, 2, 'FLOWERS', '501', 'KARACHI', 'Sample Florist', 'FL-1', 902, 'Rose Bouquet', 'Rose Bouquet 12 stems', 1800, 0.5, 500, 1800),
-  (9003, 1, 'CAKES', '502', 'LAHORE', 'Sample Bakers', 'CK-1', 901, 'Chocolate Cake', 'Chocolate Cake 2 lb', 2500, 1, 1000, 2500);
+  (9001, 1, 'CAKES', '1', 'KARACHI', 'Sample Bakers', 'CK-1', 901, 'Chocolate Cake', 'Chocolate Cake 2 lb', 2500, 1, 1000, 2500),
+  (9002, 2, 'FLOWERS', '1', 'KARACHI', 'Sample Florist', 'FL-1', 902, 'Rose Bouquet', 'Rose Bouquet 12 stems', 1800, 0.5, 500, 1800),
+  (9003, 1, 'CAKES', '2', 'LAHORE', 'Sample Bakers', 'CK-1', 901, 'Chocolate Cake', 'Chocolate Cake 2 lb', 2500, 1, 1000, 2500);
 
 CREATE TABLE IF NOT EXISTS noncore_vendor (Vendor_Id INT PRIMARY KEY, Vendor_Name VARCHAR(60) NOT NULL, Vendor_City_Id VARCHAR(5) NOT NULL, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1,
   Vendor_Code VARCHAR(10) NOT NULL, Vendor_Address VARCHAR(100) NOT NULL, Vendor_Mobile VARCHAR(15) NOT NULL, Vendor_Phone VARCHAR(15) NOT NULL, Billing_City_Id VARCHAR(5) NOT NULL,

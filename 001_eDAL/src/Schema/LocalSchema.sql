@@ -1,7 +1,7 @@
 IF OBJECT_ID('booking_info') IS NULL
 CREATE TABLE booking_info (
     CN_NUMBER NVARCHAR(20) NOT NULL,
-    book_type_code NVARCHAR(10) NULL,
+    book_type_code NVARCHAR(20) NULL,
     Book_date DATE NULL,
     Book_Time TIME(0) NULL,
     valuePrice INT DEFAULT ((0)) NOT NULL,
