@@ -107,6 +107,8 @@ static partial class Central
         new(P, "/api/CreditDiscount", "*", UL("credit_discount")),
         new(P, "/api/CODExpressBooking", "*", UL("cod_express_booking")),
         new(P, "/api/Log", "*", UL("log")),
+        new(P, "/api/Sms", "*", UL("sms")),
+        new(P, "/api/Sms/v2", "*", UL("sms_v2")),
         new(P, "/galdenix/api/Compaign/UpdateCompaign", "*", UL("compaign_use")),
         new(P, "/galdenix/api/Compaign/CheckCompaign", "*", DL("SELECT * FROM compaign WHERE COMPAIN_CODE = @body AND ISACTIVE = 1 ORDER BY EXPIRY_DATE DESC")),
         new(P, "/portal/api/Compaign/CheckCourier", "*", DL("SELECT * FROM courier WHERE COUR_ID = @body")),
