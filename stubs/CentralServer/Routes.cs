@@ -8,7 +8,8 @@ static partial class Central
     const string G = "GET", P = "POST";
     static JsonNode Wrap(string prop, JsonArray rows, JsonNode error = null) => new JsonObject { ["status"] = 1, ["error"] = error ?? "", [prop] = rows };
     static JsonNode Lfs(JsonArray rows) => new JsonObject { ["status"] = 1, ["error"] = 0, ["totalrecords"] = rows.Count, ["data"] = rows };
-    static Resp Now() => Resp.Json(JsonValue.Create(DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")));
+    // The server clock as the program reads it: month/day/year and a 12-hour time with AM/PM (FrmNorroBexs checks "PM").
+    static Resp Now() => Resp.Json(JsonValue.Create(DateTime.Now.ToString("M/d/yyyy h:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture)));
 
     // path ("{}" = one segment, @p0...), the query names the call sends (sorted set; "*" any), handler.
     // In SQL, @Name is the query value of that name, @body the request body as a scalar.
