@@ -12,7 +12,7 @@ namespace DravoLio.Tests
 {
     /// <summary>
     /// J9: frmMain's NorroBex Booking item opens FrmNorroBexs; a gift of a category's products with a
-    /// same-day VAS (checked against the central ServerTime) is saved and its slip printed.
+    /// same-day VAS (allowed before noon by the central ServerTime) is saved and its slip printed.
     /// </summary>
     [Collection("db")]
     public class NorroBexTests
@@ -115,7 +115,9 @@ namespace DravoLio.Tests
             Assert.Equal("000-009-001", cnOnForm);
             Assert.Contains("confirm", msgs);
             var vas = Query("select Vas_Id, Vas_Amount from Vas_Booking_Detail where CN_Number = 'KH000009001'").Rows.Cast<DataRow>().ToList();
-            Assert.Contains(vas, r => r["Vas_Id"].ToString() == "17");
+            bool sameDayAllowed = DateTime.Now.Hour < 12;   // the server's clock: after noon the code refuses same-day delivery
+            Assert.Equal(sameDayAllowed, vas.Any(r => r["Vas_Id"].ToString() == "17"));
+            if (!sameDayAllowed) Assert.Contains("Same Day Delivery is not Allowed After 12:00 PM", msgs);
             int extras = vas.Sum(r => Convert.ToInt32(r["Vas_Amount"]));
             var bk = Query("select status, dest_city_id, pcs, rate, extras, amount, gst_per from booking_info where cn_number = 'KH000009001'").Rows[0];
             Assert.Equal("RC", bk["status"].ToString());
@@ -126,7 +128,7 @@ namespace DravoLio.Tests
             string slip = File.ReadAllText(Directory.GetFiles(CrystalDecisions.CrystalReports.Engine.ReportDocument.PrintFolder, "NorroBexSlip*").Single());
             Assert.Contains("KH000009001", slip);
             Assert.Contains("CHOCOLATE CAKE - CK-1", slip);
-            Assert.Contains("SAME DAY DELIVERY - GSSD (VAS)", slip);
+            Assert.Equal(sameDayAllowed, slip.Contains("SAME DAY DELIVERY - GSSD (VAS)"));
         }
 
         [Fact]
