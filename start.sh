@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 bash stubs/services.sh start
-trap 'bash stubs/services.sh stop >/dev/null' EXIT
+trap "bash '$PWD/stubs/services.sh' stop >/dev/null" EXIT
 . run/env.sh
 cd 002_DravoLio/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then mono DravoLio.exe; else xvfb-run -a mono DravoLio.exe; fi
