@@ -32,7 +32,7 @@ namespace DravoLio.Tests
         }
 
         /// <summary>frmMain as a login leaves it (its timers stopped, so only the job under test runs).</summary>
-        static frmMain Main()
+        internal static frmMain Main()
         {
             comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KHI";
             comFunction.Express_Id = 101; comFunction.ExpressName = "KHI Express Centre"; comFunction.U_Id = "1"; comFunction.user_employee_no = 9001;
@@ -43,7 +43,7 @@ namespace DravoLio.Tests
         }
 
         /// <summary>Runs the action, closing (and collecting) the message boxes it shows.</summary>
-        static List<string> Answering(Action action)
+        internal static List<string> Answering(Action action)
         {
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 100 })
