@@ -73,6 +73,7 @@ namespace DravoLio.Tests
             {
                 list.Show();
                 Call(list, "btnCreate_Click", list, EventArgs.Empty);
+                foreach (Form owned in list.OwnedForms) owned.Dispose();
             }
             t.Dispose();
             return msgs;
