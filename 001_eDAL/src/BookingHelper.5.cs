@@ -750,6 +750,9 @@ namespace eDAL
 
                 END;";
                 res = cmd.ExecuteNonQuery();
+                // The attestation desk prices a product in a city, so each rate row keeps both.
+                cmd.CommandText = "IF COL_LENGTH('NonCore_Rates','Product_Id') IS NULL ALTER TABLE [dbo].[NonCore_Rates] ADD [Product_Id] INT DEFAULT ((0)) NULL, [City_Id] INT DEFAULT ((0)) NULL;";
+                res = cmd.ExecuteNonQuery();
 
                 #region NCServiceAttestion
 

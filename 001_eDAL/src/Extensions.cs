@@ -12,6 +12,10 @@ namespace eDAL
 {
     public static class Extensions
     {
+        public static string GetDigits(this string str) => new string((str ?? "").Where(char.IsDigit).ToArray());
+
+        public static string ToText(this object value) => value?.ToString() ?? "";
+
         /// <summary>
         /// Repeats stringToAppend no times after str; for example "ab".Append(2, "-") gives "ab--",
         /// and zero or a negative count returns str unchanged.

@@ -6,8 +6,8 @@ namespace eDAL
     /// </summary>
     public class NonCoreDocs
     {
-        public string Document_name { get; set; }
-        public int Attestation_Product_Id { get; set; }
+        public string Document_name { get => Doc_Name; set => Doc_Name = value; }
+        public int Attestation_Product_Id { get => Doc_Id; set => Doc_Id = value; }
         private int Doc_Id_;
         private int Prod_Id_;
         private string Doc_Name_;

@@ -937,7 +937,8 @@ order by sale_date desc, sale_time desc;";
                     item.Min_Value = Convert.ToInt32(reader["Min_Value"].ToString());
                     item.Max_Value = Convert.ToInt32(reader["Max_Value"].ToString());
                     item.Is_AddKg = Convert.ToInt32(reader["Is_AddKg"].ToString());
-                    
+                    item.Product_Id = reader["Product_Id"] == DBNull.Value ? 0 : Convert.ToInt32(reader["Product_Id"]);
+                    item.City_Id = reader["City_Id"] == DBNull.Value ? 0 : Convert.ToInt32(reader["City_Id"]);
                     result.Add(item);
                 }
                 con.Close();
@@ -1430,8 +1431,10 @@ order by sale_date desc, sale_time desc;";
                     foreach (NonCoreRates item in lst)
                     {
                         DateTime test = DateTime.Now;
-                        cmd.CommandText = "INSERT into Noncore_Rates (NC_Rate_Id, Vendor_Id,Shipment_Type_Id,Weight_Range_Id, Min_Value, Max_Value, Local_Rate, Same_Zone_Rate, Diff_Zone_Rate, Calculation_Type, Is_Two_Way, Is_AddKg, lut) " +
-                        " values (@NC_Rate_Id, @Vendor_Id, @Shipment_Type_Id, @Weight_Range_Id, @Min_Value, @Max_Value, @Local_Rate, @Same_Zone_Rate, @Diff_Zone_Rate, @Calculation_Type, @Is_Two_Way, @Is_AddKg, @Lut);";
+                        cmd.CommandText = "INSERT into Noncore_Rates (NC_Rate_Id, Vendor_Id,Shipment_Type_Id,Weight_Range_Id, Min_Value, Max_Value, Local_Rate, Same_Zone_Rate, Diff_Zone_Rate, Calculation_Type, Is_Two_Way, Is_AddKg, lut, Product_Id, City_Id) " +
+                        " values (@NC_Rate_Id, @Vendor_Id, @Shipment_Type_Id, @Weight_Range_Id, @Min_Value, @Max_Value, @Local_Rate, @Same_Zone_Rate, @Diff_Zone_Rate, @Calculation_Type, @Is_Two_Way, @Is_AddKg, @Lut, @Product_Id, @City_Id);";
+                        AddParam(cmd, "@Product_Id", item.Product_Id);
+                        AddParam(cmd, "@City_Id", item.City_Id);
                         AddParam(cmd, "@NC_Rate_Id", item.NC_Rate_Id);
                         AddParam(cmd, "@Vendor_Id", item.Vendor_Id);
                         AddParam(cmd, "@Shipment_Type_Id", item.Shipment_Type_Id);
@@ -1591,5 +1594,12 @@ order by sale_date desc, sale_time desc;";
             using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
                 return con.Query<MofaApostilleCountries>("select id, country_name from Mofa_Apostille_Countries order by country_name;").ToList();
         }
+
+        // campus blocks for an attestation service; the local database keeps no block list, so nothing is blocked
+        public bool BlockAutoCn(string city_id, string semester, string vendor_id, string attest_type) => false;
+        public bool BlockAutoCn(int adms_type, string city_id, string semester, int attest_type, string vendor_id) => false;
+
+        // FCS/RCS tracking flags belong to a tracking system this program has no address for
+        public void UpdateTrakingFCSRCS(string cn) => throw new NotSupportedException("No tracking service is configured.");
     }
 }

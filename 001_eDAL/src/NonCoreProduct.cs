@@ -6,7 +6,7 @@ namespace eDAL
     /// </summary>
     public class NonCoreProduct
     {
-        public int Prod_Id { get; set; }
+        public int Prod_Id { get => Product_Id; set => Product_Id = value; }
         public string NonCoreProByRateName { get; set; }
         public int Parent_Id { get; set; }
         private int Product_Id_;

@@ -7,11 +7,12 @@ namespace eDAL
     public class NonCoreRates
     {
         public int City_Id { get; set; }
-        public bool Is_Detail { get; set; }
-        public int NonCore_ID { get; set; }
-        public int Prod_Id { get; set; }
-        public int Ship_Mode_ID { get; set; }
-        public int Ven_ID { get; set; }
+        public bool Is_Detail { get => Is_AddKg == 1; set => Is_AddKg = value ? 1 : 0; }
+        public int NonCore_ID { get => Product_Id; set => Product_Id = value; }
+        public int Prod_Id { get => Product_Id; set => Product_Id = value; }
+        public int Ship_Mode_ID { get => Shipment_Type_Id; set => Shipment_Type_Id = value; }
+        public int Ven_ID { get => Vendor_Id; set => Vendor_Id = value; }
+        public int Shpmnt_code_Id => Shipment_Type_Id;
         private int NC_Rate_Id_;
         private int Vendor_Id_;
         /// <summary>

@@ -8,7 +8,7 @@ namespace eDAL
     public class NonCoreVendor
     {
         public string Ship_type { get; set; }
-        public int Vendor_ID { get; set; }
+        public int Vendor_ID { get => Vendor_Id; set => Vendor_Id = value; }
         int mVendorId;
         string mVendorName;
         /// <summary>

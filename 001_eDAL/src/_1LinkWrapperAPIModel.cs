@@ -49,6 +49,7 @@ namespace eDAL
         /// Trans_Id is the only numeric field and stays 0 until it is assigned.
         /// </summary>
         public int Trans_Id { set; get; }
+        public string CNNumber => Trans_Id.ToString();
         public string api_req { set; get; }
         public string remarks { get; set; }
     }

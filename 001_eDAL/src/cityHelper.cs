@@ -1005,6 +1005,16 @@ namespace eDAL {
                 throw ex;
             }
         }
+
+        /// <summary>The station a city's cash is closed under: its parent city.</summary>
+        public int getScurityClosingIdbyCityID(short city_id) {
+            using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+            using (SqlCommand cmd = new SqlCommand("select parent_id from city where city_id = @id", con)) {
+                cmd.Parameters.AddWithValue("@id", city_id);
+                con.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+            }
+        }
     }
 
 }
