@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.IO;
 using Newtonsoft.Json;
@@ -18,6 +19,8 @@ namespace DravoLio
 
         public bool AutoFetchAWB { get; set; }
         public int AtuoFetchAWBDuration { get; set; }
+
+        public List<ActiveCnNo> ActiveCnNos { get; set; } = new List<ActiveCnNo>();
 
 
         public AppSetting()

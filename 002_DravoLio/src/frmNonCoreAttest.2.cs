@@ -1,10 +1,6 @@
-using App_Code;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using eDAL;
-using NCDHL_BL;
-using NonCore_Module;
-using PostXMLService;
 using System;
 using System.Collections.Generic;
 using System.Data;

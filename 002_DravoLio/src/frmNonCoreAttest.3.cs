@@ -48,12 +48,12 @@ namespace DravoLio
                 // Payable is the sum of whole-number charges, with insurance added only when
                 // insured. For example, charges 100 + rate 500 + extra 50 + insurance 150 = 800.
                 // Each field must hold an integer string, or Convert.ToInt32 throws.
-                Total = Convert.ToInt32(txt_galdenix_charges.Text) + Convert.ToInt32(txt_rate.Text) + Convert.ToInt32(txt_Extra.Text) + Convert.ToInt32(ins);
+                Total = Convert.ToInt32(txt_leop_charges.Text) + Convert.ToInt32(txt_rate.Text) + Convert.ToInt32(txt_Extra.Text) + Convert.ToInt32(ins);
                 txt_payable_amount.Text = Total.ToString();
             }
             else
             {
-                Total = Convert.ToInt32(txt_galdenix_charges.Text) + Convert.ToInt32(txt_rate.Text) + Convert.ToInt32(txt_Extra.Text);
+                Total = Convert.ToInt32(txt_leop_charges.Text) + Convert.ToInt32(txt_rate.Text) + Convert.ToInt32(txt_Extra.Text);
                 txt_payable_amount.Text = Total.ToString();
             }
             // Insurance is shown as 0 when the shipment is not insured, because ins stays 0.0.
@@ -243,7 +243,7 @@ namespace DravoLio
                         txt_Item.Text = "";
                         txt_doc_name.Text = "";
                         txt_rate.Text = "0";
-                        txt_galdenix_charges.Text = "0";
+                        txt_leop_charges.Text = "0";
                         txt_payable_amount.Text = "0";
                         // The selection is reset with the handler detached so clearing it does not
                         // re-enter this method and show "select Product".
@@ -407,7 +407,7 @@ namespace DravoLio
                 Shipping_Method = 5002,
                 Quantity = 1,
                 Freight_Charges = Convert.ToDouble(txt_rate.Text),
-                Galdenix_Charges = Convert.ToDouble(txt_galdenix_charges.Text),
+                Galdenix_Charges = Convert.ToDouble(txt_leop_charges.Text),
                 Insurance_Charges = Convert.ToDouble(Ins_amount.Text),
                 st_charges = Convert.ToDouble(txt_Extra.Text),
 

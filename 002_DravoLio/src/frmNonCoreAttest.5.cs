@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using eDAL;
-using DravoLio.Configuration;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Microsoft.VisualBasic;
@@ -257,11 +256,11 @@ namespace DravoLio
                 }
                 // Both fields are parsed with Convert.ToInt32, so non-numeric text throws here
                 // instead of showing a message. Both charges must be above zero to pass.
-                if (Convert.ToInt32(txt_galdenix_charges.Text) > 0 ? Convert.ToInt32(txt_payable_amount.Text) > 0 : false)
+                if (Convert.ToInt32(txt_leop_charges.Text) > 0 ? Convert.ToInt32(txt_payable_amount.Text) > 0 : false)
                 { }
                 else
                 {
-                    txt_galdenix_charges.Focus();
+                    txt_leop_charges.Focus();
                     MessageBox.Show("please select product / rates");
                     return false;
                 }
@@ -483,7 +482,7 @@ namespace DravoLio
                 txt_chq_amt.Clear();
             }
             txt_payable_amount.Text = "0";
-            txt_galdenix_charges.Text = "0";
+            txt_leop_charges.Text = "0";
             // The handler is detached so that clearing the selection does not re-price a service
             // against a blank city.
             cmb_vas.SelectedIndexChanged -= new System.EventHandler(this.cmb_vas_SelectedIndexChanged);
@@ -597,7 +596,7 @@ namespace DravoLio
             }
 
             txt_payable_amount.Text = "0";
-            txt_galdenix_charges.Text = "0";
+            txt_leop_charges.Text = "0";
             cmb_vas.SelectedIndexChanged -= new System.EventHandler(this.cmb_vas_SelectedIndexChanged);
             cmb_vas.SelectedIndex = -1;
             cmb_vas.SelectedIndexChanged += new System.EventHandler(this.cmb_vas_SelectedIndexChanged);

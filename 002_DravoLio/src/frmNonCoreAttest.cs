@@ -115,7 +115,7 @@ namespace DravoLio
             private Label label24;
             private TextBox txt_doc_name;
             private Label label29;
-            public TextBox txt_galdenix_charges;
+            public TextBox txt_leop_charges;
             private Label label26;
             public TextBox txt_payable_amount;
             private GroupBox groupBox4;
