@@ -1173,6 +1173,17 @@ namespace DravoLio
             this.bg_docs.Controls.Add(this.txt_amt);
             this.bg_docs.Controls.Add(this.btnAddDocs);
             this.bg_docs.Controls.Add(this.dg_docs);
+            this.bg_docs.Controls.Add(this.lbl_coutries);
+            this.bg_docs.Controls.Add(this.cmb_countries_apost);
+            this.bg_docs.Controls.Add(this.lbl_st);
+            this.bg_docs.Controls.Add(this.lbl_dec);
+            this.bg_docs.Controls.Add(this.txt_dec_amt);
+            this.bg_docs.Controls.Add(this.rdo_Ni);
+            this.bg_docs.Controls.Add(this.rdo_ins);
+            this.bg_docs.Controls.Add(this.lbl_ins_percent);
+            this.bg_docs.Controls.Add(this.txt_ins_percent);
+            this.bg_docs.Controls.Add(this.lbl_ins);
+            this.bg_docs.Controls.Add(this.Ins_amount);
             this.bg_docs.Location = new System.Drawing.Point(590, 275);
             this.bg_docs.Name = "bg_docs";
             this.bg_docs.Size = new System.Drawing.Size(580, 200);
@@ -1304,54 +1315,54 @@ namespace DravoLio
             // 
             // lbl_coutries
             // 
-            this.lbl_coutries.Location = new System.Drawing.Point(590, 483);
+            this.lbl_coutries.Location = new System.Drawing.Point(12, 200);
             this.lbl_coutries.Name = "lbl_coutries";
             this.lbl_coutries.Size = new System.Drawing.Size(90, 13);
             this.lbl_coutries.AutoSize = true;
             this.lbl_coutries.Visible = false;
-            this.lbl_coutries.TabIndex = 14;
+            this.lbl_coutries.TabIndex = 9;
             this.lbl_coutries.Text = "Apostille Country";
             // 
             // cmb_countries_apost
             // 
-            this.cmb_countries_apost.Location = new System.Drawing.Point(700, 480);
+            this.cmb_countries_apost.Location = new System.Drawing.Point(110, 197);
             this.cmb_countries_apost.Name = "cmb_countries_apost";
             this.cmb_countries_apost.Size = new System.Drawing.Size(200, 21);
             this.cmb_countries_apost.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmb_countries_apost.Visible = false;
-            this.cmb_countries_apost.TabIndex = 15;
+            this.cmb_countries_apost.TabIndex = 10;
             this.cmb_countries_apost.SelectedIndexChanged += new System.EventHandler(this.cmb_countries_apost_SelectedIndexChanged);
             this.cmb_countries_apost.Validating += new System.ComponentModel.CancelEventHandler(this.cmb_countries_apost_Validating);
             this.cmb_countries_apost.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox1_KeyDown);
             // 
             // lbl_st
             // 
-            this.lbl_st.Location = new System.Drawing.Point(905, 483);
+            this.lbl_st.Location = new System.Drawing.Point(315, 200);
             this.lbl_st.Name = "lbl_st";
             this.lbl_st.Size = new System.Drawing.Size(11, 13);
             this.lbl_st.AutoSize = true;
             this.lbl_st.ForeColor = System.Drawing.Color.Red;
             this.lbl_st.Visible = false;
-            this.lbl_st.TabIndex = 16;
+            this.lbl_st.TabIndex = 11;
             this.lbl_st.Text = "*";
             // 
             // lbl_dec
             // 
-            this.lbl_dec.Location = new System.Drawing.Point(590, 511);
+            this.lbl_dec.Location = new System.Drawing.Point(12, 228);
             this.lbl_dec.Name = "lbl_dec";
             this.lbl_dec.Size = new System.Drawing.Size(80, 13);
             this.lbl_dec.AutoSize = true;
             this.lbl_dec.Visible = false;
-            this.lbl_dec.TabIndex = 17;
+            this.lbl_dec.TabIndex = 12;
             this.lbl_dec.Text = "Declared Value";
             // 
             // txt_dec_amt
             // 
-            this.txt_dec_amt.Location = new System.Drawing.Point(700, 508);
+            this.txt_dec_amt.Location = new System.Drawing.Point(110, 225);
             this.txt_dec_amt.Name = "txt_dec_amt";
             this.txt_dec_amt.Size = new System.Drawing.Size(90, 20);
             this.txt_dec_amt.Visible = false;
-            this.txt_dec_amt.TabIndex = 18;
+            this.txt_dec_amt.TabIndex = 13;
             this.txt_dec_amt.Text = "1";
             this.txt_dec_amt.Validating += new System.ComponentModel.CancelEventHandler(this.txt_dec_amt_Validating);
             this.txt_dec_amt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_dec_amt_KeyDown);
@@ -1359,155 +1370,155 @@ namespace DravoLio
             // 
             // rdo_Ni
             // 
-            this.rdo_Ni.Location = new System.Drawing.Point(800, 508);
+            this.rdo_Ni.Location = new System.Drawing.Point(210, 225);
             this.rdo_Ni.Name = "rdo_Ni";
             this.rdo_Ni.Size = new System.Drawing.Size(95, 20);
             this.rdo_Ni.Checked = true;
             this.rdo_Ni.Visible = false;
-            this.rdo_Ni.TabIndex = 19;
+            this.rdo_Ni.TabIndex = 14;
             this.rdo_Ni.Text = "No Insurance";
             this.rdo_Ni.KeyDown += new System.Windows.Forms.KeyEventHandler(this.rdo_Ni_KeyDown);
             // 
             // rdo_ins
             // 
-            this.rdo_ins.Location = new System.Drawing.Point(900, 508);
+            this.rdo_ins.Location = new System.Drawing.Point(310, 225);
             this.rdo_ins.Name = "rdo_ins";
             this.rdo_ins.Size = new System.Drawing.Size(80, 20);
             this.rdo_ins.Visible = false;
-            this.rdo_ins.TabIndex = 20;
+            this.rdo_ins.TabIndex = 15;
             this.rdo_ins.Text = "Insurance";
             this.rdo_ins.CheckedChanged += new System.EventHandler(this.rdo_ins_CheckedChanged);
             this.rdo_ins.KeyDown += new System.Windows.Forms.KeyEventHandler(this.rdo_ins_KeyDown);
             // 
             // lbl_ins_percent
             // 
-            this.lbl_ins_percent.Location = new System.Drawing.Point(590, 539);
+            this.lbl_ins_percent.Location = new System.Drawing.Point(12, 256);
             this.lbl_ins_percent.Name = "lbl_ins_percent";
             this.lbl_ins_percent.Size = new System.Drawing.Size(70, 13);
             this.lbl_ins_percent.AutoSize = true;
             this.lbl_ins_percent.Visible = false;
-            this.lbl_ins_percent.TabIndex = 21;
+            this.lbl_ins_percent.TabIndex = 16;
             this.lbl_ins_percent.Text = "Insurance %";
             // 
             // txt_ins_percent
             // 
-            this.txt_ins_percent.Location = new System.Drawing.Point(700, 536);
+            this.txt_ins_percent.Location = new System.Drawing.Point(110, 253);
             this.txt_ins_percent.Name = "txt_ins_percent";
             this.txt_ins_percent.Size = new System.Drawing.Size(60, 20);
             this.txt_ins_percent.ReadOnly = true;
             this.txt_ins_percent.Visible = false;
-            this.txt_ins_percent.TabIndex = 22;
+            this.txt_ins_percent.TabIndex = 17;
             this.txt_ins_percent.Text = "0";
             this.txt_ins_percent.TextChanged += new System.EventHandler(this.txt_ins_percent_TextChanged);
             // 
             // lbl_ins
             // 
-            this.lbl_ins.Location = new System.Drawing.Point(770, 539);
+            this.lbl_ins.Location = new System.Drawing.Point(180, 256);
             this.lbl_ins.Name = "lbl_ins";
             this.lbl_ins.Size = new System.Drawing.Size(60, 13);
             this.lbl_ins.AutoSize = true;
             this.lbl_ins.Visible = false;
-            this.lbl_ins.TabIndex = 23;
+            this.lbl_ins.TabIndex = 18;
             this.lbl_ins.Text = "Insurance";
             // 
             // Ins_amount
             // 
-            this.Ins_amount.Location = new System.Drawing.Point(840, 536);
+            this.Ins_amount.Location = new System.Drawing.Point(250, 253);
             this.Ins_amount.Name = "Ins_amount";
             this.Ins_amount.Size = new System.Drawing.Size(80, 20);
             this.Ins_amount.ReadOnly = true;
             this.Ins_amount.Visible = false;
-            this.Ins_amount.TabIndex = 24;
+            this.Ins_amount.TabIndex = 19;
             this.Ins_amount.Text = "0";
             // 
             // lbl_clt
             // 
-            this.lbl_clt.Location = new System.Drawing.Point(590, 483);
+            this.lbl_clt.Location = new System.Drawing.Point(590, 283);
             this.lbl_clt.Name = "lbl_clt";
             this.lbl_clt.Size = new System.Drawing.Size(80, 13);
             this.lbl_clt.AutoSize = true;
             this.lbl_clt.Visible = false;
-            this.lbl_clt.TabIndex = 25;
+            this.lbl_clt.TabIndex = 14;
             this.lbl_clt.Text = "Cheque Details";
             // 
             // lbl_chq
             // 
-            this.lbl_chq.Location = new System.Drawing.Point(590, 511);
+            this.lbl_chq.Location = new System.Drawing.Point(590, 311);
             this.lbl_chq.Name = "lbl_chq";
             this.lbl_chq.Size = new System.Drawing.Size(55, 13);
             this.lbl_chq.AutoSize = true;
             this.lbl_chq.Visible = false;
-            this.lbl_chq.TabIndex = 26;
+            this.lbl_chq.TabIndex = 15;
             this.lbl_chq.Text = "Cheque #";
             // 
             // txt_chq_no
             // 
-            this.txt_chq_no.Location = new System.Drawing.Point(680, 508);
+            this.txt_chq_no.Location = new System.Drawing.Point(680, 308);
             this.txt_chq_no.Name = "txt_chq_no";
             this.txt_chq_no.Size = new System.Drawing.Size(120, 20);
             this.txt_chq_no.Visible = false;
-            this.txt_chq_no.TabIndex = 27;
+            this.txt_chq_no.TabIndex = 16;
             this.txt_chq_no.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_chq_no_KeyDown);
             this.txt_chq_no.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_chq_no_KeyPress);
             // 
             // lbl_date
             // 
-            this.lbl_date.Location = new System.Drawing.Point(810, 511);
+            this.lbl_date.Location = new System.Drawing.Point(810, 311);
             this.lbl_date.Name = "lbl_date";
             this.lbl_date.Size = new System.Drawing.Size(30, 13);
             this.lbl_date.AutoSize = true;
             this.lbl_date.Visible = false;
-            this.lbl_date.TabIndex = 28;
+            this.lbl_date.TabIndex = 17;
             this.lbl_date.Text = "Date";
             // 
             // txt_chq_date
             // 
-            this.txt_chq_date.Location = new System.Drawing.Point(850, 508);
+            this.txt_chq_date.Location = new System.Drawing.Point(850, 308);
             this.txt_chq_date.Name = "txt_chq_date";
             this.txt_chq_date.Size = new System.Drawing.Size(120, 20);
             this.txt_chq_date.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.txt_chq_date.Visible = false;
-            this.txt_chq_date.TabIndex = 29;
+            this.txt_chq_date.TabIndex = 18;
             this.txt_chq_date.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_chq_date_KeyDown);
             // 
             // lbl_bank
             // 
-            this.lbl_bank.Location = new System.Drawing.Point(590, 539);
+            this.lbl_bank.Location = new System.Drawing.Point(590, 339);
             this.lbl_bank.Name = "lbl_bank";
             this.lbl_bank.Size = new System.Drawing.Size(35, 13);
             this.lbl_bank.AutoSize = true;
             this.lbl_bank.Visible = false;
-            this.lbl_bank.TabIndex = 30;
+            this.lbl_bank.TabIndex = 19;
             this.lbl_bank.Text = "Bank";
             // 
             // cmb_bank
             // 
-            this.cmb_bank.Location = new System.Drawing.Point(680, 536);
+            this.cmb_bank.Location = new System.Drawing.Point(680, 336);
             this.cmb_bank.Name = "cmb_bank";
             this.cmb_bank.Size = new System.Drawing.Size(200, 21);
             this.cmb_bank.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmb_bank.Visible = false;
-            this.cmb_bank.TabIndex = 31;
+            this.cmb_bank.TabIndex = 20;
             this.cmb_bank.SelectedIndexChanged += new System.EventHandler(this.cmb_bank_SelectedIndexChanged);
             this.cmb_bank.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_bank_KeyDown);
             // 
             // lbl_chqAmt
             // 
-            this.lbl_chqAmt.Location = new System.Drawing.Point(890, 539);
+            this.lbl_chqAmt.Location = new System.Drawing.Point(890, 339);
             this.lbl_chqAmt.Name = "lbl_chqAmt";
             this.lbl_chqAmt.Size = new System.Drawing.Size(45, 13);
             this.lbl_chqAmt.AutoSize = true;
             this.lbl_chqAmt.Visible = false;
-            this.lbl_chqAmt.TabIndex = 32;
+            this.lbl_chqAmt.TabIndex = 21;
             this.lbl_chqAmt.Text = "Amount";
             // 
             // txt_chq_amt
             // 
-            this.txt_chq_amt.Location = new System.Drawing.Point(950, 536);
+            this.txt_chq_amt.Location = new System.Drawing.Point(950, 336);
             this.txt_chq_amt.Name = "txt_chq_amt";
             this.txt_chq_amt.Size = new System.Drawing.Size(90, 20);
             this.txt_chq_amt.Visible = false;
-            this.txt_chq_amt.TabIndex = 33;
+            this.txt_chq_amt.TabIndex = 22;
             this.txt_chq_amt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_chq_amt_KeyDown);
             this.txt_chq_amt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_chq_amt_KeyPress);
             this.txt_chq_amt.TextChanged += new System.EventHandler(this.txt_chq_amt_TextChanged);
@@ -1518,7 +1529,7 @@ namespace DravoLio
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(90, 13);
             this.label29.AutoSize = true;
-            this.label29.TabIndex = 34;
+            this.label29.TabIndex = 23;
             this.label29.Text = "Courier Charges";
             // 
             // txt_leop_charges
@@ -1527,7 +1538,7 @@ namespace DravoLio
             this.txt_leop_charges.Name = "txt_leop_charges";
             this.txt_leop_charges.Size = new System.Drawing.Size(100, 20);
             this.txt_leop_charges.ReadOnly = true;
-            this.txt_leop_charges.TabIndex = 35;
+            this.txt_leop_charges.TabIndex = 24;
             this.txt_leop_charges.Text = "0";
             // 
             // label26
@@ -1536,7 +1547,7 @@ namespace DravoLio
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(90, 13);
             this.label26.AutoSize = true;
-            this.label26.TabIndex = 36;
+            this.label26.TabIndex = 25;
             this.label26.Text = "Payable Amount";
             // 
             // txt_payable_amount
@@ -1545,7 +1556,7 @@ namespace DravoLio
             this.txt_payable_amount.Name = "txt_payable_amount";
             this.txt_payable_amount.Size = new System.Drawing.Size(110, 20);
             this.txt_payable_amount.ReadOnly = true;
-            this.txt_payable_amount.TabIndex = 37;
+            this.txt_payable_amount.TabIndex = 26;
             this.txt_payable_amount.Text = "0";
             // 
             // label33
@@ -1554,7 +1565,7 @@ namespace DravoLio
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(75, 13);
             this.label33.AutoSize = true;
-            this.label33.TabIndex = 38;
+            this.label33.TabIndex = 27;
             this.label33.Text = "Reprint CN #";
             // 
             // txt_Reprint
@@ -1562,14 +1573,14 @@ namespace DravoLio
             this.txt_Reprint.Location = new System.Drawing.Point(690, 619);
             this.txt_Reprint.Name = "txt_Reprint";
             this.txt_Reprint.Size = new System.Drawing.Size(120, 20);
-            this.txt_Reprint.TabIndex = 39;
+            this.txt_Reprint.TabIndex = 28;
             // 
             // cmd_Reprint
             // 
             this.cmd_Reprint.Location = new System.Drawing.Point(815, 617);
             this.cmd_Reprint.Name = "cmd_Reprint";
             this.cmd_Reprint.Size = new System.Drawing.Size(80, 25);
-            this.cmd_Reprint.TabIndex = 40;
+            this.cmd_Reprint.TabIndex = 29;
             this.cmd_Reprint.Text = "Reprint";
             this.cmd_Reprint.Click += new System.EventHandler(this.cmd_Reprint_Click);
             // 
@@ -1578,7 +1589,7 @@ namespace DravoLio
             this.btn_add.Location = new System.Drawing.Point(960, 612);
             this.btn_add.Name = "btn_add";
             this.btn_add.Size = new System.Drawing.Size(110, 35);
-            this.btn_add.TabIndex = 41;
+            this.btn_add.TabIndex = 30;
             this.btn_add.Text = "Save";
             this.btn_add.Click += new System.EventHandler(this.btn_save_Click);
             // 
@@ -1588,7 +1599,7 @@ namespace DravoLio
             this.btn_print_customer.Name = "btn_print_customer";
             this.btn_print_customer.Size = new System.Drawing.Size(95, 35);
             this.btn_print_customer.Visible = false;
-            this.btn_print_customer.TabIndex = 42;
+            this.btn_print_customer.TabIndex = 31;
             this.btn_print_customer.Text = "Print";
             // 
             // txt_To_Name
@@ -1597,7 +1608,7 @@ namespace DravoLio
             this.txt_To_Name.Name = "txt_To_Name";
             this.txt_To_Name.Size = new System.Drawing.Size(150, 20);
             this.txt_To_Name.Visible = false;
-            this.txt_To_Name.TabIndex = 43;
+            this.txt_To_Name.TabIndex = 32;
             // 
             // txt_To_Contact
             // 
@@ -1605,7 +1616,7 @@ namespace DravoLio
             this.txt_To_Contact.Name = "txt_To_Contact";
             this.txt_To_Contact.Size = new System.Drawing.Size(120, 20);
             this.txt_To_Contact.Visible = false;
-            this.txt_To_Contact.TabIndex = 44;
+            this.txt_To_Contact.TabIndex = 33;
             // 
             // txt_From_Contact
             // 
@@ -1613,7 +1624,7 @@ namespace DravoLio
             this.txt_From_Contact.Name = "txt_From_Contact";
             this.txt_From_Contact.Size = new System.Drawing.Size(120, 20);
             this.txt_From_Contact.Visible = false;
-            this.txt_From_Contact.TabIndex = 45;
+            this.txt_From_Contact.TabIndex = 34;
             // 
             // frmNonCoreAttest
             // 
@@ -1641,17 +1652,6 @@ namespace DravoLio
             this.Controls.Add(this.txt_chq_no);
             this.Controls.Add(this.lbl_chq);
             this.Controls.Add(this.lbl_clt);
-            this.Controls.Add(this.Ins_amount);
-            this.Controls.Add(this.lbl_ins);
-            this.Controls.Add(this.txt_ins_percent);
-            this.Controls.Add(this.lbl_ins_percent);
-            this.Controls.Add(this.rdo_ins);
-            this.Controls.Add(this.rdo_Ni);
-            this.Controls.Add(this.txt_dec_amt);
-            this.Controls.Add(this.lbl_dec);
-            this.Controls.Add(this.lbl_st);
-            this.Controls.Add(this.cmb_countries_apost);
-            this.Controls.Add(this.lbl_coutries);
             this.Controls.Add(this.bg_docs);
             this.Controls.Add(this.groupBoxVas);
             this.Controls.Add(this.GroupBox3);
