@@ -6,7 +6,7 @@ using System.Text;
 namespace eDAL
 {
     /// <summary>
-    /// Decrypts codes that head office sends encrypted (the MTD refund OTP): base64 of DES-ECB with
+    /// Decrypts codes that head office sends encrypted (the MTD refund OTP): base64 of triple-DES ECB with
     /// the MD5 of a shared key, as comFunction.Decrypt does; the key is the "OtpKey" app setting.
     /// </summary>
     public static class Cryptography
@@ -15,7 +15,7 @@ namespace eDAL
         {
             if (string.IsNullOrEmpty(encryptedString)) return encryptedString;
             using (var md5 = new MD5CryptoServiceProvider())
-            using (var des = new DESCryptoServiceProvider())
+            using (var des = new TripleDESCryptoServiceProvider())
             {
                 des.Key = md5.ComputeHash(Encoding.ASCII.GetBytes(ConfigurationManager.AppSettings["OtpKey"] ?? ""));
                 des.Mode = CipherMode.ECB;

@@ -155,9 +155,12 @@ CREATE TABLE IF NOT EXISTS mtd_refund (CN_Number VARCHAR(12) PRIMARY KEY, Mtd_Id
   Payee_Name VARCHAR(60) NOT NULL, Payee_Cnic VARCHAR(15) NOT NULL, Payee_Mobile VARCHAR(15) NOT NULL, Express_Id INT NOT NULL, Express_Name VARCHAR(60) NOT NULL,
   Location_Id INT NOT NULL, Location_Name VARCHAR(60) NOT NULL, City_Id INT NOT NULL, Otp_Code VARCHAR(100) NOT NULL, Refund_Date VARCHAR(20) NOT NULL DEFAULT '',
   Refund_By VARCHAR(20) NOT NULL DEFAULT '', Is_Approved INT NOT NULL DEFAULT 1, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
--- Otp_Code is served exactly as stored; the program passes it through its own Cryptography.Decrypt.
-INSERT IGNORE INTO mtd_refund VALUES ('11000000001', 1, 'MTD1030', '2025-01-10', 300, '2025-01-11', '10:00', '2030-12-31', '23:59', 0, 'Sample Payee', '4210100000001',
-  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'OTP-STORED-AS-IS', '', '', 1, 0, 1);
+-- Otp_Code is served exactly as stored; the program passes it through its own Cryptography.Decrypt, so it is
+-- stored encrypted: base64 of triple-DES ECB under MD5 of the OtpKey setting (empty here) - the codes are 482915 and 731664.
+REPLACE INTO mtd_refund VALUES ('11000000001', 1, 'MTD1030', '2025-01-10', 300, '2025-01-11', '10:00', '2030-12-31', '23:59', 0, 'Sample Payee', '4210100000001',
+  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'krpHMLb9NCU=', '', '', 1, 0, 1),
+  ('11000000002', 1, 'MTD1030', '2025-01-02', 250, '2025-01-03', '10:00', '2025-01-05', '23:59', 0, 'Sample Payee', '4210100000001',
+  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'cCP1QmzpnlE=', '', '', 1, 0, 1);
 
 CREATE TABLE IF NOT EXISTS nts (Nts_Id INT PRIMARY KEY, Nts_Code VARCHAR(10) NOT NULL, Nts_Name VARCHAR(60) NOT NULL, Nts_Address VARCHAR(100) NOT NULL, Nts_Mobile VARCHAR(15) NOT NULL,
   Nts_Phone VARCHAR(15) NOT NULL, Nts_Cnic VARCHAR(15) NOT NULL, Nts_Ntn VARCHAR(15) NOT NULL, Nts_Email VARCHAR(60) NOT NULL, Nts_City VARCHAR(30) NOT NULL, Lut DOUBLE NOT NULL DEFAULT 1, Is_Deleted INT NOT NULL DEFAULT 0);
