@@ -77,6 +77,18 @@ namespace eDAL {
         }
 
         /// <summary>
+        /// The services of one provider (its name starts with fsp_name, e.g. "HBL") from the local
+        /// copies that update1LinkServiceProviders/Master/Detail keep.
+        /// </summary>
+        public List<FinServices> getFinServicesByProvider(string fsp_name) {
+            using (var conn = new SqlConnection(GlobalVariables.connString))
+                return conn.Query<FinServices>(@"select p.fsp_id, p.fsp_name, m.service_group_id as fsp_group_id, m.service_group_name as fsp_group_name,
+                    cast(d.service_id as varchar(10)) as fsp_service_id, d.service_name as fsp_service_name, d.company_code, d.service_code
+                    from bb_service_provider p inner join bb_service_master m on m.fsp_id = p.fsp_id inner join bb_service_detail d on d.service_group_id = m.service_group_id
+                    where p.fsp_name like @name order by d.service_name", new { name = fsp_name + "%" }).ToList();
+        }
+
+        /// <summary>
         /// Replaces the local bb_service_provider table with the head-office list. If the source
         /// has no rows, nothing is truncated, the old local rows are kept and the method returns
         /// false.

@@ -98,6 +98,11 @@ static partial class Central
         new(P, "/api/Sms", "*", UL("sms")),
         new(P, "/api/Sms/v2", "*", UL("sms")),
         new(P, "/api/WhatsApp", "*", UL("whatsapp")),
+        new(P, "/api/1LinkWrapper/BillInquiry", "*", DL("SELECT '00' ResponseCode, company_code CompanyCode, consumer_no ConsumerNo, customer_name CustomerName, bill_status BillStatus, billing_month BillingMonth, "
+            + "due_date DueDate, amount_within AmountWithinDueDate, amount_after AmountAfterDueDate, LPAD(FLOOR(RAND() * 1000000), 6, '0') STAN, 'Bill found' ResponseDetail FROM onelink_bill "
+            + "WHERE company_code = JSON_VALUE(@body, '$.CompanyCode') AND consumer_no = JSON_VALUE(@body, '$.ConsumerNo')",
+            rows => rows.Count > 0 ? rows[0].DeepClone() : new JsonObject { ["ResponseCode"] = "01", ["ResponseDetail"] = "Consumer number not found" })),
+        new(P, "/api/1LinkWrapper/BillPayment", "*", OneLinkPay),
         new(P, "/api/IntlShipment", "*", UL("intl_shipment")),
         new(P, "/api/IntlInvoice", "*", UL("intl_invoice")),
         new(P, "/api/DRAVARIO", "*", UL("dravario")),
@@ -148,6 +153,19 @@ static partial class Central
             return Resp.Json(new JsonObject { ["Message"] = "Authorization has been denied for this request." }, 401);
         await using var c = await Db();
         return Resp.Json(await Rows(c, "SELECT * FROM tracker WHERE CN_Number = @cn ORDER BY ord = 0 DESC, ord", r));
+    }
+
+    /// <summary>Pays an unpaid bill of onelink_bill when the amount received is its within- or after-due-date amount.</summary>
+    static async Task<Resp> OneLinkPay(Req r)
+    {
+        var o = JsonNode.Parse(r.Text) as JsonObject ?? new JsonObject();
+        await using var c = await Db();
+        var paid = await Cmd(c, "UPDATE onelink_bill SET bill_status = 'P' WHERE company_code = @cc AND consumer_no = @cn AND bill_status = 'U' AND @amt IN (amount_within, amount_after)", null,
+            ("@cc", o["CompanyCode"]?.ToString() ?? ""), ("@cn", o["ConsumerNo"]?.ToString() ?? ""), ("@amt", o["ReceivedAmount"]?.ToString() ?? "")).ExecuteNonQueryAsync();
+        o["ResponseCode"] = paid > 0 ? "00" : "02";
+        o["ResponseDetail"] = paid > 0 ? "Bill paid" : "Bill not payable: unknown, already paid or another amount";
+        if (paid > 0) { var n = await Next("onelink"); o["AuthID"] = n.ToString(); o["RRN"] = "RRN" + n; }
+        return Resp.Json(o);
     }
 
     static async Task<Resp> DistanceTariff(Req r)

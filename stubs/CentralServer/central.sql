@@ -294,3 +294,12 @@ INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, orgn_city_Code,
 INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, product_code, service_code, distance_slab, weight_type, from_weight, to_weight, tarrif_rate, add_weight, add_charges, calculation_type, Shipment_Code_id) VALUES
   ('lss_ref_rate_matrix', '1', '1', 'ON', 'ON', 'A', 'KG', '0', '0.5', '150', '0.5', '120', 'SLAB', '1'), ('lss_ref_rate_matrix', '2', '1', 'ON', 'ON', 'C', 'KG', '0', '0.5', '250', '0.5', '180', 'SLAB', '1');
 INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, dstn_city_id, Zone, new_zone, type) VALUES ('lss_ref_junction_matrix', '1', '1', '2', 'D', 'C', 'JUNCTION');
+
+-- Bills the 1Link wrapper (/api/1LinkWrapper/BillInquiry, BillPayment) answers for; status U unpaid, P paid; due date yyyyMMdd.
+CREATE TABLE IF NOT EXISTS onelink_bill (company_code VARCHAR(20) NOT NULL, consumer_no VARCHAR(30) NOT NULL, customer_name VARCHAR(60) NOT NULL, bill_status VARCHAR(2) NOT NULL,
+  billing_month VARCHAR(6) NOT NULL, due_date VARCHAR(8) NOT NULL, amount_within VARCHAR(12) NOT NULL, amount_after VARCHAR(12) NOT NULL, PRIMARY KEY (company_code, consumer_no));
+REPLACE INTO onelink_bill VALUES ('SEC', '0400012345678', 'SAMPLE CONSUMER ONE', 'U', '202612', '20301231', '2450', '2695'),
+  ('SEC', '0400099999999', 'SAMPLE CONSUMER TWO', 'P', '202612', '20301231', '1800', '1980'),
+  ('SGC', '7700012345', 'SAMPLE GAS CONSUMER', 'U', '202612', '20250115', '900', '990'),
+  ('HKNET', '5550001111', 'SAMPLE INTERNET USER', 'U', '202612', '20301231', '3000', '3200');
+INSERT IGNORE INTO series VALUES ('onelink', 100000);

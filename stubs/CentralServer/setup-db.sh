@@ -52,14 +52,15 @@ CREATE TABLE IF NOT EXISTS rms_NonCore_vendors (Vendor_Id INT PRIMARY KEY, Vendo
 INSERT IGNORE INTO rms_NonCore_vendors VALUES (1, 'Sample Attestation Office', '1', 0, 'ATT', 'Civic Centre', '03000000003', '0210000001', 'ATTESTATION'),
   (2, 'Sample Utility Company', '1', 0, 'UTL', 'Power House', '03000000004', '0210000002', 'NONCORE'), (3, 'Closed Vendor', '1', 1, 'CLS', '-', '-', '-', 'NONCORE');
 CREATE TABLE IF NOT EXISTS rms_bb_service_provider (fsp_id INT PRIMARY KEY, fsp_name VARCHAR(60) NOT NULL, gl_code VARCHAR(20) NOT NULL);
-INSERT IGNORE INTO rms_bb_service_provider VALUES (100, '1LINK', 'GL-100');
+INSERT IGNORE INTO rms_bb_service_provider VALUES (100, '1LINK', 'GL-100'), (200, 'HBL KONNECT', 'GL-200');
 CREATE TABLE IF NOT EXISTS rms_bb_service_master (service_group_id INT PRIMARY KEY, fsp_id INT NOT NULL, service_group_name VARCHAR(60) NOT NULL);
-INSERT IGNORE INTO rms_bb_service_master VALUES (1, 100, 'ELECTRICITY'), (2, 100, 'GAS');
+INSERT IGNORE INTO rms_bb_service_master VALUES (1, 100, 'ELECTRICITY'), (2, 100, 'GAS'), (3, 200, 'INTERNET');
 CREATE TABLE IF NOT EXISTS rms_bb_service_detail (service_id INT PRIMARY KEY, service_group_id INT NOT NULL, service_code VARCHAR(20) NOT NULL, service_name VARCHAR(60) NOT NULL,
   company_code VARCHAR(20) NOT NULL, TRANSACTION_LIMIT DOUBLE NOT NULL, DAILY_TRANSACTION_LIMIT DOUBLE NOT NULL, sms_sending INT NOT NULL DEFAULT 1, print_receipt INT NOT NULL DEFAULT 1,
   elrolia_comission FLOAT NOT NULL, comission_type VARCHAR(10) NOT NULL, active_status INT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO rms_bb_service_detail VALUES (11, 1, 'KE01', 'Sample Electric Bill', 'SEC', 100000, 500000, 1, 1, 10, 'FIXED', 1),
-  (21, 2, 'SG01', 'Sample Gas Bill', 'SGC', 50000, 200000, 1, 1, 1.5, 'PERCENT', 1);
+-- comission_type as _1LinkHelper.getElroliaChargesAndPartnerAmt reads it: FIX or Percent
+REPLACE INTO rms_bb_service_detail VALUES (11, 1, 'KE01', 'Sample Electric Bill', 'SEC', 100000, 500000, 1, 1, 10, 'FIX', 1),
+  (21, 2, 'SG01', 'Sample Gas Bill', 'SGC', 50000, 200000, 1, 1, 1.5, 'Percent', 1), (31, 3, 'HK01', 'Sample Internet Bill', 'HKNET', 50000, 200000, 1, 1, 15, 'FIX', 1);
 CREATE TABLE IF NOT EXISTS rms_bb_transaction (lpd_ref_id INT PRIMARY KEY, PaymentStatus VARCHAR(10) NOT NULL);
 INSERT IGNORE INTO rms_bb_transaction VALUES (7001, 'Paid'), (7002, 'Failed');
 CREATE TABLE IF NOT EXISTS rms_noncore_booking (trans_id INT PRIMARY KEY, vendor_id INT NOT NULL, product_id INT NOT NULL, sale_date DATE NOT NULL, sale_time VARCHAR(10) NOT NULL,
