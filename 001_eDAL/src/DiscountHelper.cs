@@ -1,3 +1,4 @@
+using Dapper;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -1675,6 +1676,29 @@ WHERE   status  in ('RC') AND Book_date between @from and @to";
             {
                 throw ex;
             }
+        }
+
+        public List<DynamicDiscountModel> DownloadDynamicTariffDiscounts(int expressId) =>
+            new WebService().DataDownload<DynamicDiscountModel>("http://shipping.example:8082/api/DynamicTariff?exp=" + expressId);
+
+        public void UpdateDynamicTariffDiscounts(List<DynamicDiscountModel> list)
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+            {
+                conn.Open();
+                conn.Execute("delete from Dynamic_Tariff_Discount;");
+                conn.Execute(@"insert into Dynamic_Tariff_Discount (Id, ClientId, ShipmentTypeId, DiscountCode, DiscountTitle, DiscountDetail, MinValue, [MaxValue], DiscountType, DistanceFrom, DistanceTo,
+                                   RatingZone, WeightFrom, WeightTo, ExpressId, DiscountedRate, EffectFrom, EffectTo, ExpiryDate, CityId, Lut, IsDeleted, DiscountCalculation, IsAddKg, ExpressName, DistanceSlab)
+                               values (@Id, @ClientId, @ShipmentTypeId, @DiscountCode, @DiscountTitle, @DiscountDetail, @MinValue, @MaxValue, @DiscountType, @DistanceFrom, @DistanceTo,
+                                   @RatingZone, @WeightFrom, @WeightTo, @ExpressId, @DiscountedRate, @EffectFrom, @EffectTo, @ExpiryDate, @CityId, @Lut, @IsDeleted, @DiscountCalculation, @IsAddKg, @ExpressName, @DistanceSlab);", list);
+            }
+        }
+
+        public List<DynamicDiscountModel> getDynamicTariffDiscounts()
+        {
+            using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
+                return conn.Query<DynamicDiscountModel>(@"select *, DiscountCode as Discount_Code, DiscountTitle as Discount_Title, DiscountCalculation as Discount_Calculation,
+                    DistanceSlab as [range], CAST(ShipmentTypeId AS INT) as shp_type from Dynamic_Tariff_Discount where IsDeleted = 0 order by DiscountTitle;").ToList();
         }
     }
 }

@@ -41,6 +41,7 @@ namespace eDAL
 
             public int Id { get; set; }
 
+
             public int Shipment_Type_Id { get; set; }
 
             public string Vas_Type { get; set; }
