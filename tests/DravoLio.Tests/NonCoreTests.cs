@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using eDAL;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace DravoLio.Tests
+{
+    /// <summary>J10-J14 from frmMain's menu items: attestation and non-core bookings, MTD refund, void CN, 1Link/HBL Konnect, 1Link report.</summary>
+    [Collection("db")]
+    public class NonCoreTests
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static T F<T>(object o, string name) { for (var t = o.GetType(); t != null; t = t.BaseType) { var f = t.GetField(name, All); if (f != null) return (T)f.GetValue(o); } return default(T); }
+        static void Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, All).Invoke(o, a);
+        static void X(string sql) => SqlHelper.ExecuteNonQuery(GlobalVariables.connString, CommandType.Text, sql);
+        static DataTable Q(string sql) => SqlHelper.ExecuteDataset(GlobalVariables.connString, CommandType.Text, sql).Tables[0];
+        static void Central(string sql) { using (var c = new MySqlConnection(GlobalVariables.TeldefenServerconnString)) { c.Open(); new MySqlCommand(sql, c).ExecuteNonQuery(); } }
+
+        public NonCoreTests()
+        {
+            X(@"delete from city; insert into city (City_id, City_name, country_id, parent_id, province_id, date_created, date_modified, user_id, olZone_id, codzone_id, lzone_id, is_delete, city_short_code, mcity_id, zone, overland_zone, province, zone_name)
+                values (1,'KARACHI',1,1,1,getdate(),getdate(),1,1,1,1,0,'KH',1,'A','A','S','SOUTH'), (2,'LAHORE',1,2,2,getdate(),getdate(),1,1,1,1,0,'LH',2,'B','B','P','NORTH')");
+            X(@"delete from shipment_codes; insert into shipment_codes (shipment_code_id, shipment_type, code, geo_area_type, local_rates_apply, min_kg) values (1,'OVERNIGHT','ON','OVERNIGHT',1,0)");
+            X("delete from Province_Gst; insert into Province_Gst (province, gst) values ('S', 13)");
+            X("delete from users; insert into users (user_id, user_name, user_employee_no, inactive, is_login, is_delete, express_id, express_type_id) values (7,'tester',7007,0,0,0,101,1)");
+            X(@"delete from NonCore_Vendors; insert into NonCore_Vendors (Vendor_Id, Vendor_Name, Vendor_Address, Vendor_Mobile, City_Id, Booking_Type) values (1,'Sample Attestation Office','Civic Centre, Main Road','03000000003','1','ATTESTATION'), (3,'Sample Utility Company','Power House','03000000004','1','NONCORE')");
+            X(@"delete from NonCore_Products; insert into NonCore_Products (Product_Id, Product_Name, Vendor_Id, Booking_Type, Unit_Price, Is_Cheque_Allowed, Tax_Rate1, Leopard_Share_Type, Leopard_Share_Rate, NC_Type)
+                values (5,'Degree Attestation Forward',1,'ATTEST',1500,0,0,'FIXED',0,'ATTEST'), (8,'Prepaid Voucher',3,'NONCORE',500,1,16,'FIXED',20,'NONCORE')");
+            X(@"delete from NonCore_Rates; insert into NonCore_Rates (Nc_Rate_Id, Vendor_Id, Shipment_Type_Id, Weight_Range_Id, Min_Value, Max_Value, Local_Rate, Same_Zone_Rate, Diff_Zone_Rate, Calculation_Type, Is_Two_Way, Is_AddKg, Product_Id, City_Id) values (1,1,1,1,0,500,300,400,500,'FIXED',0,0,5,1)");
+            X("delete from NonCore_Docs; insert into NonCore_Docs (Doc_Id, Doc_Name, Is_Required) values (1,'DEGREE',1),(2,'TRANSCRIPT',0)");
+            X("delete from NonCore_Item_Docs; insert into NonCore_Item_Docs (Prod_Id, Doc_Id) values (5,1),(5,2)");
+            X("delete from booking_info where cn_number like 'KH55%'; delete from Service_Attest_Booking; delete from NonCore_Booking;");
+            X("insert into booking_info (CN_NUMBER, book_type_code, status, lut) values ('KH550000001','LOCAL CASH','CB',1)");
+            comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "A";
+            comFunction.U_Id = "7"; comFunction.U_Name = "tester"; comFunction.user_employee_no = 7007; comFunction.Express_Id = 101; comFunction.ExpressName = "KHI Express Centre";
+            comFunction.UseNewSlipFormat = true;
+        }
+
+        static frmMain Main()
+        {
+            var main = new frmMain();
+            foreach (var t in new[] { "TimerWork", "timerAWB", "timerAlert" }) F<Timer>(main, t).Enabled = false;
+            F<System.Timers.Timer>(main, "logtimer").Enabled = false;
+            return main;
+        }
+
+        static void Pump(Func<bool> done) { var sw = Stopwatch.StartNew(); while (!done() && sw.ElapsedMilliseconds < 15000) Application.DoEvents(); }
+
+        /// <summary>Runs open (a menu handler showing T modally), drives T once it shows, then hides it (Mono validates every control on close).
+        /// Message boxes are answered Yes/OK and collected; the documents dialog gets all documents ticked.</summary>
+        static List<string> Run<T>(Action<frmMain> open, Action<T> drive) where T : Form
+        {
+            var msgs = new List<string>();
+            T shown = null;
+            using (var closer = new Timer { Interval = 100 })
+            using (var driver = new Timer { Interval = 300 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            msgs.Add(string.Join(" ", f.GetType().GetFields(All).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                            var b = f.Controls.OfType<Button>();
+                            (b.FirstOrDefault(x => x.DialogResult == DialogResult.Yes) ?? b.First()).PerformClick();
+                        }
+                        else if (f is frmNonCoreDocs d)
+                        {
+                            var l = F<CheckedListBox>(d, "chkDocs");
+                            for (int i = 0; i < l.Items.Count; i++) l.SetItemChecked(i, true);
+                            F<Button>(d, "btnOk").PerformClick();
+                        }
+                };
+                driver.Tick += (s, e) =>
+                {
+                    shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (shown == null) return;
+                    driver.Stop();
+                    try { drive(shown); } finally { shown.Hide(); }
+                };
+                closer.Start(); driver.Start();
+                using (var main = Main()) open(main);
+            }
+            shown?.Dispose();
+            return msgs;
+        }
+
+        static string LastPrinted(string report) =>
+            File.ReadAllText(new DirectoryInfo(CrystalDecisions.CrystalReports.Engine.ReportDocument.PrintFolder).GetFiles(report + "*").OrderBy(x => x.LastWriteTime).Last().FullName);
+
+        [Fact]
+        public void Attestation_booking_is_saved_printed_and_messaged()
+        {
+            var msgs = Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+            {
+                F<ComboBox>(f, "cmb_vendor").SelectedValue = 1;
+                Call(f, "cmb_ship_type_Validating", F<ComboBox>(f, "cmb_ship_type"), new System.ComponentModel.CancelEventArgs());
+                F<ComboBox>(f, "cmb_attest_type").SelectedValue = "ONE WAY";
+                F<ComboBox>(f, "cmb_adms_type").SelectedValue = "ANNUAL";
+                F<ComboBox>(f, "cmb_attest_prod").SelectedValue = 5;
+                Assert.Equal("300", F<TextBox>(f, "txt_payable_amount").Text);
+                F<MaskedTextBox>(f, "txt_shp_mobile").Text = "0300123456";
+                F<TextBox>(f, "txt_shp_cnic").Text = "4210112345671";
+                F<TextBox>(f, "txt_roll_no").Text = "R 1234";
+                F<TextBox>(f, "txt_reg_no").Text = "REG-55";
+                F<TextBox>(f, "txt_shp_name").Text = "Ali Raza";
+                F<TextBox>(f, "txt_shp_father_name").Text = "Raza Khan";
+                F<TextBox>(f, "txt_shp_adds").Text = "House 12 Street 4 Gulshan Block 7 Karachi";
+                F<Button>(f, "btn_add").PerformClick();
+                F<MaskedTextBox>(f, "txt_shp_mobile").Text = "03001234567";
+                F<Button>(f, "btn_add").PerformClick();
+                Pump(() => F<Label>(f, "lblLastCN").Text != "" && Q("select Is_Sms_Send from Service_Attest_Booking").Rows[0][0].ToString() == "1");
+            });
+            Assert.Contains(msgs, m => m.Contains("Please Enter valid mobile number"));
+            Assert.Contains(msgs, m => m.Contains("Save Successfully"));
+            var row = Q("select b.status, b.name_from, b.name_to, b.gross_amount, s.Vendor_Id, s.Product_Id, s.Addmission_Type from booking_info b join Service_Attest_Booking s on s.CN_NUMBER = b.CN_NUMBER where b.CN_NUMBER = 'KH550000001'").Rows[0];
+            Assert.Equal("RC Ali Raza Sample Attestation Office 300 1 5 ANNUAL", string.Join(" ", row.ItemArray.Select(v => v is decimal d ? d.ToString("0") : v.ToString())));
+            Assert.Contains("seatnumber = 'R 1234'", LastPrinted("ServiceAttestReport"));
+        }
+
+        [Fact]
+        public void NonCore_sale_is_saved_as_one_transaction()
+        {
+            var msgs = Run<frmNonCoreBooking>(m => Call(m, "nonCourBookingToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+            {
+                F<Button>(f, "btn_save").PerformClick();
+                F<ComboBox>(f, "cmb_vendor").SelectedValue = 3;
+                F<ComboBox>(f, "cmb_product").SelectedValue = 8;
+                F<TextBox>(f, "txt_qty").Text = "2";
+                F<Button>(f, "btn_add").PerformClick();
+                F<TextBox>(f, "txt_mobile").Text = "03331234567";
+                F<TextBox>(f, "txt_name").Text = "Sara Ahmed";
+                F<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Contains(msgs, m => m.Contains("Please add at least one product."));
+            var row = Q("select Quantity, Sale_Price, Tax1, Gross_Amount, Leopards_Share_Amount, Payment_Type, Status, Customer_Name from NonCore_Booking").Rows.Cast<DataRow>().Single();
+            Assert.Equal("2 500 160 1160 40 CASH RC Sara Ahmed", string.Join(" ", row.ItemArray.Select(v => v is decimal d ? d.ToString("0") : v.ToString())));
+        }
+
+        [Fact]
+        public void Mtd_refund_is_downloaded_checked_and_paid()
+        {
+            X("delete from Mtd_Refund");
+            var msgs = Run<frmMtdRefund>(m =>
+            {
+                m.DownloadRefund();   // what the menu item does once its internet check passes
+                Assert.Equal("482915", Q("select Otp_Code from Mtd_Refund where CN_Number = '11000000001'").Rows[0][0]);
+                new frmMtdRefund().ShowDialog();
+            }, f =>
+            {
+                F<TextBox>(f, "txt_cn").Text = "11000000002";
+                F<Button>(f, "btn_search").PerformClick();
+                F<TextBox>(f, "txt_otp").Text = "731664";
+                F<Button>(f, "btn_pay").PerformClick();
+                F<TextBox>(f, "txt_cn").Text = "11000000001";
+                F<Button>(f, "btn_search").PerformClick();
+                F<TextBox>(f, "txt_otp").Text = "000000";
+                F<Button>(f, "btn_pay").PerformClick();
+                F<TextBox>(f, "txt_otp").Text = "482915";
+                F<TextBox>(f, "txt_payee_name").Text = "Sample Payee";
+                F<TextBox>(f, "txt_payee_mobile").Text = "03000000001";
+                F<TextBox>(f, "txt_payee_cnic").Text = "4210100000001";
+                F<Button>(f, "btn_pay").PerformClick();
+            });
+            foreach (var m in new[] { "This refund has expired.", "Invalid OTP code.", "Refund paid: Rs. 300" })
+                Assert.Contains(msgs, x => x.Contains(m));
+            Assert.Equal("1 7", string.Join(" ", Q("select Is_Paid, Refund_By from Mtd_Refund where CN_Number = '11000000001'").Rows[0].ItemArray));
+            Assert.Contains("MtdRefundRecipt", LastPrinted("MtdRefundRecipt"));
+        }
+
+        [Fact]
+        public void Consignment_is_voided_with_its_reason()
+        {
+            X("delete from Reasons; insert into Reasons values (1,'WRONG ENTRY','VOID')");
+            X(@"delete from booking_info where CN_NUMBER = 'KH770000001'; insert into booking_info (CN_NUMBER, book_type_code, Book_date, Book_Time, name_from, name_to, dec_value, insurance_value, Hight, width, length, dim_Weight, weight, pcs, rate, extras, amount,
+                shipment_type_id, area_id, dest_city_id, user_id, station_id, status, Express_Id, discount, gst, Net_Amount, Gross_Amount, is_manual) values ('KH770000001','CASH','2026-01-10','10:00','Ali','Bilal',0,0,0,0,0,0,1,1,250,0,250,1,1,2,7,1,'RC',101,0,29,221,250,0)");
+            var msgs = Run<frmCnVoid>(m => Call(m, "voidCnMenu_Click", null, EventArgs.Empty), f =>
+            {
+                F<TextBox>(f, "txt_cn").Text = "770-000-001";
+                F<Button>(f, "btn_search").PerformClick();
+                F<Button>(f, "btn_void").PerformClick();
+                F<ComboBox>(f, "cmb_reason").SelectedIndex = 0;
+                F<TextBox>(f, "txt_detail").Text = "typed twice";
+                F<Button>(f, "btn_void").PerformClick();
+            });
+            Assert.Contains(msgs, m => m.Contains("Please select reason."));
+            Assert.Equal("CL 0 WRONG ENTRY ~ typed twice", string.Join(" ", Q("select status, sync, Remarks from booking_info where CN_NUMBER = 'KH770000001'").Rows[0].ItemArray));
+        }
+
+        static List<string> PayBill<T>(string menu, string service, string consumer) where T : frm1Link =>
+            Run<T>(m => Call(m, menu, null, EventArgs.Empty), f =>
+            {
+                var svc = F<ComboBox>(f, "cmb_service");
+                svc.SelectedIndex = svc.Items.Cast<FinServices>().ToList().FindIndex(x => x.fsp_service_name == service);
+                F<TextBox>(f, "txt_mobile").Text = "03001234567";
+                F<TextBox>(f, "txt_consumer_no").Text = "0400000000000";
+                F<Button>(f, "btn_inquiry").PerformClick();
+                F<TextBox>(f, "txt_consumer_no").Text = consumer;
+                F<Button>(f, "btn_inquiry").PerformClick();
+                F<Button>(f, "btn_pay").PerformClick();
+            });
+
+        [Fact]
+        public void OneLink_bill_is_inquired_and_paid()
+        {
+            X("delete from bb_transaction");
+            Central("update central.onelink_bill set bill_status = 'U' where consumer_no = '0400012345678'");
+            var msgs = PayBill<frm1Link>("linkToolStripMenuItem_Click", "Sample Electric Bill", "0400012345678");
+            Assert.Contains(msgs, m => m.Contains("Consumer number not found"));
+            Assert.Contains(msgs, m => m.Contains("Bill paid."));
+            Assert.Equal("100 2450 Paid 2440 10 00", string.Join(" ", Q("select fsp_id, ReceivedAmount, PaymentStatus, PartnerAmount, ELROLIA_Charges, Response_Code from bb_transaction").Rows[0].ItemArray));
+        }
+
+        [Fact]
+        public void HBL_Konnect_bill_is_paid_for_its_provider()
+        {
+            X("delete from bb_transaction");
+            Central("update central.onelink_bill set bill_status = 'U' where consumer_no = '5550001111'");
+            var msgs = PayBill<frmHBL>("hBLKonnectToolStripMenuItem_Click", "Sample Internet Bill", "5550001111");
+            Assert.Contains(msgs, m => m.Contains("Bill paid."));
+            Assert.Equal("200 HKNET 3000 Paid", string.Join(" ", Q("select fsp_id, company_code, ReceivedAmount, PaymentStatus from bb_transaction").Rows[0].ItemArray));
+        }
+
+        [Fact]
+        public void OneLink_report_lists_the_paid_sales_of_the_days()
+        {
+            comFunction.user_employee_no = 1;
+            var ids = new List<string>();
+            var msgs = Run<frmOneLinkReport>(m => Call(m, "toolStripMenuItem1_Click", null, EventArgs.Empty), f =>
+            {
+                F<DateTimePicker>(f, "dt_from").Value = DateTime.Today.AddDays(1);
+                F<Button>(f, "btn_show").PerformClick();
+                F<DateTimePicker>(f, "dt_from").Value = DateTime.Today.AddDays(-1);
+                F<Button>(f, "btn_show").PerformClick();
+                ids.AddRange(F<DataGridView>(f, "dg_report").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["trans_id"].Value.ToString()));
+            });
+            Assert.Contains(msgs, m => m.Contains("From date should not be after To date."));
+            Assert.Equal(new[] { "7001" }, ids);
+        }
+    }
+}
