@@ -102,8 +102,6 @@ static partial class Central
         new(P, "/api/OneLinkInquiry", "*", UL("onelink_inquiry")),
         new(P, "/api/ComplaintTicket", "*", UL("complaint_ticket")),
         new(P, "/api/smslog", "*", UL("smslog")),
-        new(P, "/api/Sms", "*", UL("sms")),
-        new(P, "/api/Sms/v2", "*", UL("sms")),
         new(P, "/api/WhatsApp", "*", UL("whatsapp")),
         new(P, "/api/1LinkWrapper/BillInquiry", "*", DL("SELECT '00' ResponseCode, company_code CompanyCode, consumer_no ConsumerNo, customer_name CustomerName, bill_status BillStatus, billing_month BillingMonth, "
             + "due_date DueDate, amount_within AmountWithinDueDate, amount_after AmountAfterDueDate, LPAD(FLOOR(RAND() * 1000000), 6, '0') STAN, 'Bill found' ResponseDetail FROM onelink_bill "
