@@ -14,7 +14,7 @@ namespace DravoLio.Tests
 {
     /// <summary>J10-J14 from frmMain's menu items: attestation and non-core bookings, MTD refund, void CN, 1Link/HBL Konnect, 1Link report.</summary>
     [Collection("db")]
-    public class NonCoreTests
+    public class NonCoreTests : IDisposable
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         static T F<T>(object o, string name) { for (var t = o.GetType(); t != null; t = t.BaseType) { var f = t.GetField(name, All); if (f != null) return (T)f.GetValue(o); } return default(T); }
@@ -42,6 +42,9 @@ namespace DravoLio.Tests
             comFunction.U_Id = "7"; comFunction.U_Name = "tester"; comFunction.user_employee_no = 7007; comFunction.Express_Id = 101; comFunction.ExpressName = "KHI Express Centre";
             comFunction.UseNewSlipFormat = true;
         }
+
+        /// <summary>The rows these jobs made would otherwise wait for the next upload of other tests.</summary>
+        public void Dispose() => X("delete from Service_Attest_Booking; delete from NonCore_Booking; delete from Mtd_Refund; delete from bb_transaction; delete from [1link_wrap_inquiry_log]; delete from booking_info where cn_number like 'KH55%' or cn_number like 'KH77%'");
 
         static frmMain Main()
         {
