@@ -14,7 +14,8 @@ SQLSERVER=$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll
 CENTRAL=$ROOT/stubs/CentralServer/bin/Debug/net10.0/CentralServer.dll
 case "$1" in
 start)
-  for h in db.example db.courier.example billing-db.example dbserver.example; do
+  # the code pings www.google.com to tell whether it is online: answered on this machine
+  for h in db.example db.courier.example billing-db.example dbserver.example www.google.com; do
     grep -q " $h\$" /etc/hosts || echo "127.0.0.1 $h" >> /etc/hosts
   done
   mkdir -p "$RUN/lib" && gcc -shared -fPIC -O2 -o "$RUN/lib/libwininet.so" "$ROOT/stubs/wininet/wininet.c"
