@@ -161,9 +161,12 @@ CREATE TABLE IF NOT EXISTS mtd_refund (CN_Number VARCHAR(12) PRIMARY KEY, Mtd_Id
   Payee_Name VARCHAR(60) NOT NULL, Payee_Cnic VARCHAR(15) NOT NULL, Payee_Mobile VARCHAR(15) NOT NULL, Express_Id INT NOT NULL, Express_Name VARCHAR(60) NOT NULL,
   Location_Id INT NOT NULL, Location_Name VARCHAR(60) NOT NULL, City_Id INT NOT NULL, Otp_Code VARCHAR(100) NOT NULL, Refund_Date VARCHAR(20) NOT NULL DEFAULT '',
   Refund_By VARCHAR(20) NOT NULL DEFAULT '', Is_Approved INT NOT NULL DEFAULT 1, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
--- Otp_Code is served exactly as stored; the program passes it through its own Cryptography.Decrypt.
-INSERT IGNORE INTO mtd_refund VALUES ('11000000001', 1, 'MTD1030', '2025-01-10', 300, '2025-01-11', '10:00', '2030-12-31', '23:59', 0, 'Sample Payee', '4210100000001',
-  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'OTP-STORED-AS-IS', '', '', 1, 0, 1);
+-- Otp_Code is served exactly as stored; the program passes it through its own Cryptography.Decrypt, so it is
+-- stored encrypted: base64 of triple-DES ECB under MD5 of the OtpKey setting (empty here) - the codes are 482915 and 731664.
+REPLACE INTO mtd_refund VALUES ('11000000001', 1, 'MTD1030', '2025-01-10', 300, '2025-01-11', '10:00', '2030-12-31', '23:59', 0, 'Sample Payee', '4210100000001',
+  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'krpHMLb9NCU=', '', '', 1, 0, 1),
+  ('11000000002', 1, 'MTD1030', '2025-01-02', 250, '2025-01-03', '10:00', '2025-01-05', '23:59', 0, 'Sample Payee', '4210100000001',
+  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'cCP1QmzpnlE=', '', '', 1, 0, 1);
 
 CREATE TABLE IF NOT EXISTS nts (Nts_Id INT PRIMARY KEY, Nts_Code VARCHAR(10) NOT NULL, Nts_Name VARCHAR(60) NOT NULL, Nts_Address VARCHAR(100) NOT NULL, Nts_Mobile VARCHAR(15) NOT NULL,
   Nts_Phone VARCHAR(15) NOT NULL, Nts_Cnic VARCHAR(15) NOT NULL, Nts_Ntn VARCHAR(15) NOT NULL, Nts_Email VARCHAR(60) NOT NULL, Nts_City VARCHAR(30) NOT NULL, Lut DOUBLE NOT NULL DEFAULT 1, Is_Deleted INT NOT NULL DEFAULT 0);
@@ -317,3 +320,12 @@ INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, orgn_city_Code,
 INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, product_code, service_code, distance_slab, weight_type, from_weight, to_weight, tarrif_rate, add_weight, add_charges, calculation_type, Shipment_Code_id) VALUES
   ('lss_ref_rate_matrix', '1', '1', 'ON', 'ON', 'A', 'KG', '0', '0.5', '150', '0.5', '120', 'SLAB', '1'), ('lss_ref_rate_matrix', '2', '1', 'ON', 'ON', 'C', 'KG', '0', '0.5', '250', '0.5', '180', 'SLAB', '1');
 INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, dstn_city_id, Zone, new_zone, type) VALUES ('lss_ref_junction_matrix', '1', '1', '2', 'D', 'C', 'JUNCTION');
+
+-- Bills the 1Link wrapper (/api/1LinkWrapper/BillInquiry, BillPayment) answers for; status U unpaid, P paid; due date yyyyMMdd.
+CREATE TABLE IF NOT EXISTS onelink_bill (company_code VARCHAR(20) NOT NULL, consumer_no VARCHAR(30) NOT NULL, customer_name VARCHAR(60) NOT NULL, bill_status VARCHAR(2) NOT NULL,
+  billing_month VARCHAR(6) NOT NULL, due_date VARCHAR(8) NOT NULL, amount_within VARCHAR(12) NOT NULL, amount_after VARCHAR(12) NOT NULL, PRIMARY KEY (company_code, consumer_no));
+REPLACE INTO onelink_bill VALUES ('SEC', '0400012345678', 'SAMPLE CONSUMER ONE', 'U', '202612', '20301231', '2450', '2695'),
+  ('SEC', '0400099999999', 'SAMPLE CONSUMER TWO', 'P', '202612', '20301231', '1800', '1980'),
+  ('SGC', '7700012345', 'SAMPLE GAS CONSUMER', 'U', '202612', '20250115', '900', '990'),
+  ('HKNET', '5550001111', 'SAMPLE INTERNET USER', 'U', '202612', '20301231', '3000', '3200');
+INSERT IGNORE INTO series VALUES ('onelink', 100000);
