@@ -125,6 +125,10 @@ static partial class Central
         new(P, "/portal/api/MTDAPI/MTD_Claim_Payment", "*", MtdClaim),
         new(P, "/CLM/api/MTDAPI/MTD_Claim_Payment", "*", MtdClaim),
         new(P, "/webservice/bookPacket/format/json", "*", BookPacket),
+        new(G, "/api/cod/booking/{}", "", r => Booked("cod_booking", r)),
+        new(G, "/api/rtc/booking/{}", "", r => Booked("rtc_booking", r)),
+        new(P, "/api/cod/booking", "*", r => Book("cod_booking", r)),
+        new(P, "/api/rtc/booking", "*", r => Book("rtc_booking", r)),
         new(P, "/admin_api/DropOffCns", "*", DropOffCns),
         new(P, "/api/IMSFiscal/GetInvoiceNumberByModel", "*", Fiscal),
         new(P, "/", "*", Awb),
@@ -227,6 +231,27 @@ static partial class Central
         var (err, _) = await Store("cod_packet", new JsonArray(o.DeepClone()));
         if (err != null) return Resp.Json(Fail(err));
         return Resp.Json(new JsonObject { ["status"] = 1, ["error"] = "", ["track_number"] = tn, ["slip_link"] = "http://new.courier-cod.example/slip/" + tn, ["ntn_from"] = o["ntn_from"]?.DeepClone() });
+    }
+
+    // The merchant COD/RTC booking service (comFunction.codGetApiUrl ...): GET {cn} answers 404 until
+    // the CN is booked; POST books the cn_number it names once.
+    static async Task<Resp> Booked(string name, Req r)
+    {
+        await using var c = await Db();
+        var n = Convert.ToInt64(await Cmd(c, "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name = @t", null, ("@t", "ul_" + name)).ExecuteScalarAsync()) > 0
+            ? Convert.ToInt64(await Cmd(c, $"SELECT COUNT(*) FROM `ul_{name}` WHERE k = @cn", null, ("@cn", r.Seg[^1])).ExecuteScalarAsync()) : 0;
+        return n == 0 ? Resp.Json(new JsonObject { ["status"] = 0, ["message"] = "not booked" }, 404)
+                      : Resp.Json(new JsonObject { ["status"] = 1, ["data"] = new JsonArray(new JsonObject { ["cn_number"] = r.Seg[^1] }) });
+    }
+
+    static async Task<Resp> Book(string name, Req r)
+    {
+        var o = JsonNode.Parse(r.Text) as JsonObject;
+        var cn = o?["cn_number"]?.ToString();
+        if (string.IsNullOrWhiteSpace(cn)) return Resp.Json(new JsonObject { ["status"] = 0, ["message"] = "cn_number is required" }, 400);
+        var (err, _) = await Store(name, new JsonArray(o.DeepClone()));
+        if (err != null) return Resp.Json(new JsonObject { ["status"] = 0, ["message"] = err }, 400);
+        return Resp.Json(new JsonObject { ["status"] = 1, ["data"] = new JsonArray(new JsonObject { ["cn_number"] = cn, ["cn_type"] = name == "cod_booking" ? "Cod" : "Rtc" }) });
     }
 
     static async Task<Resp> DropOffCns(Req r)
