@@ -156,12 +156,14 @@ static class Batch
             return st;
         }
         var toks = new List<N> { t[p++] };
-        string first = f.U; bool setSeen = false, insertBody = false;
+        string first = f.U; bool setSeen = false, insertBody = false; int caseDepth = f.Is("CASE") ? 1 : 0;
         while (p < t.Count)
         {
             var x = t[p];
             if (x.IsSym(";")) { p++; break; }
-            if (x.Is("END") || x.Is("ELSE")) break;
+            if (x.Is("CASE")) caseDepth++;
+            else if (caseDepth > 0 && x.Is("END")) caseDepth--;
+            else if (caseDepth == 0 && (x.Is("END") || x.Is("ELSE"))) break;
             if (x.Kind == K.Word && Starts.Contains(x.T) && first != "MERGE")
             {
                 var prev = toks[^1]; string u = x.U;
