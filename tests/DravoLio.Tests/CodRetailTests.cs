@@ -19,8 +19,7 @@ namespace DravoLio.Tests
     /// J5: frmMain's COD Retail menu opens frmCodElroliaCn; the shipper comes from the merchant
     /// getShipperDetails endpoint, Book COD books the CN on the COD booking service and saves it, Save &amp;
     /// Print prints CodRecipt; its Discount button opens frmCodElroliaCnDiscount (Add, Save &amp; Print,
-    /// CodDiscountSlip). The COD booking service (comFunction.codGetApiUrl) is answered here: the
-    /// central stand-in has no such route.
+    /// CodDiscountSlip). The COD booking service (comFunction.codGetApiUrl) is the central stand-in's.
     /// </summary>
     [Collection("db")]
     public class CodRetailTests : IDisposable
@@ -33,30 +32,6 @@ namespace DravoLio.Tests
         static void Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, All).Invoke(o, a);
         static void Pump(Func<bool> done) { for (int i = 0; i < 400 && !done(); i++) { Application.DoEvents(); Thread.Sleep(25); } }
         static readonly string Printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
-        static readonly List<string> ServiceCalls = new List<string>();
-        static readonly string ServiceUrl = StartCodService();
-
-        /// <summary>A CN not yet booked (GET 404 without "cn"); a POST is booked under the CN it names.</summary>
-        static string StartCodService()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0); probe.Start(); int port = ((IPEndPoint)probe.LocalEndpoint).Port; probe.Stop();
-            var l = new HttpListener(); l.Prefixes.Add($"http://127.0.0.1:{port}/"); l.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    var c = l.GetContext();
-                    string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-                    lock (ServiceCalls) ServiceCalls.Add(c.Request.HttpMethod + " " + c.Request.Url.AbsolutePath + " " + body);
-                    string cn = c.Request.HttpMethod == "POST" ? (string)Newtonsoft.Json.Linq.JObject.Parse(body)["cn_number"] : null;
-                    c.Response.StatusCode = cn == null ? 404 : 200;
-                    byte[] b = Encoding.UTF8.GetBytes(cn == null ? "{\"status\":0,\"message\":\"not booked\"}" : "{\"status\":1,\"data\":[{\"cn_number\":\"" + cn + "\",\"cn_type\":\"Cod\"}]}");
-                    c.Response.OutputStream.Write(b, 0, b.Length); c.Response.Close();
-                }
-            }) { IsBackground = true }.Start();
-            return $"http://127.0.0.1:{port}/api/cod/booking";
-        }
-
         public CodRetailTests()
         {
             foreach (var t in new[] { "shipment_codes", "mtd_commision", "zone_color", "Province_Gst", "distance_tariff_zone_matrix_new", "distance_tariff_junction_matrix", "distance_tariff_rate_matrix_new",
@@ -92,7 +67,6 @@ namespace DravoLio.Tests
             var main = SyncTests.Main();
             comFunction.Express_Id = 505; comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KH"; comFunction.d_Province = "S";
             comFunction.U_Id = "7"; comFunction.U_Name = "clerk"; comFunction.user_employee_no = 345; comFunction.zone = "A"; comFunction.login_city_id = "1";
-            comFunction.codGetApiUrl = comFunction.codPostApiUrl = ServiceUrl;
             var driver = new System.Windows.Forms.Timer { Interval = 200 };
             frmCodElroliaCn f = null;
             driver.Tick += (s, e) =>
@@ -143,8 +117,7 @@ namespace DravoLio.Tests
             });
             Assert.Equal("250", total);
             Assert.Equal("70001", V("select shipper_id from cod_shipper where shipper_mobile = '03001234567'"));
-            Assert.Contains(ServiceCalls, c => c.StartsWith("GET /api/cod/booking/KH500000001"));
-            Assert.Contains(ServiceCalls, c => c.StartsWith("POST /api/cod/booking") && c.Contains("\"cn_number\": \"KH500000001\""));
+            Assert.Contains("KH500000001", new WebClient().DownloadString(comFunction.codGetApiUrl + "/KH500000001"));   // booked on the COD service (central stand-in)
             var bk = Row("select Status, Cod_Amount, Leopard_Total_Charges, Gst_Amount, Name_To, Dest_Id from cod_booking_detail where cn_number = 'KH500000001'");
             Assert.Equal("RC|1500|250|34|Ali Raza|28", string.Join("|", bk.Values));
             Assert.Equal("Shoes", V("select Item_Title from cod_items where cn_number = 'KH500000001'"));
