@@ -20,6 +20,7 @@ namespace eDAL
         public string City_ID { get; set; }
         public string Cty_Id { get; set; }
         public int Ezone_id { get; set; }
+        public string EzoneName { get; set; }
         public string Location { get; set; }
         public string OriginCity { get; set; }
         public string Sector_Code { get; set; }
