@@ -67,8 +67,7 @@ namespace DravoLio
                 arg.Destination = cmb_City.SelectedValue.ToString();
                 // The ship type must exist in listShip. Otherwise FirstOrDefault yields null, the
                 // property access throws, and the catch at the end shows the message.
-                arg.LocalRateApply = listShip.Where(c => c.Shp_type_id ==
-                                                         int.Parse(cmb_ship_type.SelectedValue.ToString())).FirstOrDefault().Local_Rates_Apply;
+                arg.LocalRateApply = listShip.Where(IsSelectedShipmentType).FirstOrDefault().Local_Rates_Apply;
                 arg.MinKg = Convert.ToInt16(txt_MinKg.Text);
                 arg.PayMode = cmb_PayMode.Text;
                 arg.Shipment = Convert.ToInt16(cmb_ship_type.SelectedValue);
@@ -77,7 +76,7 @@ namespace DravoLio
                 arg.Extra = 0;
                 // Pieces are sent only when the selected ship type is found in listShip; otherwise
                 // Pcs is 0.
-                var isLeGood = listShip.Where(c => c.Shp_type_id == int.Parse(cmb_ship_type.SelectedValue.ToString())).ToList();
+                var isLeGood = listShip.Where(IsSelectedPieceRatedType).ToList();
                 if (isLeGood.Count() > 0)
                 {
                     arg.Pcs = Convert.ToInt32(txt_Pcs.Text);

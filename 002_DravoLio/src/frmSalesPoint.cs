@@ -368,9 +368,9 @@ namespace DravoLio
                 // Insurance and additional charges are left out of the add-on list; insurance has
                 // its own checkbox and amount field. Contains is case-sensitive, so only the exact
                 // casing shown is excluded.
-                listvas = listvas.Where(c => !(c.name.Contains("INSURANCE") || c.name.Contains("ADDITIONAL"))).ToList();
+                listvas = listvas.Where(c => !(c.Title.Contains("INSURANCE") || c.Title.Contains("ADDITIONAL"))).ToList();
 
-                listvas = listvas.Where(c=> !c.name.Contains("Doc") && !c.name.Contains("Marchendise")).ToList();
+                listvas = listvas.Where(c=> !c.Title.Contains("Doc") && !c.Title.Contains("Marchendise")).ToList();
 
                 // The handler is detached while the data source is bound, because binding raises
                 // SelectedIndexChanged; it is reattached only after SelectedValue is cleared to
