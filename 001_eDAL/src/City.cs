@@ -9,11 +9,11 @@ namespace eDAL
     {
         public string Coverage { get; set; }
         public string Color { get; set; }
-        public int City_Id { get; set; }
+        public int City_Id { get => CITY_ID; set => CITY_ID = value; }
         public string Location { get; set; }
         public string Zone_Id { get; set; }
         public int cityId { get; set; }
-        public int city_id { get; set; }
+        public int city_id { get => CITY_ID; set => CITY_ID = value; }
         public int shipmentTypeID { get; set; }
         public int CITY_ID { get; set; }
         public string CITY_NAME { get; set; }

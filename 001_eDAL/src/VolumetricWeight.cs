@@ -10,7 +10,7 @@ namespace eDAL
     {
         public double ActWeight { get; set; }
         public double VW { get; set; }
-        public double VolWeight { get; set; }
+        public double VolWeight => Weight;
         private const double RoundFactor = 0.5;
         private const double WeightDivisor = 5000;
 
