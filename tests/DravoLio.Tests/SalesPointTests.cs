@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using eDAL;
+using Xunit;
+
+namespace DravoLio.Tests
+{
+    /// <summary>J1/J2: Booking (new frmSalesPoint()) and Manual Booking (new frmSalesPoint(frmMain)) on the local rate tables.</summary>
+    [Collection("db")]
+    public class SalesPointTests
+    {
+        static void X(string sql) => SqlHelper.ExecuteNonQuery(GlobalVariables.connString, CommandType.Text, sql);
+        static DataTable Q(string sql) => SqlHelper.ExecuteDataset(GlobalVariables.connString, CommandType.Text, sql).Tables[0];
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        static bool Valid(Form f, string handler, string control)
+        {
+            var e = new CancelEventArgs();
+            f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { F<Control>(f, control), e });
+            return !e.Cancel;
+        }
+
+        public SalesPointTests()
+        {
+            foreach (var t in new[] { "city", "client", "shipment_codes", "shipment_weight_ranges", "geo_area", "zone_color", "client_rate", "client_rate_details", "additional_kg_rates", "insurance", "Province_Gst", "vas", "osa_rate_detail", "Mtd_Commision", "Vas_Booking_Detail", "VolWeight" })
+                X("delete from " + t);
+            X("delete from booking_info where cn_number like 'KH4%'");
+            X(@"insert into city (City_id, City_name, country_id, parent_id, province_id, date_created, date_modified, user_id, olZone_id, codzone_id, lzone_id, is_delete, city_short_code, mcity_id, zone, overland_zone, province, zone_name, City_Status)
+                values (1,'KARACHI',1,1,2,getdate(),getdate(),1,0,0,1,0,'KH',0,'S','OS','S','SOUTH','ACTIVE'), (2,'LAHORE',1,2,1,getdate(),getdate(),1,0,0,2,0,'LH',0,'C','OC','P','CENTRAL','ACTIVE')");
+            X("insert into client (clnt_id, clnt_name, clnt_status_code, city_id, gst) values ('999999','CASH CLIENT','ACTIVE',1,13)");
+            X("insert into shipment_codes (shipment_code_id, shipment_type, code, geo_area_type, units, additional_kg_box, local_rates_apply, rate_calculation, min_kg, Is_Rms, Is_International) values (40,'OVERNIGHT','ON','OVERNIGHT','KG',1,1,'WEIGHT',0,1,0)");
+            X("insert into shipment_weight_ranges values (401,40,0,500), (402,40,501,1000)");
+            X("insert into geo_area values (11,'S','SAME ZONE','Y'), (12,'C','CENTRAL','Y')");
+            X("insert into zone_color (shipment_type_id, city_id, client_id, color_zone) values (40,1,'999999','S'), (40,2,'999999','C')");
+            X("SET IDENTITY_INSERT client_rate ON; insert into client_rate (Client_Rate_Id, client_id, shipment_code_id, min_kg, city_id) values (4001,'999999',40,0,1); SET IDENTITY_INSERT client_rate OFF");
+            X("insert into client_rate_details values (4001,401,150,11,1), (4001,402,200,11,1), (4001,401,250,12,1), (4001,402,300,12,1)");
+            X("insert into additional_kg_rates values (4001,100,11,1), (4001,120,12,1)");
+            X("insert into insurance values (5000,2,'2024-01-01','2099-12-31',1,1,2)");
+            X("insert into Province_Gst values ('S',13,'2024-01-01','2099-12-31')");
+            X("insert into vas values (1,'FRAGILE',40,'FRAGILE HANDLING','FRG','2099-12-31',50,75,100,'0',0,0,0,'FIXED','AMOUNT')");
+            X("insert into osa_rate_detail values (1,1,12,0,500,300,100,500)");
+            X("insert into Mtd_Commision (Id, Product_name, Commision_calculation, Shipment_type_id, Commision, Min_value, Max_value, City_id, Is_deleted) values (1,'OVERNIGHT','PERCENT',40,'5',0,100000,1,0)");
+            X("insert into booking_info (cn_number, status, book_type_code, station_id, lut) values ('KH400000001','CB','CASH','1',1), ('KH400000002','CB','CASH','1',1)");
+            comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "S";
+            comFunction.Origin_city_id = "1"; comFunction.Express_Id = 101; comFunction.ExpressName = "KHI Express Centre";
+            comFunction.U_Name = "clerk"; comFunction.U_Id = "7"; comFunction.user_employee_no = 1001;
+        }
+
+        /// <summary>Shows the form, lets drive fill and press it (message boxes closed, slip dialog answered Yes), returns the message texts.</summary>
+        static List<string> Run(frmSalesPoint sp, Action<frmSalesPoint> drive)
+        {
+            var msgs = new List<string>();
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != sp).ToList())
+                {
+                    if (f is frmDialogueBox) { f.DialogResult = DialogResult.Yes; continue; }
+                    msgs.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                    f.Close();
+                }
+            };
+            sp.Shown += (s, e) => sp.BeginInvoke(new Action(() =>
+            {
+                F<Control>(sp, "txt_cnno").Focus();
+                Application.DoEvents();
+                drive(sp);
+                foreach (Control c in sp.Controls) c.CausesValidation = false;
+                sp.DialogResult = DialogResult.Cancel;
+            }));
+            closer.Start();
+            sp.ShowDialog();
+            closer.Dispose(); sp.Dispose();
+            return msgs;
+        }
+
+        static void Fill(frmSalesPoint f, string consigneeAddress)
+        {
+            F<ComboBox>(f, "cmb_City").SelectedValue = 2;
+            Valid(f, "cmb_City_Validating1", "cmb_City");
+            F<TextBox>(f, "txt_Weight").Text = "0.5";
+            Valid(f, "txt_Weight_Validating", "txt_Weight");
+            F<MaskedTextBox>(f, "txt_Mobto").Text = "03001234567";
+            F<TextBox>(f, "txt_ToName").Text = "Ali Raza";
+            F<TextBox>(f, "txt_AddTo").Text = consigneeAddress;
+            F<MaskedTextBox>(f, "txt_FromMob").Text = "03211234567";
+            F<TextBox>(f, "txt_FromName").Text = "Bilal Ahmed";
+            F<TextBox>(f, "txt_FromAdd").Text = "Shop 5, Saddar Market Road, Karachi";
+            F<TextBox>(f, "txt_Item").Text = "Books and papers";
+            F<RadioButton>(f, "rdoCI").Checked = true;
+            F<TextBox>(f, "txt_DValue").Text = "10000";
+            Valid(f, "txt_DValue_Validating", "txt_DValue");
+        }
+
+        static void Save(frmSalesPoint f)
+        {
+            F<Button>(f, "cmd_Save").PerformClick();
+            for (int i = 0; i < 150 && F<TextBox>(f, "txt_Amount").Text != "0"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+        }
+
+        [Fact]
+        public void Booking_prices_from_the_rate_tables_saves_VAS_and_pieces_and_prints_the_slip()
+        {
+            string printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
+            var before = Directory.Exists(printed) ? Directory.GetFiles(printed) : new string[0];
+            string cn = null, priced = null, next = null;
+            Run(new frmSalesPoint(), f =>
+            {
+                cn = F<TextBox>(f, "txt_cnno").Text;
+                Fill(f, "House 12, Street 4, Model Town Lahore");
+                F<ComboBox>(f, "cmb_vas").SelectedValue = 1;
+                F<Button>(f, "btnAddVas").PerformClick();
+                f.VolumetricWeights = new List<VolumetricWeight> { new VolumetricWeight(30, 20, 10) { ActWeight = 0.5 } };
+                Valid(f, "txt_VWeight_Validating", "txt_VWeight");
+                priced = F<TextBox>(f, "txt_Rate").Text + " " + F<TextBox>(f, "txt_InsAmount").Text + " " + F<TextBox>(f, "txt_Extra").Text + " " + F<TextBox>(f, "txt_Amount").Text;
+                Save(f);
+                next = F<TextBox>(f, "txt_cnno").Text;
+            });
+            Assert.Equal("400-000-001", cn);
+            Assert.Equal("420.00 200 100.00 720.00", priced);   // 1.5 kg volumetric: 300 + 1 kg x 120, insurance 2% of 10000, VAS 100
+            Assert.Equal("400-000-002", next);
+            var bk = Q("select status, is_manual, amount, gst, net_amount, dim_weight, name_to from booking_info where cn_number='KH400000001'").Rows[0];
+            Assert.Equal("RC", bk["status"]);
+            Assert.Equal(0, Convert.ToInt32(bk["is_manual"]));
+            Assert.Equal(new[] { 720m, 83m, 637m, 1500m }, new[] { bk["amount"], bk["gst"], bk["net_amount"], bk["dim_weight"] }.Select(Convert.ToDecimal));
+            Assert.Equal("FRG", Q("select vas_code from Vas_Booking_Detail where cn_number='KH400000001'").Rows[0][0]);
+            Assert.Equal(1.5, Convert.ToDouble(Q("select VolWeight from VolWeight where cn='KH400000001'").Rows[0][0]));
+            string slip = File.ReadAllText(Directory.GetFiles(printed, "CustomerSlipDomOld2_*").Except(before).Single());
+            Assert.Contains("KH400000001", slip);
+            Assert.Contains("LAHORE", slip);
+        }
+
+        [Fact]
+        public void Manual_booking_saves_the_typed_consignment_as_manual()
+        {
+            string title = null;
+            bool valid = false;
+            Run(new frmSalesPoint((frmMain)null), f =>
+            {
+                title = f.Text;
+                F<TextBox>(f, "txt_cnno").Text = "400000009";
+                valid = Valid(f, "txt_cnno_Validating_1", "txt_cnno");
+                Fill(f, "House 12, Street 4, Model Town Lahore");
+                Save(f);
+            });
+            Assert.Equal("frmManual", title);
+            Assert.True(valid);
+            var bk = Q("select status, is_manual, book_type_code, rate, amount from booking_info where cn_number='KH400000009'").Rows[0];
+            Assert.Equal(new object[] { "RC", 1, "CASH" }, new[] { bk["status"], Convert.ToInt32(bk["is_manual"]), bk["book_type_code"] });
+            Assert.Equal(new[] { 250m, 450m }, new[] { bk["rate"], bk["amount"] }.Select(Convert.ToDecimal));
+        }
+
+        [Fact]
+        public void A_short_consignee_address_is_refused_and_nothing_is_saved()
+        {
+            var msgs = Run(new frmSalesPoint(), f => { Fill(f, "Model Town, Lahore"); F<Button>(f, "cmd_Save").PerformClick(); });
+            Assert.Contains(msgs, m => m.Contains("Minimum Consignee Address Required 25 length"));
+            Assert.Equal("CB", Q("select status from booking_info where cn_number='KH400000001'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void Manual_booking_refuses_a_short_number_and_one_issued_online()
+        {
+            var valid = new List<bool>();
+            var msgs = Run(new frmSalesPoint((frmMain)null), f =>
+            {
+                foreach (var cn in new[] { "40000", "400000002" })
+                {
+                    F<TextBox>(f, "txt_cnno").Text = cn;
+                    valid.Add(Valid(f, "txt_cnno_Validating_1", "txt_cnno"));
+                }
+            });
+            Assert.Equal(new[] { false, false }, valid);
+            Assert.Contains(msgs, m => m.Contains("Please enter valid Consignemnt no."));
+            Assert.Contains(msgs, m => m.Contains("Please use domestic booking form. Consignemnt is issued online."));
+        }
+    }
+}
