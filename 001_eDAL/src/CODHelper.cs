@@ -205,6 +205,13 @@ namespace eDAL
         /// Returns one entry per city and shipment type pair, so a city appears once for each type.
         /// shipment_id must be a whole number, because a NULL would throw in Convert.ToInt32.
         /// </summary>
+        /// <summary>
+        /// The COD cities offered for booking; the shipper CNIC does not narrow the local list.
+        /// </summary>
+        public List<CODCity> GetCities(string cnic)
+        {
+            return getCODCities();
+        }
         public List<CODCity> getCODCities() {
             SqlConnection conn = new SqlConnection(GlobalVariables.connString);
             SqlCommand cmd = conn.CreateCommand();
@@ -1597,7 +1604,7 @@ namespace eDAL
                     cmd.ExecuteNonQuery();
                     foreach (CodCNRanges range in listRanges) {
                         cmd.Parameters.Clear();
-                        cmd.CommandText = @" Insert into Cod_Ranges(Start_Cn,End_Cn,Station_Id,Is_Daraz,Lut) " +
+                        cmd.CommandText = @" Insert into Cod_Ranges(Start_Cn,End_Cn,Station_Id,Is_Lanterio,Lut) " +
                                           "VALUES ( @Start_Cn,@End_Cn, @Station_Id, @Is_Daraz, @Lut); ";
                         AddParameter(cmd, "@Start_Cn", range.Start_Cn);
                         AddParameter(cmd, "@End_Cn", range.End_Cn);

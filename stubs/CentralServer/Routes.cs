@@ -6,9 +6,10 @@ using MySqlConnector;
 static partial class Central
 {
     const string G = "GET", P = "POST";
-    static JsonNode Wrap(string prop, JsonArray rows) => new JsonObject { ["status"] = 1, ["error"] = "", [prop] = rows };
+    static JsonNode Wrap(string prop, JsonArray rows, JsonNode error = null) => new JsonObject { ["status"] = 1, ["error"] = error ?? "", [prop] = rows };
     static JsonNode Lfs(JsonArray rows) => new JsonObject { ["status"] = 1, ["error"] = 0, ["totalrecords"] = rows.Count, ["data"] = rows };
-    static Resp Now() => Resp.Json(JsonValue.Create(DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")));
+    // The server clock as the program reads it: month/day/year and a 12-hour time with AM/PM (FrmNorroBexs checks "PM").
+    static Resp Now() => Resp.Json(JsonValue.Create(DateTime.Now.ToString("M/d/yyyy h:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture)));
 
     // path ("{}" = one segment, @p0...), the query names the call sends (sorted set; "*" any), handler.
     // In SQL, @Name is the query value of that name, @body the request body as a scalar.
@@ -19,6 +20,7 @@ static partial class Central
         new(G, "/api/City", "", DL("SELECT CITY_ID City_Id, CITY_NAME City_Name, BARCODE City_Short_Code, GW_City_Id FROM city WHERE Is_Delete = 1")),
         new(G, "/api/City/{}", "", DL("SELECT * FROM zone_color WHERE LUT > @p0")),
         new(G, "/api/City", "a,b", DL("SELECT * FROM dravario_country")),
+        new(G, "/api/City", "a,b,c", DL("SELECT * FROM dravario_city")),
         new(G, "/api/OverlandZone", "lut", DL("SELECT * FROM overland_zone WHERE Lut > @LUT")),
         new(G, "/api/gst", "p", DL("SELECT * FROM province")),
         new(G, "/api/Gst", "", DL("SELECT * FROM gst_province")),
@@ -67,11 +69,16 @@ static partial class Central
         new(G, "/api/ServiceAttest", "a,lut", DL("SELECT * FROM noncore_doc WHERE Prod_Id > 0 AND Lut > @lut")),
         new(G, "/api/ServiceAttest", "a,b,lut", DL("SELECT * FROM noncore_rate WHERE Lut > @lut")),
         new(G, "/api/getBankList/format/json", "api_key,api_password", Merchant(DL("SELECT * FROM cod_bank", rows => Wrap("bank_list", rows)))),
-        new(G, "/api/getAllCities/format/json", "api_key,api_password", Merchant(DL("SELECT * FROM cod_city", rows => Wrap("city_list", rows)))),
+        new(G, "/api/getAllCities/format/json", "api_key,api_password", Merchant(DL("SELECT * FROM cod_city", rows => Wrap("city_list", rows, 0)))),
         new(G, "/api/getShipperDetails/format/json", "api_key,api_password,request_param,request_value", Merchant(ShipperDetails)),
         new(G, "/api/ServerTime", "", _ => Task.FromResult(Now())),
         new(G, "/Svc/api/ServiceLocations/GetDateTime", "", _ => Task.FromResult(Now())),
         new(G, "/api/trackops", "cn", Track),
+        new(G, "/api/MtdCommision", "city", DL("SELECT * FROM mtd_commision WHERE City_id IN (0, @city)")),
+        new(G, "/api/DistanceSlabs", "", DL("SELECT * FROM distance_slab")),
+        new(G, "/api/ApostilleCountries", "", DL("SELECT * FROM apostille_country")),
+        new(G, "/api/DynamicTariff", "exp", DL("SELECT * FROM dynamic_tariff WHERE ExpressId IN ('0', @exp)")),
+        new(G, "/downloads/{}", "", Download),
         new(G, "/", "*", _ => Task.FromResult(new Resp { Type = "text/html", Body = "<html><body>CentralServer stand-in</body></html>" })),
 
         new(P, "/api/Booking", "*", UL("booking")),
@@ -95,11 +102,20 @@ static partial class Central
         new(P, "/api/OneLinkInquiry", "*", UL("onelink_inquiry")),
         new(P, "/api/ComplaintTicket", "*", UL("complaint_ticket")),
         new(P, "/api/smslog", "*", UL("smslog")),
+        new(P, "/api/WhatsApp", "*", UL("whatsapp")),
+        new(P, "/api/1LinkWrapper/BillInquiry", "*", DL("SELECT '00' ResponseCode, company_code CompanyCode, consumer_no ConsumerNo, customer_name CustomerName, bill_status BillStatus, billing_month BillingMonth, "
+            + "due_date DueDate, amount_within AmountWithinDueDate, amount_after AmountAfterDueDate, LPAD(FLOOR(RAND() * 1000000), 6, '0') STAN, 'Bill found' ResponseDetail FROM onelink_bill "
+            + "WHERE company_code = JSON_VALUE(@body, '$.CompanyCode') AND consumer_no = JSON_VALUE(@body, '$.ConsumerNo')",
+            rows => rows.Count > 0 ? rows[0].DeepClone() : new JsonObject { ["ResponseCode"] = "01", ["ResponseDetail"] = "Consumer number not found" })),
+        new(P, "/api/1LinkWrapper/BillPayment", "*", OneLinkPay),
         new(P, "/api/IntlShipment", "*", UL("intl_shipment")),
         new(P, "/api/IntlInvoice", "*", UL("intl_invoice")),
         new(P, "/api/DRAVARIO", "*", UL("dravario")),
         new(P, "/api/CreditDiscount", "*", UL("credit_discount")),
         new(P, "/api/CODExpressBooking", "*", UL("cod_express_booking")),
+        new(P, "/api/Log", "*", UL("log")),
+        new(P, "/api/Sms", "*", UL("sms")),
+        new(P, "/api/Sms/v2", "*", UL("sms_v2")),
         new(P, "/galdenix/api/Compaign/UpdateCompaign", "*", UL("compaign_use")),
         new(P, "/galdenix/api/Compaign/CheckCompaign", "*", DL("SELECT * FROM compaign WHERE COMPAIN_CODE = @body AND ISACTIVE = 1 ORDER BY EXPIRY_DATE DESC")),
         new(P, "/portal/api/Compaign/CheckCourier", "*", DL("SELECT * FROM courier WHERE COUR_ID = @body")),
@@ -147,6 +163,34 @@ static partial class Central
         return Resp.Json(await Rows(c, "SELECT * FROM tracker WHERE CN_Number = @cn ORDER BY ord = 0 DESC, ord", r));
     }
 
+    /// <summary>Pays an unpaid bill of onelink_bill when the amount received is its within- or after-due-date amount.</summary>
+    static async Task<Resp> OneLinkPay(Req r)
+    {
+        var o = JsonNode.Parse(r.Text) as JsonObject ?? new JsonObject();
+        await using var c = await Db();
+        var paid = await Cmd(c, "UPDATE onelink_bill SET bill_status = 'P' WHERE company_code = @cc AND consumer_no = @cn AND bill_status = 'U' AND @amt IN (amount_within, amount_after)", null,
+            ("@cc", o["CompanyCode"]?.ToString() ?? ""), ("@cn", o["ConsumerNo"]?.ToString() ?? ""), ("@amt", o["ReceivedAmount"]?.ToString() ?? "")).ExecuteNonQueryAsync();
+        o["ResponseCode"] = paid > 0 ? "00" : "02";
+        o["ResponseDetail"] = paid > 0 ? "Bill paid" : "Bill not payable: unknown, already paid or another amount";
+        if (paid > 0) { var n = await Next("onelink"); o["AuthID"] = n.ToString(); o["RRN"] = "RRN" + n; }
+        return Resp.Json(o);
+    }
+
+    /// <summary>A file of run/downloads (application update); a missing .zip is made as a small archive with one note.</summary>
+    static Task<Resp> Download(Req r)
+    {
+        var f = Path.Combine(RunDir, "downloads", Path.GetFileName(r.Seg[0]));
+        if (!File.Exists(f) && f.EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(f));
+            using var z = System.IO.Compression.ZipFile.Open(f, System.IO.Compression.ZipArchiveMode.Create);
+            using var w = new StreamWriter(z.CreateEntry("update.txt").Open());
+            w.Write($"{Path.GetFileName(f)} from the CentralServer stand-in, {DateTime.Now:yyyy-MM-dd}\n");
+        }
+        return Task.FromResult(File.Exists(f) ? new Resp { Type = "application/zip", Raw = File.ReadAllBytes(f) }
+            : Resp.Json(new JsonObject { ["status"] = 0, ["message"] = "no such file" }, 404));
+    }
+
     static async Task<Resp> DistanceTariff(Req r)
     {
         var o = JsonNode.Parse(r.Text) as JsonObject;
@@ -156,7 +200,7 @@ static partial class Central
         await using var c = await Db();
         var rows = await Rows(c, "SELECT * FROM distance_tariff WHERE TableName = @t AND orgn_city_id + 0 = @city + 0", null, ("@t", table), ("@city", o["CityId"]?.ToString() ?? "0"));
         foreach (JsonObject row in rows) row.Remove("TableName");
-        return Resp.Json(new JsonObject { ["Status"] = 1, ["Data"] = rows, ["Message"] = "OK", ["ResponseType"] = "Success" });
+        return Resp.Json(new JsonObject { ["Status"] = 200, ["Data"] = rows, ["Message"] = "OK", ["ResponseType"] = "Success" });
     }
 
     static async Task<Resp> MtdClaim(Req r)

@@ -35,6 +35,11 @@ CREATE TABLE IF NOT EXISTS dravario_country (Country_Id INT PRIMARY KEY, Country
   HasZipCode VARCHAR(1) NOT NULL, Country_Zone VARCHAR(4) NOT NULL);
 INSERT IGNORE INTO dravario_country VALUES (1, 'PK', 'PAKISTAN', 'N', 'A'), (2, 'AE', 'UNITED ARAB EMIRATES', 'N', 'B'), (3, 'GB', 'UNITED KINGDOM', 'Y', 'D'), (4, 'US', 'UNITED STATES', 'Y', 'E');
 
+CREATE TABLE IF NOT EXISTS dravario_city (Country_Code VARCHAR(4) NOT NULL, Country_Name VARCHAR(60) NOT NULL, State_Code VARCHAR(10) NOT NULL, State VARCHAR(40) NOT NULL,
+  City_Name VARCHAR(60) NOT NULL, City_Code VARCHAR(10) NOT NULL, Short_Zip VARCHAR(10) NOT NULL, Long_Zip VARCHAR(10) NOT NULL, PRIMARY KEY (Country_Code, City_Name, Short_Zip));
+INSERT IGNORE INTO dravario_city VALUES ('GB', 'UNITED KINGDOM', '', '', 'LONDON', 'LON', 'E1', 'E20'), ('US', 'UNITED STATES', 'NY', 'NEW YORK', 'NEW YORK', 'NYC', '10001', '10299'),
+  ('AE', 'UNITED ARAB EMIRATES', '', '', 'DUBAI', 'DXB', '', '');
+
 CREATE TABLE IF NOT EXISTS overland_zone (Origin_Zone VARCHAR(10) NOT NULL, City_Id VARCHAR(10) NOT NULL, City_Name VARCHAR(60) NOT NULL,
   Ole_Zone VARCHAR(10) NOT NULL, Via VARCHAR(20) NOT NULL DEFAULT '', Lut BIGINT NOT NULL DEFAULT 1, PRIMARY KEY (Origin_Zone, City_Id));
 INSERT IGNORE INTO overland_zone VALUES ('OS', '1', 'KARACHI', 'A', '', 1), ('OS', '2', 'LAHORE', 'B', 'ROAD', 1), ('OS', '3', 'ISLAMABAD', 'C', 'ROAD', 1);
@@ -49,7 +54,7 @@ INSERT IGNORE INTO gst_province VALUES (1, 'KARACHI', '2', 'SINDH', 'SD', 13, '2
   (3, 'ISLAMABAD', '3', 'CAPITAL', 'ICT', 16, '2024-01-01', '2030-12-31', 1);
 
 CREATE TABLE IF NOT EXISTS dollar_rate (id INT AUTO_INCREMENT PRIMARY KEY, Rate DECIMAL(10,2) NOT NULL, RMonth VARCHAR(10) NOT NULL);
-INSERT IGNORE INTO dollar_rate VALUES (1, 278.50, '2025-01'), (2, 280.25, '2025-02');
+INSERT IGNORE INTO dollar_rate VALUES (1, 278.50, DATE_FORMAT(CURDATE() - INTERVAL 1 MONTH, '%Y-%m-01')), (2, 280.25, DATE_FORMAT(CURDATE(), '%Y-%m-01'));
 
 CREATE TABLE IF NOT EXISTS users (User_Id INT PRIMARY KEY, User_Type INT NOT NULL DEFAULT 1, User_Name VARCHAR(40) NOT NULL, User_Email VARCHAR(60) NOT NULL DEFAULT '',
   User_Password VARCHAR(60) NOT NULL, User_Employee_No INT NOT NULL DEFAULT 0, Inactive TINYINT NOT NULL DEFAULT 0, Is_Login TINYINT NOT NULL DEFAULT 0,
@@ -134,7 +139,8 @@ CREATE TABLE IF NOT EXISTS vas (Id INT PRIMARY KEY, Shipment_Type_Id INT NOT NUL
   Max_Value INT NOT NULL DEFAULT 0, Calculation_Type VARCHAR(20) NOT NULL DEFAULT 'FIXED', Rate_Type VARCHAR(20) NOT NULL DEFAULT 'AMOUNT');
 INSERT IGNORE INTO vas (Id, Shipment_Type_Id, Vas_Type, Title, Vas_Code, LocalVas, SameZoneVas, DifferentZoneVas, IsNorroBex) VALUES
   (1, 1, 'FRAGILE', 'Fragile handling', 'FRG', 50, 75, 100, 0), (2, 1, 'HOLIDAY DELIVERY', 'Holiday delivery', 'HLD', 200, 300, 400, 0),
-  (17, 1, 'SAME DAY DELIVERY', 'Same day delivery', 'SDD', 300, 0, 0, 1);
+  (17, 1, 'NORROBEX', 'SAME DAY DELIVERY', 'GSSD', 300, 0, 0, 1),
+  (19, 1, 'NORROBEX', 'SUNDAY/HOLIDAY DELIVERY', 'GSHD', 250, 250, 250, 1), (21, 1, 'NORROBEX', 'GREETING CARD', 'GGC', 150, 150, 150, 1);
 
 CREATE TABLE IF NOT EXISTS fuel_surcharge (fid INT PRIMARY KEY, frate FLOAT NOT NULL, updated_date VARCHAR(20) NOT NULL, updated_by VARCHAR(20) NOT NULL);
 INSERT IGNORE INTO fuel_surcharge VALUES (1, 22.5, '2025-01-01', 'admin');
@@ -143,7 +149,7 @@ INSERT IGNORE INTO int_osa VALUES (1, 'REMOTE AREA', 150, 2500, '2025-01-01', 'a
 
 CREATE TABLE IF NOT EXISTS mtd_slot (Id INT PRIMARY KEY, Delivery_Date VARCHAR(20) NOT NULL, Delivery_Time VARCHAR(20) NOT NULL, Mtd_Type VARCHAR(20) NOT NULL, Mtd_Code VARCHAR(10) NOT NULL,
   Mtd_Date VARCHAR(20) NOT NULL, Mtd_Days VARCHAR(5) NOT NULL, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO mtd_slot VALUES (1, 'NEXT DAY', '10:30', 'BEFORE', 'MTD1030', '', '1', 0, 1), (2, 'NEXT DAY', '12:00', 'BEFORE', 'MTD1200', '', '1', 0, 1);
+INSERT IGNORE INTO mtd_slot VALUES (1, 'NEXT DAY', '10:30', 'BEFORE', 'MTD1030', '', '1', 0, 1), (2, 'NEXT DAY', '12:00', 'NORROBEX', 'MTD1200', '', '1', 0, 1);
 CREATE TABLE IF NOT EXISTS mtd_rate (Id INT PRIMARY KEY, Rate_Type VARCHAR(20) NOT NULL, Min_Value INT NOT NULL, Max_Value INT NOT NULL, Local_Rate INT NOT NULL, Same_Zone_Rate INT NOT NULL,
   Diff_Zone_Rate INT NOT NULL, AddKg_Rate INT NOT NULL, Calculation_Type VARCHAR(20) NOT NULL, Vas_Type VARCHAR(20) NOT NULL, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO mtd_rate VALUES (1, 'MTD1030', 0, 500, 300, 400, 500, 100, 'FIXED', 'MTD', 0, 1), (2, 'MTD1200', 0, 500, 200, 300, 400, 80, 'FIXED', 'MTD', 0, 1);
@@ -155,9 +161,12 @@ CREATE TABLE IF NOT EXISTS mtd_refund (CN_Number VARCHAR(12) PRIMARY KEY, Mtd_Id
   Payee_Name VARCHAR(60) NOT NULL, Payee_Cnic VARCHAR(15) NOT NULL, Payee_Mobile VARCHAR(15) NOT NULL, Express_Id INT NOT NULL, Express_Name VARCHAR(60) NOT NULL,
   Location_Id INT NOT NULL, Location_Name VARCHAR(60) NOT NULL, City_Id INT NOT NULL, Otp_Code VARCHAR(100) NOT NULL, Refund_Date VARCHAR(20) NOT NULL DEFAULT '',
   Refund_By VARCHAR(20) NOT NULL DEFAULT '', Is_Approved INT NOT NULL DEFAULT 1, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
--- Otp_Code is served exactly as stored; the program passes it through its own Cryptography.Decrypt.
-INSERT IGNORE INTO mtd_refund VALUES ('11000000001', 1, 'MTD1030', '2025-01-10', 300, '2025-01-11', '10:00', '2030-12-31', '23:59', 0, 'Sample Payee', '4210100000001',
-  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'OTP-STORED-AS-IS', '', '', 1, 0, 1);
+-- Otp_Code is served exactly as stored; the program passes it through its own Cryptography.Decrypt, so it is
+-- stored encrypted: base64 of triple-DES ECB under MD5 of the OtpKey setting (empty here) - the codes are 482915 and 731664.
+REPLACE INTO mtd_refund VALUES ('11000000001', 1, 'MTD1030', '2025-01-10', 300, '2025-01-11', '10:00', '2030-12-31', '23:59', 0, 'Sample Payee', '4210100000001',
+  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'krpHMLb9NCU=', '', '', 1, 0, 1),
+  ('11000000002', 1, 'MTD1030', '2025-01-02', 250, '2025-01-03', '10:00', '2025-01-05', '23:59', 0, 'Sample Payee', '4210100000001',
+  '03000000001', 101, 'KHI Express Centre', 1, 'KARACHI', 1, 'cCP1QmzpnlE=', '', '', 1, 0, 1);
 
 CREATE TABLE IF NOT EXISTS nts (Nts_Id INT PRIMARY KEY, Nts_Code VARCHAR(10) NOT NULL, Nts_Name VARCHAR(60) NOT NULL, Nts_Address VARCHAR(100) NOT NULL, Nts_Mobile VARCHAR(15) NOT NULL,
   Nts_Phone VARCHAR(15) NOT NULL, Nts_Cnic VARCHAR(15) NOT NULL, Nts_Ntn VARCHAR(15) NOT NULL, Nts_Email VARCHAR(60) NOT NULL, Nts_City VARCHAR(30) NOT NULL, Lut DOUBLE NOT NULL DEFAULT 1, Is_Deleted INT NOT NULL DEFAULT 0);
@@ -191,6 +200,26 @@ CREATE TABLE IF NOT EXISTS discount_distance (Id INT PRIMARY KEY, Shipment_Type_
   Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO discount_distance VALUES (1, 1, 1, 'S', '1', 'C', '2', 0, 500, 'LONG', '250', '220', '500', '100', '120', '140', 0, 1);
 
+CREATE TABLE IF NOT EXISTS dynamic_tariff (Id INT PRIMARY KEY, ClientId VARCHAR(10) NOT NULL DEFAULT '999999', ShipmentTypeId VARCHAR(5) NOT NULL, DiscountCode VARCHAR(20) NOT NULL,
+  DiscountTitle VARCHAR(50) NOT NULL, DiscountDetail VARCHAR(100) NOT NULL DEFAULT '', MinValue VARCHAR(10) NOT NULL DEFAULT '0', `MaxValue` INT NOT NULL DEFAULT 0,
+  DiscountType VARCHAR(20) NOT NULL DEFAULT 'DISTANCE', DistanceFrom VARCHAR(10) NOT NULL, DistanceTo VARCHAR(10) NOT NULL, RatingZone VARCHAR(10) NOT NULL DEFAULT '',
+  WeightFrom VARCHAR(10) NOT NULL DEFAULT '0', WeightTo VARCHAR(10) NOT NULL DEFAULT '0.5', ExpressId VARCHAR(10) NOT NULL DEFAULT '0', DiscountedRate INT NOT NULL,
+  EffectFrom VARCHAR(20) NOT NULL DEFAULT '2024-01-01', EffectTo VARCHAR(20) NOT NULL DEFAULT '2030-12-31', ExpiryDate VARCHAR(20) NOT NULL DEFAULT '2030-12-31',
+  CityId INT NOT NULL DEFAULT 1, Lut BIGINT NOT NULL DEFAULT 1, IsDeleted INT NOT NULL DEFAULT 0, DiscountCalculation VARCHAR(20) NOT NULL DEFAULT 'FIXED',
+  IsAddKg INT NOT NULL DEFAULT 0, ExpressName VARCHAR(60) NOT NULL DEFAULT '', DistanceSlab VARCHAR(10) NOT NULL);
+INSERT IGNORE INTO dynamic_tariff (Id, ShipmentTypeId, DiscountCode, DiscountTitle, DistanceFrom, DistanceTo, ExpressId, DiscountedRate, DistanceSlab) VALUES
+  (1, '2', 'DYN-C', 'Dynamic long distance', '501', '3000', '0', 200, 'C'), (2, '3', 'DYN-C', 'Dynamic long distance', '501', '3000', '0', 150, 'C'),
+  (3, '2', 'DYN-B', 'Dynamic LHE centre', '51', '500', '102', 120, 'B');
+CREATE TABLE IF NOT EXISTS distance_slab (ZoneName VARCHAR(20) NOT NULL, DistanceSlab VARCHAR(10) PRIMARY KEY, min INT NOT NULL, max INT NOT NULL, `range` VARCHAR(10) NOT NULL);
+INSERT IGNORE INTO distance_slab VALUES ('LOCAL', 'A', 0, 50, 'A'), ('SAME', 'B', 51, 500, 'B'), ('DIFFERENT', 'C', 501, 3000, 'C');
+CREATE TABLE IF NOT EXISTS mtd_commision (Id INT PRIMARY KEY, Product_name VARCHAR(40) NOT NULL, Commision_calculation VARCHAR(20) NOT NULL, Shipment_type_id INT NOT NULL,
+  Commision VARCHAR(10) NOT NULL, Min_value INT NOT NULL DEFAULT 0, Max_value INT NOT NULL DEFAULT 0, City_id INT NOT NULL DEFAULT 0, Is_deleted INT NOT NULL DEFAULT 0,
+  Is_addkg INT NOT NULL DEFAULT 0, Is_cod INT NOT NULL DEFAULT 0, Shipment_type VARCHAR(40) NOT NULL, Is_international INT NOT NULL DEFAULT 0, Is_attest INT NOT NULL DEFAULT 0);
+INSERT IGNORE INTO mtd_commision (Id, Product_name, Commision_calculation, Shipment_type_id, Commision, City_id, Shipment_type) VALUES
+  (1, 'OVERNIGHT', 'PERCENTAGE', 1, '5', 0, 'OVERNIGHT'), (2, 'OVERLAND', 'FIXED', 2, '10', 1, 'OVERLAND'), (3, 'DETAIN', 'FIXED', 3, '8', 2, 'DETAIN');
+CREATE TABLE IF NOT EXISTS apostille_country (id INT PRIMARY KEY, country_name VARCHAR(60) NOT NULL);
+INSERT IGNORE INTO apostille_country VALUES (1, 'UNITED KINGDOM'), (2, 'UNITED STATES'), (3, 'GERMANY');
+
 CREATE TABLE IF NOT EXISTS discount_cupon (Cupon_No VARCHAR(20) PRIMARY KEY, Cupon_Code VARCHAR(20) NOT NULL, Cupon_Type VARCHAR(20) NOT NULL, Is_RMS INT NOT NULL DEFAULT 1, Is_Used INT NOT NULL DEFAULT 0);
 INSERT IGNORE INTO discount_cupon VALUES ('GL0001', 'GOL10', 'GOLOOTLO', 1, 0), ('GL0002', 'GOL10', 'GOLOOTLO', 1, 1);
 
@@ -203,9 +232,9 @@ CREATE TABLE IF NOT EXISTS norrobex_product (VariantId BIGINT PRIMARY KEY, Categ
   ProductGstAmount DOUBLE NOT NULL DEFAULT 0, ProductServiceNetAmount DOUBLE NOT NULL DEFAULT 0, ProductServiceGstAmount DOUBLE NOT NULL DEFAULT 0, GrossAmount DOUBLE NOT NULL DEFAULT 0,
   Delivery_Date VARCHAR(20) NOT NULL DEFAULT '', CN_Number VARCHAR(12) NOT NULL DEFAULT '', Express_Id INT NOT NULL DEFAULT 0, LUT BIGINT NOT NULL DEFAULT 1, Activity VARCHAR(10) NOT NULL DEFAULT '');
 INSERT IGNORE INTO norrobex_product (VariantId, CategoryId, CategoryName, GW_City_Id, CityName, Vendor, Sku, ProductId, ProductName, ProductFullName, Price, Weight, Grams, UnitPrice) VALUES
-  (9001, 1, 'CAKES', '501', 'KARACHI', 'Sample Bakers', 'CK-1', 901, 'Chocolate Cake', 'Chocolate Cake 2 lb', 2500, 1, 1000, 2500),
-  (9002, 2, 'FLOWERS', '501', 'KARACHI', 'Sample Florist', 'FL-1', 902, 'Rose Bouquet', 'Rose Bouquet 12 stems', 1800, 0.5, 500, 1800),
-  (9003, 1, 'CAKES', '502', 'LAHORE', 'Sample Bakers', 'CK-1', 901, 'Chocolate Cake', 'Chocolate Cake 2 lb', 2500, 1, 1000, 2500);
+  (9001, 1, 'CAKES', '1', 'KARACHI', 'Sample Bakers', 'CK-1', 901, 'Chocolate Cake', 'Chocolate Cake 2 lb', 2500, 1, 1000, 2500),
+  (9002, 2, 'FLOWERS', '1', 'KARACHI', 'Sample Florist', 'FL-1', 902, 'Rose Bouquet', 'Rose Bouquet 12 stems', 1800, 0.5, 500, 1800),
+  (9003, 1, 'CAKES', '2', 'LAHORE', 'Sample Bakers', 'CK-1', 901, 'Chocolate Cake', 'Chocolate Cake 2 lb', 2500, 1, 1000, 2500);
 
 CREATE TABLE IF NOT EXISTS noncore_vendor (Vendor_Id INT PRIMARY KEY, Vendor_Name VARCHAR(60) NOT NULL, Vendor_City_Id VARCHAR(5) NOT NULL, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1,
   Vendor_Code VARCHAR(10) NOT NULL, Vendor_Address VARCHAR(100) NOT NULL, Vendor_Mobile VARCHAR(15) NOT NULL, Vendor_Phone VARCHAR(15) NOT NULL, Billing_City_Id VARCHAR(5) NOT NULL,
@@ -291,3 +320,12 @@ INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, orgn_city_Code,
 INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, product_code, service_code, distance_slab, weight_type, from_weight, to_weight, tarrif_rate, add_weight, add_charges, calculation_type, Shipment_Code_id) VALUES
   ('lss_ref_rate_matrix', '1', '1', 'ON', 'ON', 'A', 'KG', '0', '0.5', '150', '0.5', '120', 'SLAB', '1'), ('lss_ref_rate_matrix', '2', '1', 'ON', 'ON', 'C', 'KG', '0', '0.5', '250', '0.5', '180', 'SLAB', '1');
 INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, dstn_city_id, Zone, new_zone, type) VALUES ('lss_ref_junction_matrix', '1', '1', '2', 'D', 'C', 'JUNCTION');
+
+-- Bills the 1Link wrapper (/api/1LinkWrapper/BillInquiry, BillPayment) answers for; status U unpaid, P paid; due date yyyyMMdd.
+CREATE TABLE IF NOT EXISTS onelink_bill (company_code VARCHAR(20) NOT NULL, consumer_no VARCHAR(30) NOT NULL, customer_name VARCHAR(60) NOT NULL, bill_status VARCHAR(2) NOT NULL,
+  billing_month VARCHAR(6) NOT NULL, due_date VARCHAR(8) NOT NULL, amount_within VARCHAR(12) NOT NULL, amount_after VARCHAR(12) NOT NULL, PRIMARY KEY (company_code, consumer_no));
+REPLACE INTO onelink_bill VALUES ('SEC', '0400012345678', 'SAMPLE CONSUMER ONE', 'U', '202612', '20301231', '2450', '2695'),
+  ('SEC', '0400099999999', 'SAMPLE CONSUMER TWO', 'P', '202612', '20301231', '1800', '1980'),
+  ('SGC', '7700012345', 'SAMPLE GAS CONSUMER', 'U', '202612', '20250115', '900', '990'),
+  ('HKNET', '5550001111', 'SAMPLE INTERNET USER', 'U', '202612', '20301231', '3000', '3200');
+INSERT IGNORE INTO series VALUES ('onelink', 100000);

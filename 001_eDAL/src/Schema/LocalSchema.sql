@@ -1,9 +1,10 @@
 IF OBJECT_ID('booking_info') IS NULL
 CREATE TABLE booking_info (
     CN_NUMBER NVARCHAR(20) NOT NULL,
-    book_type_code NVARCHAR(10) NULL,
+    book_type_code NVARCHAR(20) NULL,
     Book_date DATE NULL,
     Book_Time TIME(0) NULL,
+    valuePrice INT DEFAULT ((0)) NOT NULL,
     cour_id INT NULL,
     cour_name NVARCHAR(100) NULL,
     name_to NVARCHAR(250) NULL,
@@ -17,10 +18,10 @@ CREATE TABLE booking_info (
     Item NVARCHAR(250) NULL,
     dec_value NUMERIC(18,2) NULL,
     insurance_value INT NULL,
-    Hight INT NULL,
-    width INT NULL,
-    length INT NULL,
-    dim_Weight NUMERIC(18,2) NULL,
+    Hight INT DEFAULT ((0)) NULL,
+    width INT DEFAULT ((0)) NULL,
+    length INT DEFAULT ((0)) NULL,
+    dim_Weight NUMERIC(18,2) DEFAULT ((0)) NULL,
     weight NUMERIC(18,2) NULL,
     pcs INT NULL,
     rate NUMERIC(18,2) NULL,
@@ -78,7 +79,7 @@ CREATE TABLE shipment_codes (
 GO
 IF OBJECT_ID('intl_shipmentdetail') IS NULL
 CREATE TABLE intl_shipmentdetail (
-    [S.no] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [S.no] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     awb_no NVARCHAR(50) NULL,
     cn_number NVARCHAR(20) NULL,
     pieces INT NULL,
