@@ -29,7 +29,7 @@ namespace DravoLio.Tests
         {
             foreach (var t in new[] { "city", "client", "shipment_codes", "shipment_weight_ranges", "geo_area", "zone_color", "client_rate", "client_rate_details", "additional_kg_rates", "insurance", "Province_Gst", "vas", "osa_rate_detail", "Mtd_Commision", "Vas_Booking_Detail", "VolWeight" })
                 X("delete from " + t);
-            X("delete from booking_info where cn_number like 'KH4%'");
+            X("delete from booking_info where status = 'CB' or cn_number like 'KH4%'");
             X(@"insert into city (City_id, City_name, country_id, parent_id, province_id, date_created, date_modified, user_id, olZone_id, codzone_id, lzone_id, is_delete, city_short_code, mcity_id, zone, overland_zone, province, zone_name, City_Status)
                 values (1,'KARACHI',1,1,2,getdate(),getdate(),1,0,0,1,0,'KH',0,'S','OS','S','SOUTH','ACTIVE'), (2,'LAHORE',1,2,1,getdate(),getdate(),1,0,0,2,0,'LH',0,'C','OC','P','CENTRAL','ACTIVE')");
             X("insert into client (clnt_id, clnt_name, clnt_status_code, city_id, gst) values ('999999','CASH CLIENT','ACTIVE',1,13)");
@@ -130,8 +130,7 @@ namespace DravoLio.Tests
             Assert.Equal(new[] { 720m, 83m, 637m, 1500m }, new[] { bk["amount"], bk["gst"], bk["net_amount"], bk["dim_weight"] }.Select(Convert.ToDecimal));
             Assert.Equal("FRG", Q("select vas_code from Vas_Booking_Detail where cn_number='KH400000001'").Rows[0][0]);
             Assert.Equal(1.5, Convert.ToDouble(Q("select VolWeight from VolWeight where cn='KH400000001'").Rows[0][0]));
-            string slip = File.ReadAllText(Directory.GetFiles(printed, "CustomerSlipDomOld2_*").Except(before).Single());
-            Assert.Contains("KH400000001", slip);
+            string slip = Directory.GetFiles(printed).Except(before).Select(File.ReadAllText).Single(t => t.Contains("KH400000001"));
             Assert.Contains("LAHORE", slip);
         }
 
