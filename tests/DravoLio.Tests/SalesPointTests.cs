@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>J1/J2: Booking (new frmSalesPoint()) and Manual Booking (new frmSalesPoint(frmMain)) on the local rate tables.</summary>
+    /// <summary>J1/J2: frmMain's Booking and Manual Booking items open frmSalesPoint; it prices from the local rate tables, saves and prints.</summary>
     [Collection("db")]
     public class SalesPointTests
     {
@@ -46,36 +46,40 @@ namespace DravoLio.Tests
             X("insert into osa_rate_detail values (1,1,12,0,500,300,100,500)");
             X("insert into Mtd_Commision (Id, Product_name, Commision_calculation, Shipment_type_id, Commision, Min_value, Max_value, City_id, Is_deleted) values (1,'OVERNIGHT','PERCENT',40,'5',0,100000,1,0)");
             X("insert into booking_info (cn_number, status, book_type_code, station_id, lut) values ('KH400000001','CB','CASH','1',1), ('KH400000002','CB','CASH','1',1)");
-            comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "S";
-            comFunction.Origin_city_id = "1"; comFunction.Express_Id = 101; comFunction.ExpressName = "KHI Express Centre";
-            comFunction.U_Name = "clerk"; comFunction.U_Id = "7"; comFunction.user_employee_no = 1001;
         }
 
-        /// <summary>Shows the form, lets drive fill and press it (message boxes closed, slip dialog answered Yes), returns the message texts.</summary>
-        static List<string> Run(frmSalesPoint sp, Action<frmSalesPoint> drive)
+        /// <summary>Opens the sale point through frmMain's menu item, lets drive fill and press it (message boxes closed, slip dialog answered Yes), returns the message texts.</summary>
+        static List<string> Run(string menuItem, Action<frmSalesPoint> drive)
         {
+            var main = SyncTests.Main();
+            comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "S"; comFunction.Origin_city_id = "1"; comFunction.U_Name = "clerk";
             var msgs = new List<string>();
+            frmSalesPoint sp = null;
             var closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != sp).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmSalesPoint)).ToList())
                 {
                     if (f is frmDialogueBox) { f.DialogResult = DialogResult.Yes; continue; }
                     msgs.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                     f.Close();
                 }
             };
-            sp.Shown += (s, e) => sp.BeginInvoke(new Action(() =>
+            var driver = new Timer { Interval = 300 };
+            driver.Tick += (s, e) =>
             {
+                sp = Application.OpenForms.OfType<frmSalesPoint>().FirstOrDefault(f => f.Visible);
+                if (sp == null) return;
+                driver.Stop();
                 F<Control>(sp, "txt_cnno").Focus();
                 Application.DoEvents();
                 drive(sp);
                 foreach (Control c in sp.Controls) c.CausesValidation = false;
                 sp.DialogResult = DialogResult.Cancel;
-            }));
-            closer.Start();
-            sp.ShowDialog();
-            closer.Dispose(); sp.Dispose();
+            };
+            closer.Start(); driver.Start();
+            main.GetType().GetMethod(menuItem, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+            closer.Dispose(); driver.Dispose(); sp?.Dispose(); main.Dispose();
             return msgs;
         }
 
@@ -109,7 +113,7 @@ namespace DravoLio.Tests
             string printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
             var before = Directory.Exists(printed) ? Directory.GetFiles(printed) : new string[0];
             string cn = null, priced = null, next = null;
-            Run(new frmSalesPoint(), f =>
+            Run("BookingToolStripMenuItem_Click", f =>
             {
                 cn = F<TextBox>(f, "txt_cnno").Text;
                 Fill(f, "House 12, Street 4, Model Town Lahore");
@@ -139,7 +143,7 @@ namespace DravoLio.Tests
         {
             string title = null;
             bool valid = false;
-            Run(new frmSalesPoint((frmMain)null), f =>
+            Run("manualBookingToolStripMenuItem_Click", f =>
             {
                 title = f.Text;
                 F<TextBox>(f, "txt_cnno").Text = "400000009";
@@ -157,7 +161,7 @@ namespace DravoLio.Tests
         [Fact]
         public void A_short_consignee_address_is_refused_and_nothing_is_saved()
         {
-            var msgs = Run(new frmSalesPoint(), f => { Fill(f, "Model Town, Lahore"); F<Button>(f, "cmd_Save").PerformClick(); });
+            var msgs = Run("BookingToolStripMenuItem_Click", f => { Fill(f, "Model Town, Lahore"); F<Button>(f, "cmd_Save").PerformClick(); });
             Assert.Contains(msgs, m => m.Contains("Minimum Consignee Address Required 25 length"));
             Assert.Equal("CB", Q("select status from booking_info where cn_number='KH400000001'").Rows[0][0]);
         }
@@ -166,7 +170,7 @@ namespace DravoLio.Tests
         public void Manual_booking_refuses_a_short_number_and_one_issued_online()
         {
             var valid = new List<bool>();
-            var msgs = Run(new frmSalesPoint((frmMain)null), f =>
+            var msgs = Run("manualBookingToolStripMenuItem_Click", f =>
             {
                 foreach (var cn in new[] { "40000", "400000002" })
                 {
