@@ -81,8 +81,8 @@ INSERT IGNORE INTO shipment_type (Shipment_Code_Id, Shipment_Type, Code, Geo_Are
 CREATE TABLE IF NOT EXISTS weight_range (Ship_Weight_Range_Id INT PRIMARY KEY, Ship_Code_Id INT NOT NULL, Low_Weight INT NOT NULL, High_Weight INT NOT NULL);
 INSERT IGNORE INTO weight_range VALUES (1, 1, 0, 500), (2, 1, 501, 1000), (3, 2, 0, 3000), (4, 2, 3001, 10000), (5, 3, 0, 1000), (6, 4, 0, 500);
 
-CREATE TABLE IF NOT EXISTS geo_area (Geo_Area_Id INT PRIMARY KEY, Area_Id INT NOT NULL, Area_Code VARCHAR(4) NOT NULL, Area_Name VARCHAR(30) NOT NULL, Is_Zone INT NOT NULL, Lut BIGINT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO geo_area VALUES (1, 1, 'L', 'LOCAL', 0, 1), (2, 2, 'S', 'SAME ZONE', 1, 1), (3, 3, 'D', 'DIFFERENT ZONE', 1, 1), (4, 4, 'K', 'OVERLAND K', 0, 1), (5, 5, 'T', 'OVERLAND T', 0, 1);
+CREATE TABLE IF NOT EXISTS geo_area (Geo_Area_Id INT PRIMARY KEY, Area_Id INT NOT NULL, Area_Code VARCHAR(4) NOT NULL, Area_Name VARCHAR(30) NOT NULL, Is_Zone VARCHAR(1) NOT NULL, Lut BIGINT NOT NULL DEFAULT 1);
+INSERT IGNORE INTO geo_area VALUES (1, 1, 'L', 'LOCAL', 'N', 1), (2, 2, 'S', 'SAME ZONE', 'Y', 1), (3, 3, 'D', 'DIFFERENT ZONE', 'Y', 1), (4, 4, 'K', 'OVERLAND K', 'N', 1), (5, 5, 'T', 'OVERLAND T', 'N', 1);
 
 CREATE TABLE IF NOT EXISTS client_rate (Client_Rate_Id INT PRIMARY KEY, Client_Id VARCHAR(10) NOT NULL, Shipment_Code_Id INT NOT NULL, Min_Kg INT NOT NULL DEFAULT 0,
   City_Id VARCHAR(5) NOT NULL, LUT BIGINT NOT NULL DEFAULT 1);
