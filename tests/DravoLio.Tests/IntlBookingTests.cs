@@ -73,13 +73,15 @@ namespace DravoLio.Tests
             {
                 list.Show();
                 Call(list, "btnCreate_Click", list, EventArgs.Empty);
-                foreach (Form owned in list.OwnedForms) owned.Dispose();
+                foreach (Form owned in list.OwnedForms) DisposeOwned(owned);   // FrmIntl and its frmIntlInvoice: left to finalizers they fail at unload
             }
             t.Dispose();
             return msgs;
         }
 
         static void BeginInvoke(Control c, Action a) => c.BeginInvoke(a);
+
+        static void DisposeOwned(Form f) { foreach (Form o in f.OwnedForms) DisposeOwned(o); f.Dispose(); }
 
         static void Fill(FrmIntl f)
         {
