@@ -15,7 +15,7 @@ CENTRAL=$ROOT/stubs/CentralServer/bin/Debug/net10.0/CentralServer.dll
 case "$1" in
 start)
   # the code pings www.google.com to tell whether it is online: answered on this machine
-  for h in db.example db.courier.example billing-db.example dbserver.example www.google.com; do
+  for h in db.example db.courier.example billing-db.example dbserver.example www.google.com google.com; do
     grep -q " $h\$" /etc/hosts || echo "127.0.0.1 $h" >> /etc/hosts
   done
   mkdir -p "$RUN/lib" && gcc -shared -fPIC -O2 -o "$RUN/lib/libwininet.so" "$ROOT/stubs/wininet/wininet.c"
