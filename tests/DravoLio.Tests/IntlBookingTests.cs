@@ -26,7 +26,7 @@ namespace DravoLio.Tests
         {
             foreach (var t in new[] { "country_dravario", "ShippingCountries", "country", "products", "payment_modes", "currency", "dollar_rates", "client", "shipment_codes",
                                       "shipment_weight_ranges", "geo_area", "client_rate", "client_rate_details", "additional_kg_rates", "Province", "Province_Gst", "Insurance",
-                                      "invoice_type", "export_type", "intl_shipmentdetail", "intl_invoice", "intl_invoice_items", "VolWeight" })
+                                      "invoice_type", "export_type", "intl_shipmentdetail", "intl_invoice", "intl_invoice_items", "VolWeight", "DRAVARIO_Response" })
                 X("delete from " + t);
             X("delete from booking_info where cn_number like '770%'");
             X("insert into country_dravario (country_code, country_name, HasZipCode, country_id, country_zone) values ('PK','PAKISTAN','N',1,'LOCAL'), ('GB','UNITED KINGDOM','N',2,'ZONE 3')");
@@ -55,7 +55,7 @@ namespace DravoLio.Tests
         }
 
         /// <summary>Opens the Intl list as frmMain's menu does, presses Create and lets drive work FrmIntl (and frmIntlInvoice); returns the message-box texts.</summary>
-        static List<string> Run(Action<FrmIntl> drive, Action<frmIntlInvoice> invoice = null)
+        static List<string> Run(Action<FrmIntl> drive, Action<frmIntlInvoice> invoice = null, Action<frmShipmentsList> after = null)
         {
             var msgs = new List<string>();
             bool done = false;
@@ -73,6 +73,7 @@ namespace DravoLio.Tests
             {
                 list.Show();
                 Call(list, "btnCreate_Click", list, EventArgs.Empty);
+                after?.Invoke(list);
                 foreach (Form owned in list.OwnedForms) DisposeOwned(owned);   // FrmIntl and its frmIntlInvoice: left to finalizers they fail at unload
             }
             t.Dispose();
@@ -98,18 +99,19 @@ namespace DravoLio.Tests
             F<TextBox>(f, "txt_ShipValue").Text = "5000"; F<RadioButton>(f, "rdoNI").Checked = true; V(f, "txt_ShipValue_Validating");
         }
 
+        static void Invoice(frmIntlInvoice inv)
+        {
+            F<ComboBox>(inv, "cmbInvoiceType").Text = "PROFORMA";
+            F<TextBox>(inv, "txtDescription").Text = "Cotton shirts"; F<TextBox>(inv, "txtPackages").Text = "1"; F<TextBox>(inv, "txtQuantity").Text = "4";
+            F<TextBox>(inv, "txtUnitValue").Text = "12.5"; F<TextBox>(inv, "txtNetWeight").Text = "1.2"; F<TextBox>(inv, "txtGrossWeight").Text = "1.5";
+            F<Button>(inv, "btnAddItem").PerformClick(); F<Button>(inv, "btnOk").PerformClick();
+        }
+
         [Fact]
         public void Intl_shipment_with_proforma_invoice_is_saved_and_its_slip_printed()
         {
             var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
-            var msgs = Run(f => { Fill(f); F<Button>(f, "btn_Customs").PerformClick(); F<Button>(f, "btnSave").PerformClick(); },
-                inv =>
-                {
-                    F<ComboBox>(inv, "cmbInvoiceType").Text = "PROFORMA";
-                    F<TextBox>(inv, "txtDescription").Text = "Cotton shirts"; F<TextBox>(inv, "txtPackages").Text = "1"; F<TextBox>(inv, "txtQuantity").Text = "4";
-                    F<TextBox>(inv, "txtUnitValue").Text = "12.5"; F<TextBox>(inv, "txtNetWeight").Text = "1.2"; F<TextBox>(inv, "txtGrossWeight").Text = "1.5";
-                    F<Button>(inv, "btnAddItem").PerformClick(); F<Button>(inv, "btnOk").PerformClick();
-                });
+            var msgs = Run(f => { Fill(f); F<Button>(f, "btn_Customs").PerformClick(); F<Button>(f, "btnSave").PerformClick(); }, Invoice);
             Assert.Contains("Record Saved Successfully", msgs);
             var shp = Q("select [S.no], product, weight, AmountPkr, rcv_country from intl_shipmentdetail where cn_number='77000000011'").Rows.Cast<DataRow>().Single();
             Assert.Equal("NON DOCUMENTS", shp["product"]);
@@ -123,6 +125,20 @@ namespace DravoLio.Tests
                 Call(list, "printCustomerSlipToolStripMenuItem_Click", null, EventArgs.Empty);
             }
             Assert.Contains("77000000011", File.ReadAllText(Directory.GetFiles(Printed, "CustomerSlipIntlQr_*").Except(before).Single()));
+        }
+
+        [Fact]
+        public void Awb_fetched_from_the_list_is_stored()
+        {
+            var msgs = Run(f => { Fill(f); F<Button>(f, "btn_Customs").PerformClick(); F<Button>(f, "btnSave").PerformClick(); }, Invoice, list =>
+            {
+                X("update intl_shipmentdetail set ShipService='DRAVARIO'");   // bookings made here are LEOPARDS, which need no AWB
+                Call(list, "btnRefresh_Click", null, EventArgs.Empty); Application.DoEvents();
+                F<DataGridView>(list, "gridShipments").Rows[0].Selected = true;
+                Call(list, "getAWBToolStripMenuItem_Click", null, EventArgs.Empty);
+            });
+            Assert.Contains("Successfully downloaded AWB", msgs);
+            Assert.NotEqual("", Q("select awb_no from DRAVARIO_Response where cn_number='77000000011'").Rows[0][0].ToString());
         }
 
         [Fact]
