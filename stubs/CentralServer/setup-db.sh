@@ -95,7 +95,10 @@ CREATE TABLE IF NOT EXISTS intl_shipmentdetail (sno INT AUTO_INCREMENT PRIMARY K
   shp_name VARCHAR(60) NOT NULL DEFAULT '', shp_address1 VARCHAR(100) NOT NULL DEFAULT '', shp_address2 VARCHAR(100) NOT NULL DEFAULT '', shp_address3 VARCHAR(100) NOT NULL DEFAULT '',
   shp_city VARCHAR(40) NOT NULL DEFAULT '', shp_state VARCHAR(40) NOT NULL DEFAULT '', shp_country VARCHAR(40) NOT NULL DEFAULT 'PAKISTAN', shp_telephone VARCHAR(20) NOT NULL DEFAULT '',
   shp_mobile VARCHAR(20) NOT NULL DEFAULT '', CNIC VARCHAR(15) NOT NULL DEFAULT '', custom_value DOUBLE NOT NULL DEFAULT 0, InsuredAmount DOUBLE NOT NULL DEFAULT 0,
-  AmountPkr DOUBLE NOT NULL DEFAULT 0, is_sync INT NOT NULL DEFAULT 1, IsVoid INT NOT NULL DEFAULT 0);
+  AmountPkr DOUBLE NOT NULL DEFAULT 0, is_sync INT NOT NULL DEFAULT 1, IsVoid INT NOT NULL DEFAULT 0, `S.no` INT AS (sno) VIRTUAL, vol_weight DOUBLE NOT NULL DEFAULT 0,
+  currency_code VARCHAR(10) NOT NULL DEFAULT 'USD', rcv_id VARCHAR(50) NOT NULL DEFAULT '', rcv_country_code VARCHAR(10) NOT NULL DEFAULT '', rcv_zip_code VARCHAR(20) NOT NULL DEFAULT '',
+  rcv_city_code VARCHAR(20) NOT NULL DEFAULT '', rcv_email VARCHAR(100) NOT NULL DEFAULT '', shp_id VARCHAR(50) NOT NULL DEFAULT '', shp_country_code VARCHAR(10) NOT NULL DEFAULT 'PK',
+  shp_zip_code VARCHAR(20) NOT NULL DEFAULT '', shp_city_code VARCHAR(20) NOT NULL DEFAULT '', shp_email VARCHAR(100) NOT NULL DEFAULT '');
 INSERT IGNORE INTO intl_shipmentdetail (sno, awb_no, cn_number, contents, shipment_value, shipment_date, product, rcv_attention, rcv_company, rcv_country, rcv_address1, rcv_city,
   rcv_telephone, shp_company, shp_name, shp_address1, shp_city, shp_telephone, CNIC, custom_value, AmountPkr) VALUES
   (1, '7700000000', '12000000001', 'DOCUMENTS', 100, NOW(), 'Express WorldWide Doc', 'Sample Receiver', 'Sample Ltd', 'UNITED KINGDOM', '1 Sample Street', 'LONDON', '+440000000',
@@ -112,6 +115,13 @@ CREATE TABLE IF NOT EXISTS Intl_Invoice_Items (id INT AUTO_INCREMENT PRIMARY KEY
 INSERT IGNORE INTO Intl_Invoice_Items VALUES (1, '12000000001', 'Printed documents', 'PCS', 1, 1, 100, 0.4, 0.5, '4901', 'PAKISTAN', 'SINDH', 100);
 CREATE TABLE IF NOT EXISTS DRAVARIO_Response (sno INT NOT NULL, cn_number VARCHAR(12) NOT NULL, dravario_response LONGTEXT NOT NULL, awb_no VARCHAR(20) NOT NULL, output_file LONGTEXT NOT NULL,
   PRIMARY KEY (sno, cn_number));
+-- frmShipmentsListOnline voids with T-SQL (UPDATE dbo.intl_shipmentdetail ... WHERE [S.no]=...) on its elrolia_int connection: a
+-- database dbo showing the table, and MSSQL sql_mode ([] quoting) for connections opened on elrolia_int. init_connect skips
+-- accounts with CONNECTION ADMIN (in SUPER, ALL), so root@127.0.0.1, which the code's strings reach, goes without it.
+CREATE DATABASE IF NOT EXISTS dbo;
+CREATE OR REPLACE VIEW dbo.intl_shipmentdetail AS SELECT * FROM elrolia_int.intl_shipmentdetail;
+SET GLOBAL init_connect = "SET SESSION sql_mode = IF(DATABASE() = 'elrolia_int', CONCAT_WS(',', NULLIF(@@sql_mode, ''), 'MSSQL'), @@sql_mode)";
+REVOKE SUPER, CONNECTION ADMIN ON *.* FROM 'root'@'127.0.0.1';
 
 USE elrolia_billing;
 CREATE TABLE IF NOT EXISTS Dollar_rates (ratemonth DATE PRIMARY KEY, rate DECIMAL(10,2) NOT NULL);
