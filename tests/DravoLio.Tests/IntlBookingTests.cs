@@ -150,13 +150,16 @@ namespace DravoLio.Tests
         }
 
         [Fact]
-        public void Online_list_shows_the_central_shipments()
+        public void Online_list_shows_the_central_shipments_and_voids_one()
         {
             using (var online = new frmShipmentsListOnline("KARACHI", "1", "KHI", "101", "KHI", "clerk", "7", "1"))
             {
                 online.Show(); Application.DoEvents();
-                var cns = F<DataGridView>(online, "gridShipments").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cn_number"].Value.ToString());
-                Assert.Contains("12000000001", cns);
+                var g = F<DataGridView>(online, "gridShipments");
+                Assert.Contains("12000000001", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cn_number"].Value.ToString()));
+                g.Rows[0].Selected = true;
+                Call(online, "markAsVOIDToolStripMenuItem_Click", null, EventArgs.Empty); Application.DoEvents();
+                Assert.Equal("1", g.Rows[0].Cells["IsVoid"].Value.ToString());
             }
         }
     }
