@@ -9,13 +9,22 @@ bash stubs/services.sh start
 trap 'bash stubs/services.sh stop >/dev/null' EXIT
 . run/env.sh
 RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)/xunit.console.exe
+rm -f run/tests.xml run/tests.log
 set +e
-xvfb-run -a mono "$RUNNER" tests/DravoLio.Tests/bin/Debug/net48/DravoLio.Tests.dll -parallel none -noshadow -xml run/tests.xml
-rc=$?
+# -verbose: one [PASS]/[FAIL]/[SKIP] line a test, so the count stands even when Mono fails to unload the
+# tests' domain after they have all finished (a WinForms finalizer) and no XML is written.
+xvfb-run -a mono "$RUNNER" tests/DravoLio.Tests/bin/Debug/net48/DravoLio.Tests.dll -parallel none -noshadow -verbose -xml run/tests.xml 2>&1 | tee run/tests.log
 set -e
 python3 - <<'PY'
-import xml.etree.ElementTree as E
-a = E.parse("run/tests.xml").getroot().find("assembly")
-print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {int(a.get('skipped'))} skipped")
+import os, re, sys
+if os.path.exists("run/tests.xml"):
+    import xml.etree.ElementTree as E
+    a = E.parse("run/tests.xml").getroot().find("assembly")
+    p, f, s = int(a.get("passed")), int(a.get("failed")) + int(a.get("errors", 0)), int(a.get("skipped"))
+else:
+    log = open("run/tests.log", encoding="utf-8", errors="replace").read()
+    p, f, s = (len(re.findall(r"\[%s\]$" % k, log, re.M)) for k in ("PASS", "FAIL", "SKIP"))
+    if not re.search(r"^\s*Finished:\s+DravoLio.Tests", log, re.M): f += 1
+print(f"{p} passed, {f} failed, {s} skipped")
+sys.exit(1 if f or not p else 0)
 PY
-exit $rc
