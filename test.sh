@@ -11,8 +11,8 @@ trap 'bash stubs/services.sh stop >/dev/null' EXIT
 RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)/xunit.console.exe
 rm -f run/tests.xml run/tests.log
 set +e
-# -verbose: one [PASS]/[FAIL]/[SKIP] line a test, so the count stands even when Mono fails to unload the
-# tests' domain after they have all finished (a WinForms finalizer) and no XML is written.
+# -verbose: a [FINISHED] line a test and [FAIL]/[SKIP] lines, so the count stands even when Mono fails
+# to unload the tests' domain after they have all finished (a WinForms finalizer) and writes no XML.
 xvfb-run -a mono "$RUNNER" tests/DravoLio.Tests/bin/Debug/net48/DravoLio.Tests.dll -parallel none -noshadow -verbose -xml run/tests.xml 2>&1 | tee run/tests.log
 set -e
 python3 - <<'PY'
@@ -23,7 +23,8 @@ if os.path.exists("run/tests.xml"):
     p, f, s = int(a.get("passed")), int(a.get("failed")) + int(a.get("errors", 0)), int(a.get("skipped"))
 else:
     log = open("run/tests.log", encoding="utf-8", errors="replace").read()
-    p, f, s = (len(re.findall(r"\[%s\]$" % k, log, re.M)) for k in ("PASS", "FAIL", "SKIP"))
+    n, f, s = (len(re.findall(r"\[%s\]" % k, log)) for k in ("FINISHED", "FAIL", "SKIP"))
+    p = n - f
     if not re.search(r"^\s*Finished:\s+DravoLio.Tests", log, re.M): f += 1
 print(f"{p} passed, {f} failed, {s} skipped")
 sys.exit(1 if f or not p else 0)
