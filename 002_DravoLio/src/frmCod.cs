@@ -678,7 +678,8 @@ namespace DravoLio
 
         /// <summary>
         /// frmCod's form of frmCodElroliaCn.chrge_wgt_Validate: fixed weights per COD service,
-        /// charge weight in grams, then the tariff rate and the total with insurance.
+        /// charge weight in grams, then the tariff rate for the pieces (as the twin rates the services
+        /// it lists) and the total with insurance.
         /// </summary>
         private void chrge_wgt_Validate()
         {
@@ -721,7 +722,8 @@ namespace DravoLio
                     PayMode = cmb_PayMode.Text,
                     Shipment = Convert.ToInt16(cmb_ship_type.SelectedValue),
                     Station = comFunction.d_city_id,
-                    Weight = Convert.ToDecimal(txt_ChargeWeight.Text)
+                    Weight = Convert.ToDecimal(txt_ChargeWeight.Text),
+                    Pcs = Convert.ToInt32(txt_Pcs.Text)
                 });
                 if (rate.Rate > 0)
                     txt_Rate.Text = Convert.ToDouble(rate.Amount).ToString();

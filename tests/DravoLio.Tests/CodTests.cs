@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Dapper;
+using eDAL;
+using Xunit;
+
+namespace DravoLio.Tests
+{
+    /// <summary>
+    /// J4: frmMain's COD Booking opens frmCod; the shipper comes from the local cod_shipper table, Book posts
+    /// the packet to the COD web service (central stand-in), saves it with its items, drops it off and shows
+    /// frmConfirmBooking; Save &amp; Print prints CodRecipt. Tariff: CodRetailTests' seed (OVERNIGHT 17, 1 -> 28).
+    /// </summary>
+    [Collection("db")]
+    public class CodTests
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static string V(string sql) { using (var c = new System.Data.SqlClient.SqlConnection(GlobalVariables.connString)) return Convert.ToString(c.ExecuteScalar(sql)); }
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
+        static void Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, All).Invoke(o, a);
+        static void Pump(Func<bool> done) { for (int i = 0; i < 400 && !done(); i++) { Application.DoEvents(); Thread.Sleep(25); } }
+        static readonly string Printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
+
+        /// <summary>Opens frmCod from frmMain's menu with a clerk's session, fills a booking to city and lets drive press on.</summary>
+        static List<string> Book(string city, Action<frmCod> drive)
+        {
+            V("insert into cod_shipper (Shipper_id, shipper_name, shipper_mobile, shipper_brand_name, shipper_email, shipper_cnic, shipper_address, activity) values (70001, 'Shop', '03001234567', 'Shop', '', '', 'Shop 1, Saddar, Karachi', getdate())");
+            var main = SyncTests.Main();
+            comFunction.Express_Id = 505; comFunction.d_Province = "S"; comFunction.U_Name = "clerk";
+            var driver = new System.Windows.Forms.Timer { Interval = 200 };
+            driver.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<frmCod>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                driver.Stop();
+                F<ComboBox>(f, "cmb_City").SelectedValue = city;
+                F<ComboBox>(f, "cmb_ship_type").SelectedValue = 17;
+                F<TextBox>(f, "txt_shipperId").Text = "70001";
+                F<MaskedTextBox>(f, "txt_FromMob").Text = "03001234567";
+                Call(f, "txt_shipperId_Validating", f, new System.ComponentModel.CancelEventArgs());
+                F<TextBox>(f, "txt_item_title").Text = "Shoes";
+                F<TextBox>(f, "txt_item_amount").Text = "1500";
+                F<Button>(f, "btnAddItem").PerformClick();
+                F<TextBox>(f, "txt_Weight").Text = "0.5";
+                Call(f, "txt_Weight_Validating", f, new System.ComponentModel.CancelEventArgs());
+                F<MaskedTextBox>(f, "txt_Mobto").Text = "03211234567";
+                F<TextBox>(f, "txt_ToName").Text = "Ali Raza";
+                F<TextBox>(f, "txt_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
+                F<TextBox>(f, "txt_sp_instruction").Text = "Call first";
+                drive(f);
+                f.DialogResult = DialogResult.Cancel;
+                f.Close();
+            };
+            var msgs = SyncTests.Answering(() => { driver.Start(); Call(main, "cODBookingToolStripMenuItem1_Click", null, EventArgs.Empty); });
+            driver.Dispose(); main.Dispose();
+            return msgs;
+        }
+
+        [Fact]
+        public void COD_booking_is_booked_saved_dropped_off_and_its_receipt_printed()
+        {
+            using (new CodRetailTests())
+            {
+                var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
+                string rate = null, cn = null;
+                var msgs = Book("28", f =>
+                {
+                    rate = F<TextBox>(f, "txt_Rate").Text;
+                    var confirm = new System.Windows.Forms.Timer { Interval = 200 };
+                    confirm.Tick += (s, e) => { foreach (var c in Application.OpenForms.OfType<frmConfirmBooking>().ToList()) { cn = F<Label>(c, "lblCN").Text; c.Close(); } };
+                    confirm.Start();
+                    F<Button>(f, "btn_Disc_Add").PerformClick();
+                    Pump(() => cn != null && F<TextBox>(f, "txt_Counter").Text == "1");
+                    confirm.Dispose();
+                    F<Button>(f, "cmd_Save").PerformClick();
+                });
+                Assert.True(cn != null, string.Join(" / ", msgs));
+                Assert.Equal("250", rate);
+                Assert.Equal("RC|1500|250|Ali Raza|28", V($"select concat(Status, '|', Cod_Amount, '|', Leopard_Total_Charges, '|', Name_To, '|', Dest_Id) from cod_booking_detail where cn_number = '{cn}'"));
+                Assert.Equal("Shoes", V($"select Item_Title from cod_items where cn_number = '{cn}'"));
+                Assert.Contains(cn, File.ReadAllText(Directory.GetFiles(Printed, "CodRecipt_*").Except(before).Single()));
+            }
+        }
+
+        [Fact]
+        public void COD_booking_with_a_short_consignee_address_or_to_a_city_with_no_tariff_is_refused()
+        {
+            using (new CodRetailTests())
+            {
+                var msgs = Book("1", f =>   // no tariff from KARACHI to KARACHI
+                {
+                    F<TextBox>(f, "txt_AddTo").Text = "Gulberg, Lahore";
+                    F<Button>(f, "btn_Disc_Add").PerformClick();
+                    F<TextBox>(f, "txt_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
+                    F<Button>(f, "btn_Disc_Add").PerformClick();
+                });
+                Assert.Contains(msgs, m => m.Contains("Minimum Consignee Address Required 25 length"));
+                Assert.Contains(msgs, m => m.Contains("Rates cannot be 0"));
+                Assert.Equal("0", V("select count(*) from cod_booking_detail where Name_To = 'Ali Raza'"));
+            }
+        }
+    }
+}
