@@ -14,7 +14,7 @@ namespace DravoLio.Tests
     /// <summary>
     /// J4: frmMain's COD Booking opens frmCod; the shipper comes from the local cod_shipper table, Book posts
     /// the packet to the COD web service (central stand-in), saves it with its items, drops it off and shows
-    /// frmConfirmBooking; Save &amp; Print prints CodRecipt. Tariff: CodRetailTests' seed (OVERNIGHT 17, 1 -> 28).
+    /// frmConfirmBooking; Save &amp; Print prints CodRecipt, Print AWB CodAWBRecipt. Tariff: CodRetailTests' seed (OVERNIGHT 17, 1 -> 28).
     /// </summary>
     [Collection("db")]
     public class CodTests
@@ -62,7 +62,7 @@ namespace DravoLio.Tests
         }
 
         [Fact]
-        public void COD_booking_is_booked_saved_dropped_off_and_its_receipt_printed()
+        public void COD_booking_is_booked_saved_dropped_off_and_its_receipt_and_airway_bill_printed()
         {
             using (new CodRetailTests())
             {
@@ -78,12 +78,15 @@ namespace DravoLio.Tests
                     Pump(() => cn != null && F<TextBox>(f, "txt_Counter").Text == "1");
                     confirm.Dispose();
                     F<Button>(f, "cmd_Save").PerformClick();
+                    F<TextBox>(f, "txt_reprint_awb").Text = cn;
+                    F<Button>(f, "btn_Print_Awb").PerformClick();
                 });
                 Assert.True(cn != null, string.Join(" / ", msgs));
                 Assert.Equal("250", rate);
                 Assert.Equal("RC|1500|250|Ali Raza|28", V($"select concat(Status, '|', Cod_Amount, '|', Leopard_Total_Charges, '|', Name_To, '|', Dest_Id) from cod_booking_detail where cn_number = '{cn}'"));
                 Assert.Equal("Shoes", V($"select Item_Title from cod_items where cn_number = '{cn}'"));
                 Assert.Contains(cn, File.ReadAllText(Directory.GetFiles(Printed, "CodRecipt_*").Except(before).Single()));
+                Assert.Contains(cn, File.ReadAllText(Directory.GetFiles(Printed, "CodAWBRecipt_*").Except(before).Single()));
             }
         }
 
