@@ -130,6 +130,7 @@ static partial class Central
         new(P, "/api/cod/booking", "*", r => Book("cod_booking", r)),
         new(P, "/api/rtc/booking", "*", r => Book("rtc_booking", r)),
         new(P, "/admin_api/DropOffCns", "*", DropOffCns),
+        new(P, "/api/addShipper/format/json", "*", AddShipper),
         new(P, "/api/IMSFiscal/GetInvoiceNumberByModel", "*", Fiscal),
         new(P, "/", "*", Awb),
     };
@@ -153,6 +154,25 @@ static partial class Central
         var rows = await Rows(c, $"SELECT * FROM cod_shipper WHERE {col} = @request_value", r);
         return Resp.Json(rows.Count == 0 ? new JsonObject { ["status"] = 0, ["error"] = "Shipper not found" }
             : new JsonObject { ["status"] = 1, ["error"] = "", ["data"] = rows[0].DeepClone() });
+    }
+
+    // frmCodShipper: the shipper as JSON (with api_key/api_password); a new shipment_id, the shipper echoed as data.
+    static async Task<Resp> AddShipper(Req r)
+    {
+        var o = JsonNode.Parse(r.Text) as JsonObject;
+        string S(string f) => o?[f]?.ToString() ?? "";
+        JsonObject Fail(string e) => new() { ["status"] = 0, ["error"] = 1, ["message"] = e };
+        if (!await ApiUser("merchant", S("api_key"), S("api_password"))) return Resp.Json(Fail("Invalid API key or password"));
+        await using var c = await Db();
+        if (Convert.ToInt64(await Cmd(c, "SELECT COUNT(*) FROM cod_shipper WHERE shipment_phone = @m", null, ("@m", S("shipment_phone"))).ExecuteScalarAsync()) > 0)
+            return Resp.Json(Fail("Shipper with this mobile number already exists"));
+        var id = Convert.ToString(await new MySqlCommand("SELECT COALESCE(MAX(shipment_id + 0), 70000) + 1 FROM cod_shipper", c).ExecuteScalarAsync());
+        await Cmd(c, "INSERT INTO cod_shipper VALUES (@id, @n, @p, @e, @m, @a, @ct, @b, '', @an, @at, @br, @ib, '0', @cn, @a)", null, ("@id", id), ("@n", S("shipment_name")), ("@p", S("shipment_contact_person")),
+            ("@e", S("shipment_email")), ("@m", S("shipment_phone")), ("@a", S("shipment_address")), ("@ct", S("city_id")), ("@b", S("bank_id")), ("@an", S("bank_account_no")),
+            ("@at", S("bank_account_title")), ("@br", S("bank_branch")), ("@ib", S("bank_account_iban_no")), ("@cn", S("cnic"))).ExecuteNonQueryAsync();
+        var data = (JsonObject)o.DeepClone();
+        data.Remove("api_key"); data.Remove("api_password"); data["shipment_id"] = id;
+        return Resp.Json(new JsonObject { ["status"] = 1, ["error"] = 0, ["message"] = "Shipper created", ["data"] = data });
     }
 
     static async Task<Resp> Track(Req r)
