@@ -70,7 +70,8 @@ namespace DravoLio.Tests
             });
             Assert.Contains(msgs, m => m.Contains("Shipper Created!"));
             var id = V("select shipper_id from cod_shipper where shipper_mobile = '03009998887'");
-            Assert.Contains(id, new WebClient().DownloadString("https://merchantapi.courier.example/api/getShipperDetails/format/json/?api_key=YOUR_API_KEY&api_password=YOUR_API_PASSWORD&request_param=shipment_phone&request_value=03009998887"));
+            Assert.Contains("\"shipment_id\":\"" + id + "\"", new WebClient().DownloadString("https://merchantapi.courier.example/api/getShipperDetails/format/json/?api_key=YOUR_API_KEY&api_password=YOUR_API_PASSWORD&request_param=shipment_phone&request_value=03009998887"));
+            X("delete from cod_shipper where shipper_mobile = '03009998887'");
         }
 
         [Fact]
@@ -122,6 +123,7 @@ namespace DravoLio.Tests
             Assert.Contains(msgs, m => m.Contains("CN KH600000001 voided successfully"));
             Assert.Contains(msgs, m => m.Contains("CN is already void"));
             Assert.Equal("CL|0|Customer Request ~ asked at counter", V("select Status, Sync, Remarks from cod_booking_detail where cn_number = 'KH600000001'"));
+            X("delete from cod_booking_detail where cn_number = 'KH600000001'");
         }
 
         [Fact]
@@ -134,6 +136,7 @@ namespace DravoLio.Tests
             main.Dispose();
             Assert.Contains(msgs, m => m.Contains("Pending COD books Cleared successfully"));
             Assert.Equal("KH600000013", V("select CN_Number from cod_booking_detail where express_id = 607"));
+            X("delete from cod_booking_detail where express_id = 607");
         }
     }
 }
