@@ -37,7 +37,7 @@ namespace DravoLio.Tests
             foreach (var t in new[] { "shipment_codes", "mtd_commision", "zone_color", "Province_Gst", "distance_tariff_zone_matrix_new", "distance_tariff_junction_matrix", "distance_tariff_rate_matrix_new",
                                       "cod_discount", "city", "client", "client_rate", "client_rate_details", "shipment_weight_ranges", "geo_area" })
                 X("delete from " + t);
-            X("delete from cod_booking_detail where express_id = 505; delete from cod_items where cn_number like 'KH5%'; delete from cod_discount_booking_detail where cn_number like 'KH5%'; delete from cod_shipper where shipper_id = 70001");
+            X("delete from cod_booking_detail where express_id = 505; delete from cod_items where express_id = 505; delete from cod_discount_booking_detail where cn_number like 'KH5%'; delete from cod_shipper where shipper_id = 70001");
             new CODHelper().AddCODCity(new List<CODCity> {
                 new CODCity { id = "1", name = "KARACHI", shipment_type = new List<string> { "OVERNIGHT" }, allow_as_origin = true, allow_as_destination = true },
                 new CODCity { id = "28", name = "LAHORE", shipment_type = new List<string> { "OVERNIGHT" }, allow_as_origin = true, allow_as_destination = true } });
@@ -59,7 +59,7 @@ namespace DravoLio.Tests
             X("insert into geo_area values (5, 'T', 'OVERNIGHT T', 'Y')");
         }
 
-        public void Dispose() => X("delete from cod_booking_detail where express_id = 505; delete from cod_items where cn_number like 'KH5%'; delete from cod_discount_booking_detail where cn_number like 'KH5%'; delete from sms_log where cn_number like 'KH5%'; delete from cod_shipper where shipper_id = 70001");
+        public void Dispose() => X("delete from cod_booking_detail where express_id = 505; delete from cod_items where express_id = 505; delete from cod_discount_booking_detail where cn_number like 'KH5%'; delete from sms_log where cn_number like 'KH5%'; delete from cod_shipper where shipper_id = 70001");
 
         /// <summary>Opens the COD retail form from frmMain's menu with a clerk's session; drive fills and presses it.</summary>
         static List<string> Open(Action<frmCodElroliaCn> drive)
