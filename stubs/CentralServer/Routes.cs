@@ -45,6 +45,7 @@ static partial class Central
         new(G, "/api/norrobex", "", DL("SELECT * FROM norrobex_sms")),
         new(G, "/api/norrobex", "a,lut", DL("SELECT * FROM norrobex_product WHERE LUT > @lut")),
         new(G, "/api/norrobex", "lut", DL("SELECT * FROM norrobex_category WHERE LUT > @lut AND IsActive = 1")),
+        new(G, "/api/Booking", "express_id,lut", DL("SELECT * FROM cn_book WHERE Express_Id = @express_id AND LUT > @lut ORDER BY LUT")),
         new(G, "/api/codranges", "branch_id,lut", DL("SELECT * FROM cod_cn_range WHERE (@branch_id = 0 OR Station_Id + 0 = @branch_id) AND Lut > @lut")),
         new(G, "/CODTicketAPI/api/CODTicket/GetAllNatureTypes", "", DL("SELECT Value, Text, Remarks FROM complaint_nature", Lfs)),
         new(G, "/CODTicketAPI/api/CODTicket/GetIssueTypes/{}", "", DL("SELECT Value, Text, Remarks FROM complaint_issue_type WHERE Nature_Id = @p0", Lfs)),

@@ -120,6 +120,16 @@ INSERT IGNORE INTO reason VALUES (1, 'WRONG ENTRY', 'VOID'), (2, 'CUSTOMER CANCE
 CREATE TABLE IF NOT EXISTS norrobex_sms (Message_Id INT PRIMARY KEY, Message_Name VARCHAR(40) NOT NULL, Message_Text VARCHAR(200) NOT NULL, Message_ID_Temp VARCHAR(10) NOT NULL);
 INSERT IGNORE INTO norrobex_sms VALUES (1, 'BIRTHDAY', 'Happy birthday! A gift is on its way to you.', 'T1'), (2, 'ANNIVERSARY', 'Happy anniversary from your loved ones.', 'T2');
 
+-- Domestic consignment books (frmDownload, applied by BookingHelper.InsertBooking): a series of 20 numbers
+-- per book type GetCn asks for, city code + 9 digits, status CB (DL/CL rows withdraw or cancel one), a LUT each.
+CREATE TABLE IF NOT EXISTS cn_book (CN_NUMBER VARCHAR(11) PRIMARY KEY, Book_Type_Code VARCHAR(10) NOT NULL, Status VARCHAR(2) NOT NULL, LUT BIGINT NOT NULL,
+  User_Id VARCHAR(5) NOT NULL DEFAULT '1', Station_Id VARCHAR(5) NOT NULL, Express_Id INT NOT NULL, Express_Name VARCHAR(60) NOT NULL);
+INSERT IGNORE INTO cn_book SELECT CONCAT(b.prefix, b.first + s.seq), b.type, 'CB', b.lut + s.seq, '1', b.station, b.express, b.express_name
+  FROM (SELECT 'KH' prefix, 100000000 first, 'CASH' type, 0 lut, '1' station, 101 express, 'KHI Express Centre' express_name
+    UNION ALL SELECT 'KH', 200000000, 'LOCAL CASH', 100, '1', 101, 'KHI Express Centre' UNION ALL SELECT 'KH', 300000000, 'ECONOMY', 200, '1', 101, 'KHI Express Centre'
+    UNION ALL SELECT 'KH', 700000000, 'OVERLAND', 300, '1', 101, 'KHI Express Centre' UNION ALL SELECT 'KH', 800000000, 'DETAIN', 400, '1', 101, 'KHI Express Centre'
+    UNION ALL SELECT 'LH', 100000000, 'CASH', 500, '2', 102, 'LHE Express Centre') b CROSS JOIN seq_1_to_20 s;
+
 CREATE TABLE IF NOT EXISTS cod_cn_range (Start_Cn VARCHAR(12) NOT NULL, End_Cn VARCHAR(12) NOT NULL, Station_Id VARCHAR(5) NOT NULL, Lut BIGINT NOT NULL DEFAULT 1, Is_Daraz VARCHAR(1) NOT NULL DEFAULT '0', PRIMARY KEY (Start_Cn));
 INSERT IGNORE INTO cod_cn_range VALUES ('50100000001', '50199999999', '1', 1, '0'), ('50200000001', '50299999999', '2', 1, '0');
 

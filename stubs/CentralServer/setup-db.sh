@@ -41,8 +41,12 @@ USE elrolia;
 CREATE TABLE IF NOT EXISTS rms_cod_booking (CN_Number VARCHAR(12) PRIMARY KEY, Trans_Id INT NOT NULL, Express_Id INT NOT NULL, Express_Name VARCHAR(60) NOT NULL,
   Shipment_Type VARCHAR(20) NOT NULL, Origin_Id INT NOT NULL, Status VARCHAR(4) NOT NULL, elrolia_cn INT NOT NULL DEFAULT 0, is_pushed INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL);
 CREATE TABLE IF NOT EXISTS test_rms_cod_booking AS SELECT * FROM rms_cod_booking WHERE 0;
-INSERT IGNORE INTO rms_cod_booking VALUES ('50100000101', 1, 101, 'KHI Express Centre', 'OVERNIGHT', 1, 'CB', 0, 0, 1),
-  ('50100000102', 2, 101, 'KHI Express Centre', 'OVERNIGHT', 1, 'RC', 0, 0, 2), ('50200000101', 3, 102, 'LHE Express Centre', 'OVERLAND', 2, 'CB', 0, 0, 1);
+-- COD books in the form CODBookingHelper.GetMaxCodCN hands out: city code + 9 digits, per Shipment_Type; an RC
+-- (booked) row and another express centre's row are not the branch's to take.
+INSERT IGNORE INTO rms_cod_booking SELECT CONCAT('KH', b.first + s.seq), s.seq, 101, 'KHI Express Centre', b.type, 1, 'CB', 0, 0, b.lut + s.seq
+  FROM (SELECT 900000000 first, 'OVERNIGHT' type, 0 lut UNION ALL SELECT 910000000, 'DETAIN', 100) b CROSS JOIN seq_1_to_20 s;
+INSERT IGNORE INTO rms_cod_booking VALUES ('KH900000099', 99, 101, 'KHI Express Centre', 'OVERNIGHT', 1, 'RC', 0, 0, 200),
+  ('LH900000001', 1, 102, 'LHE Express Centre', 'OVERNIGHT', 2, 'CB', 0, 0, 1);
 CREATE TABLE IF NOT EXISTS city (CITY_ID VARCHAR(5) PRIMARY KEY, CITY_NAME VARCHAR(60) NOT NULL, PROVINCE VARCHAR(20) NOT NULL);
 INSERT IGNORE INTO city VALUES ('00001', 'KARACHI', 'S'), ('00002', 'LAHORE', 'P'), ('00601', 'DUBAI', 'I'), ('00602', 'LONDON', 'I');
 CREATE TABLE IF NOT EXISTS rms_norrobex_products (Product_Id INT NOT NULL, City_Id INT NOT NULL, Product_Name VARCHAR(60) NOT NULL, Price DOUBLE NOT NULL, PRIMARY KEY (Product_Id, City_Id));

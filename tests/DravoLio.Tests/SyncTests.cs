@@ -152,6 +152,43 @@ namespace DravoLio.Tests
             Assert.Equal(("C", 2, "DYN-C"), (dynamic.range, dynamic.shp_type, dynamic.Discount_Code));
         }
 
+        /// <summary>frmMain's Update menu item opens frmDownload; its Download button brings the branch's consignment books (the messages shown are returned).</summary>
+        internal static List<string> Download(frmMain main)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<frmDownload>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    timer.Stop();
+                    Call(f, "btnDownload_Click", null, EventArgs.Empty);
+                };
+                return Answering(() => { timer.Start(); Call(main, "UpdateToolStripMenuItem_Click_1", null, EventArgs.Empty); });
+            }
+        }
+
+        [Fact]
+        public void Download_brings_the_express_centres_consignment_books_and_a_withdrawn_one_goes()
+        {
+            Exec("delete from booking_info where status in ('CB','UD'); delete from cod_booking_detail where status in ('CB','UD')");
+            using (var main = Main())
+                Assert.Contains("Download completed.", string.Join("|", Download(main)));
+            Assert.Equal("100000001", new BookingHelper().GetMaxCN("CASH"));
+            Assert.Equal("800000001", new BookingHelper().GetMaxCN("DETAIN"));
+            Assert.Equal("0", Scalar("select count(*) from booking_info where cn_number like 'LH%'"));
+            Assert.Equal("910000001", new CODBookingHelper().GetMaxCodCN("DETAIN", 101));
+            Assert.Equal("0", Scalar("select count(*) from cod_booking_detail where cn_number in ('KH900000099', 'LH900000001')"));
+
+            Central("insert into central.cn_book values ('KH100000001', 'CASH', 'DL', 9999, '1', '1', 101, 'KHI Express Centre') on duplicate key update Status = 'DL', LUT = 9999");
+            try
+            {
+                using (var main = Main()) Download(main);
+                Assert.Equal("100000002", new BookingHelper().GetMaxCN("CASH"));
+            }
+            finally { Central("update central.cn_book set Status = 'CB', LUT = 1 where CN_NUMBER = 'KH100000001'"); }
+        }
+
         [Fact]
         public void Settings_are_saved_to_setting_json_and_applied_to_the_session_and_the_AWB_timer()
         {
