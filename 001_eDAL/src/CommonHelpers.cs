@@ -93,7 +93,7 @@ namespace eDAL
                     SqlHelper.ExecuteDataset(__connection, CommandType.Text,
                                              @"SELECT c.*,dravarioC.HasZipCode FROM dbo.country c INNER JOIN dbo.country_dravario dravarioC
                 ON dravarioC.country_code = c.country_code
-                WHERE c.country_code= @code AND c.city_name= @city and dhlc.country_id > 0",
+                WHERE c.country_code= @code AND c.city_name= @city and dravarioC.country_id > 0",
                                              new SqlParameter("@code", CountryCode),
                                              new SqlParameter("@city", CityName)).Tables[0];
 
@@ -130,7 +130,7 @@ namespace eDAL
                     SqlHelper.ExecuteDataset(_connection, CommandType.Text,
                                                  @"SELECT c.*,dravarioC.HasZipCode FROM dbo.country c INNER JOIN dbo.country_dravario dravarioC
             ON dravarioC.country_code = c.country_code
-            WHERE  dhlc.country_id > 0 and c.country_code= @code AND ((@zipCode BETWEEN c.short_zip AND c.zip_long ) or (c.short_zip like @zipPrefix + '%' or c.zip_long like @zipPrefix + '%'))",
+            WHERE  dravarioC.country_id > 0 and c.country_code= @code AND ((@zipCode BETWEEN c.short_zip AND c.zip_long ) or (c.short_zip like @zipPrefix + '%' or c.zip_long like @zipPrefix + '%'))",
                                              new SqlParameter("@code", CountryCode),
                                              new SqlParameter("@zipCode", zipCode),
                                              new SqlParameter("@zipPrefix", zipCode.Trim())).Tables[0].Select();
@@ -154,7 +154,7 @@ namespace eDAL
                     SqlHelper.ExecuteDataset(_connection, CommandType.Text,
                                              @"SELECT c.*,dravarioC.HasZipCode FROM dbo.country c INNER JOIN dbo.country_dravario dravarioC
             ON dravarioC.country_code = c.country_code
-            WHERE c.country_code= @country_code AND @zipCode BETWEEN c.short_zip AND c.zip_long and dhlc.country_id > 0
+            WHERE c.country_code= @country_code AND @zipCode BETWEEN c.short_zip AND c.zip_long and dravarioC.country_id > 0
             AND c.city_code=@city_code AND c.city_name=@city_name AND c.state=@state",
                                              new SqlParameter("@country_code", CountryCode),
                                              new SqlParameter("@zipCode", zipCode),

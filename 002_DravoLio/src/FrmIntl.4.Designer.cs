@@ -284,7 +284,7 @@ namespace DravoLio
                     lblStatus.Text = "";
                     txtCnPrint.Text = txt_Reference.Text;
 
-                    if (txtOSAamount.Text != "0.00" || txtOSAamount.Text != "0")
+                    if (txtOSAamount.Text != "0.00" && txtOSAamount.Text != "0")
                     {
                         int vasId = 42;
                         string vasCode = "OSA01";

@@ -300,16 +300,17 @@ INSERT IGNORE INTO tracking_event (id, CN_Number, City_Name, Arrival_Date, Statu
   (3, '11000000001', 'LAHORE', '11-01-2025 09:05', 'AR', 'Arrived at destination', 'Courier Danish', 'MB000123', '0.5', '', ''),
   (4, '11000000001', 'LAHORE', '11-01-2025 15:30', 'DV', 'Delivered', 'Courier Danish', '', '0.5', 'Received in good condition', 'Sample Receiver');
 
--- Store of booking uploads (the server makes the other ul_* tables the same way on first use);
--- trackops also shows every uploaded booking as a "booked" event.
+-- Stores of booking and manual booking uploads (the server makes the other ul_* tables the same way on first use);
+-- trackops also shows every uploaded booking of both kinds as a "booked" event.
 CREATE TABLE IF NOT EXISTS ul_booking (id BIGINT AUTO_INCREMENT PRIMARY KEY, k VARCHAR(64) NULL, h CHAR(40) NOT NULL UNIQUE, body LONGTEXT NOT NULL, received DATETIME NOT NULL, KEY(k));
+CREATE TABLE IF NOT EXISTS ul_manual_booking (id BIGINT AUTO_INCREMENT PRIMARY KEY, k VARCHAR(64) NULL, h CHAR(40) NOT NULL UNIQUE, body LONGTEXT NOT NULL, received DATETIME NOT NULL, KEY(k));
 CREATE OR REPLACE VIEW tracker AS
   SELECT CN_Number, City_Name, Arrival_Date, Status, Status_Detail, Cour_Code, Cour_Name, Van_No, Van_Name, Van_Courier, MBag_No, PBag_No, Remarks, BH_Remarks,
     Receiver_Name, Relation, Reason, Pcs, Weight, '' Latitude, '' Longitude, '' Sig_Url, '' Activity, '' Message, id ord, '2000-01-01' at_time FROM tracking_event
   UNION ALL
   SELECT b.k, COALESCE(JSON_VALUE(b.body, '$.Origin'), ''), DATE_FORMAT(b.received, '%d-%m-%Y %H:%i'), 'BK', CONCAT('Shipment booked for ', COALESCE(JSON_VALUE(b.body, '$.Destination'), '')),
     '', '', '', '', '', '', '', COALESCE(JSON_VALUE(b.body, '$.Remarks'), ''), '', '', '', '', COALESCE(JSON_VALUE(b.body, '$.PCS'), '1'), COALESCE(JSON_VALUE(b.body, '$.Weight'), ''),
-    '', '', '', '', '', 0, b.received FROM ul_booking b;
+    '', '', '', '', '', 0, b.received FROM (SELECT k, body, received FROM ul_booking UNION ALL SELECT k, body, received FROM ul_manual_booking) b;
 
 -- Distance tariff (RMSSyncReferenceCommonTable): rows by table name, all values text as in Datum.
 CREATE TABLE IF NOT EXISTS distance_tariff (TableName VARCHAR(40) NOT NULL, Id VARCHAR(10) NOT NULL, orgn_city_id VARCHAR(5) NOT NULL, orgn_city_Code VARCHAR(5) NOT NULL DEFAULT '',
