@@ -395,11 +395,18 @@ CREATE TABLE country_postcodes (
     postal_sig_digits INT NULL
 );
 GO
+IF NOT EXISTS (SELECT 1 FROM country_postcodes)
+INSERT INTO country_postcodes (country_cd, postal_format, postal_sig_digits) VALUES ('GB', 'A9 9AA', 6), ('GB', 'A99 9AA', 7),
+    ('GB', 'AA9 9AA', 7), ('GB', 'AA99 9AA', 8), ('GB', 'A9A 9AA', 7), ('GB', 'AA9A 9AA', 8), ('US', '99999', 5), ('US', '99999-9999', 10);
+GO
 IF OBJECT_ID('currency') IS NULL
 CREATE TABLE currency (
     Currency_id INT NOT NULL,
     Currency_cd NVARCHAR(10) NULL
 );
+GO
+IF NOT EXISTS (SELECT 1 FROM currency)
+INSERT INTO currency (Currency_id, Currency_cd) VALUES (75, 'PKR'), (98, 'USD');
 GO
 IF OBJECT_ID('states') IS NULL
 CREATE TABLE states (
@@ -434,9 +441,15 @@ CREATE TABLE invoice_type (
     Invoice_Type NVARCHAR(50) NULL
 );
 GO
+IF NOT EXISTS (SELECT 1 FROM invoice_type)
+INSERT INTO invoice_type (Id, Invoice_Type) VALUES (1, 'PROFORMA'), (2, 'COMMERCIAL');
+GO
 IF OBJECT_ID('export_type') IS NULL
 CREATE TABLE export_type (
     Id INT NOT NULL,
     Export_Type NVARCHAR(50) NULL
 );
+GO
+IF NOT EXISTS (SELECT 1 FROM export_type)
+INSERT INTO export_type (Id, Export_Type) VALUES (1, 'PERMANENT'), (2, 'TEMPORARY');
 GO
