@@ -185,7 +185,7 @@ namespace DravoLio
                 st.PartnerCommission = charges[0];
                 st.PartnerAmount = charges[1];
                 st.GST = "0";
-                transId = clsHelper.save1LinkPayBillDetail(st);
+                st.lpd_ref_id = transId = clsHelper.save1LinkPayBillDetail(st);
                 UtilityBillPayment reply = Post<UtilityBillPayment>(PaymentUrl, new UtilityBillPayment
                 {
                     FspId = st.fsp_id.ToString(), STAN = bill.STAN, ServiceCode = st.service_code, CompanyCode = st.company_code, ConsumerNo = st.consumer_no,

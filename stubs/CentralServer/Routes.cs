@@ -188,16 +188,25 @@ static partial class Central
         return Resp.Json(await Rows(c, "SELECT * FROM tracker WHERE CN_Number = @cn ORDER BY ord = 0 DESC, ord", r));
     }
 
-    /// <summary>Pays an unpaid bill of onelink_bill when the amount received is its within- or after-due-date amount.</summary>
+    /// <summary>Pays an unpaid bill of onelink_bill when the amount received is its within- or after-due-date amount, and records
+    /// the paid sale where head office's 1Link report reads it (elrolia rms_bb_transaction + rms_noncore_booking, vendor 100 = 1Link,
+    /// which carries the bills of every provider): under the counter's transaction id (Lpd_Ref_Id), service, staff code and express centre.</summary>
     static async Task<Resp> OneLinkPay(Req r)
     {
         var o = JsonNode.Parse(r.Text) as JsonObject ?? new JsonObject();
+        string S(string f) => o[f]?.ToString() ?? "";
         await using var c = await Db();
         var paid = await Cmd(c, "UPDATE onelink_bill SET bill_status = 'P' WHERE company_code = @cc AND consumer_no = @cn AND bill_status = 'U' AND @amt IN (amount_within, amount_after)", null,
-            ("@cc", o["CompanyCode"]?.ToString() ?? ""), ("@cn", o["ConsumerNo"]?.ToString() ?? ""), ("@amt", o["ReceivedAmount"]?.ToString() ?? "")).ExecuteNonQueryAsync();
+            ("@cc", S("CompanyCode")), ("@cn", S("ConsumerNo")), ("@amt", S("ReceivedAmount"))).ExecuteNonQueryAsync();
         o["ResponseCode"] = paid > 0 ? "00" : "02";
         o["ResponseDetail"] = paid > 0 ? "Bill paid" : "Bill not payable: unknown, already paid or another amount";
-        if (paid > 0) { var n = await Next("onelink"); o["AuthID"] = n.ToString(); o["RRN"] = "RRN" + n; }
+        if (paid > 0)
+        {
+            var n = await Next("onelink"); o["AuthID"] = n.ToString(); o["RRN"] = "RRN" + n;
+            await Cmd(c, "REPLACE INTO elrolia.rms_bb_transaction VALUES (@id, 'Paid'); REPLACE INTO elrolia.rms_noncore_booking VALUES (@id, 100, @svc, CURDATE(), DATE_FORMAT(NOW(), '%H:%i'), @exp, @en, @cour, @sn, @cell, @amt)",
+                null, ("@id", S("Lpd_Ref_Id")), ("@svc", S("ServiceId")), ("@exp", S("ExpressId")), ("@en", S("ExpressName")), ("@cour", S("StaffCode")), ("@sn", S("StaffName")),
+                ("@cell", S("CustomerCell")), ("@amt", S("ReceivedAmount"))).ExecuteNonQueryAsync();
+        }
         return Resp.Json(o);
     }
 

@@ -258,7 +258,7 @@ CREATE TABLE IF NOT EXISTS noncore_product (Product_Id INT PRIMARY KEY, Vendor_I
   Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO noncore_product (Product_Id, Vendor_Id, Vendor_Name, Product_Code, Product_Name, Booking_Type, Unit_Price, Tax_Rate1, Leopard_Share_Rate, NC_Type) VALUES
   (1, 1, 'Sample Attestation Office', 'DEG', 'Degree Attestation', 'ATTESTATION', 1500, 13, 20, 'ATTEST'),
-  (2, 2, 'Sample Utility Company', 'BILL', 'Bill Collection', 'NONCORE', 0, 0, 1, 'NONCORE');
+  (2, 2, 'Sample Utility Company', 'BILL', 'Bill Collection', 'NONCORE', 100, 0, 1, 'NONCORE');
 CREATE TABLE IF NOT EXISTS noncore_doc (Doc_Id INT PRIMARY KEY, Prod_Id INT NOT NULL DEFAULT 0, Doc_Name VARCHAR(60) NOT NULL, Lut BIGINT NOT NULL DEFAULT 1, Is_Required INT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO noncore_doc VALUES (1, 0, 'DEGREE', 1, 1), (2, 0, 'TRANSCRIPT', 1, 0), (3, 0, 'CNIC COPY', 1, 1), (11, 1, 'DEGREE', 1, 1), (12, 1, 'CNIC COPY', 1, 1);
 CREATE TABLE IF NOT EXISTS noncore_rate (NC_Rate_Id INT PRIMARY KEY, Vendor_Id INT NOT NULL, Vendor_Name INT NOT NULL DEFAULT 0, Product_Id INT NOT NULL, Product_Name VARCHAR(60) NOT NULL,

@@ -71,6 +71,9 @@ CREATE TABLE IF NOT EXISTS rms_noncore_booking (trans_id INT PRIMARY KEY, vendor
   express_id INT NOT NULL, express_name VARCHAR(60) NOT NULL, cour_id INT NOT NULL, cour_name VARCHAR(60) NOT NULL, customer_mobile VARCHAR(15) NOT NULL, gross_amount DOUBLE NOT NULL);
 INSERT IGNORE INTO rms_noncore_booking VALUES (7001, 100, 11, CURDATE(), '10:30', 101, 'KHI Express Centre', 1, 'tester', '03001112222', 2500),
   (7002, 100, 21, CURDATE(), '11:00', 101, 'KHI Express Centre', 1, 'tester', '03003334444', 900);
+-- the 1Link wrapper of the web-service stand-in records the bills it pays here
+GRANT INSERT, DELETE ON elrolia.rms_bb_transaction TO 'central'@'127.0.0.1', 'central'@'localhost';
+GRANT INSERT, DELETE ON elrolia.rms_noncore_booking TO 'central'@'127.0.0.1', 'central'@'localhost';
 CREATE TABLE IF NOT EXISTS rms_cod_return_clients (client_id BIGINT PRIMARY KEY, client_name VARCHAR(60) NOT NULL);
 INSERT IGNORE INTO rms_cod_return_clients VALUES (70001, 'Sample Online Store'), (70002, 'Second Sample Store');
 CREATE TABLE IF NOT EXISTS rms_dropoff_noncore_vendors (client_id BIGINT PRIMARY KEY, client_name VARCHAR(60) NOT NULL);

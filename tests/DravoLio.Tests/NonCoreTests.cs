@@ -210,42 +210,30 @@ namespace DravoLio.Tests
                 F<Button>(f, "btn_pay").PerformClick();
             });
 
+        /// <summary>J14: a 1Link and an HBL Konnect bill paid at their counters (after an unknown consumer number) are logged under the
+        /// transaction's id and listed, with their amounts, in the 1Link report of the days.</summary>
         [Fact]
-        public void OneLink_bill_is_inquired_and_paid()
+        public void Bills_paid_at_1Link_and_HBL_Konnect_are_listed_in_the_1Link_report()
         {
             X("delete from bb_transaction");
-            Central("update central.onelink_bill set bill_status = 'U' where consumer_no = '0400012345678'");
+            Central("update central.onelink_bill set bill_status = 'U' where consumer_no in ('0400012345678', '5550001111')");
             var msgs = PayBill<frm1Link>("linkToolStripMenuItem_Click", "Sample Electric Bill", "0400012345678");
+            msgs.AddRange(PayBill<frmHBL>("hBLKonnectToolStripMenuItem_Click", "Sample Internet Bill", "5550001111"));
             Assert.Contains(msgs, m => m.Contains("Consumer number not found"));
-            Assert.Contains(msgs, m => m.Contains("Bill paid."));
-            Assert.Equal("100 2450 Paid 2440 10 00", string.Join(" ", Q("select fsp_id, ReceivedAmount, PaymentStatus, PartnerAmount, ELROLIA_Charges, Response_Code from bb_transaction").Rows[0].ItemArray));
-        }
-
-        [Fact]
-        public void HBL_Konnect_bill_is_paid_for_its_provider()
-        {
-            X("delete from bb_transaction");
-            Central("update central.onelink_bill set bill_status = 'U' where consumer_no = '5550001111'");
-            var msgs = PayBill<frmHBL>("hBLKonnectToolStripMenuItem_Click", "Sample Internet Bill", "5550001111");
-            Assert.Contains(msgs, m => m.Contains("Bill paid."));
-            Assert.Equal("200 HKNET 3000 Paid", string.Join(" ", Q("select fsp_id, company_code, ReceivedAmount, PaymentStatus from bb_transaction").Rows[0].ItemArray));
-        }
-
-        [Fact]
-        public void OneLink_report_lists_the_paid_sales_of_the_days()
-        {
-            comFunction.user_employee_no = 1;
-            var ids = new List<string>();
-            var msgs = Run<frmOneLinkReport>(m => Call(m, "toolStripMenuItem1_Click", null, EventArgs.Empty), f =>
+            Assert.Equal(2, msgs.Count(m => m.Contains("Bill paid.")));
+            var paid = Q("select lpd_ref_id, fsp_id, company_code, ReceivedAmount, PaymentStatus, PartnerAmount, ELROLIA_Charges, Response_Code from bb_transaction where lpd_ref_id = trans_id order by trans_id").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { "100 SEC 2450 Paid 2440 10 00", "200 HKNET 3000 Paid 2985 15 00" }, paid.Select(r => string.Join(" ", r.ItemArray.Skip(1))));
+            var listed = new List<string>();
+            msgs = Run<frmOneLinkReport>(m => Call(m, "toolStripMenuItem1_Click", null, EventArgs.Empty), f =>
             {
                 F<DateTimePicker>(f, "dt_from").Value = DateTime.Today.AddDays(1);
                 F<Button>(f, "btn_show").PerformClick();
                 F<DateTimePicker>(f, "dt_from").Value = DateTime.Today.AddDays(-1);
                 F<Button>(f, "btn_show").PerformClick();
-                ids.AddRange(F<DataGridView>(f, "dg_report").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["trans_id"].Value.ToString()));
+                listed.AddRange(F<DataGridView>(f, "dg_report").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["trans_id"].Value + " " + r.Cells["gross_amount"].Value));
             });
             Assert.Contains(msgs, m => m.Contains("From date should not be after To date."));
-            Assert.Equal(new[] { "7001" }, ids);
+            Assert.Subset(new HashSet<string>(listed), new HashSet<string>(paid.Select(r => r[0] + " " + r[3])));
         }
     }
 }
