@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using eDAL;
-using eDAL.Reports;
 
 namespace DravoLio
 {
@@ -46,10 +45,7 @@ namespace DravoLio
             }
             try
             {
-                CustomerSlipDomOld2 R = new CustomerSlipDomOld2();
-                R.SetDataSource(dt);
-                R.PrintOptions.PrinterName = comFunction.DefaultPrinterName;
-                R.PrintToPrinter(1, true, 0, 0);
+                frmSalesPoint.PrintSlip(dt.Rows[0]["CN_NUMBER"].ToString());
             }
             catch (Exception ex)
             {

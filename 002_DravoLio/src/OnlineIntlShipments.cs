@@ -19,7 +19,10 @@ namespace DravoLio
         {
             try
             {
-                lblTotal.Text = ReportGrid.Show(dgvReport, GlobalVariables.ListToDataTable(new DRAVARIOExportHelper().getIntShipments()), "Pieces", "Weight");
+                var dt = GlobalVariables.ListToDataTable(new DRAVARIOExportHelper().getIntShipments());
+                // A shipment's volumetric weights are a list of objects, not a value: no column.
+                dt.Columns.Remove("VolumetricWeight");
+                lblTotal.Text = ReportGrid.Show(dgvReport, dt, "Pieces", "Weight");
             }
             catch (Exception ex)
             {

@@ -354,6 +354,36 @@ namespace DravoLio
         /// </summary>
         private bool PrintCustomerSlip(string CN,int rate,int discountamout)
         {
+            try
+            {
+                PrintSlip(comFunction.d_City_code + CN.Replace("-", ""));
+                txt_Reprint.Text = "";
+                return true;
+
+            }
+            catch (SqlException ex)
+            {
+                if (ex.ErrorCode == 1062)
+                {
+                    // Only this SQL error code is reported as a duplicate booking. Every other
+                    // SqlException shows its raw message.
+                    MessageBox.Show("CN_Number: " + txt_cnno.Text.Replace("-", "") + " Already booked from :" + comFunction.d_City_code);
+                    return false;
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message);
+                    return false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Prepares the customer slip of a booked CN (full number, city code included) and prints
+        /// it; the booking form and Print CN both print through it.
+        /// </summary>
+        internal static void PrintSlip(string CN)
+        {
             string filePath=string.Empty;
             try
             {
@@ -361,7 +391,7 @@ namespace DravoLio
                 CustomerSlipDomOld2 oR = new CustomerSlipDomOld2();
                 DataTable dt = new DataTable();
                 BookingHelper BH = new BookingHelper();
-                dt = BH.PrintReport(comFunction.d_City_code + CN.Replace("-", ""));
+                dt = BH.PrintReport(CN);
                 if (dt.Rows.Count == 0)
                 {
                     throw new System.ArgumentException("No CN found.CN has not been booked.");
@@ -402,7 +432,7 @@ namespace DravoLio
                 dt.Rows[0]["payable_amount"] = dblPayableAmount.ToString("N2");
 
                 DataTable dtVas = new DataTable();
-                dtVas = BH.GetShipmentVasCode(comFunction.d_City_code + CN.Replace("-", ""));
+                dtVas = BH.GetShipmentVasCode(CN);
                 dt.Columns.Add("fuel_impact", typeof(string));
                 StringBuilder sb = new StringBuilder();
                 int i = 0;
@@ -471,24 +501,6 @@ namespace DravoLio
                     // The old slip format prints to the configured default printer. The new
                     // format's PrinterSettings object is never passed to the report.
                     oR.PrintToPrinter(1, false, 0, 0);
-                }
-                txt_Reprint.Text = "";
-                return true;
-
-            }
-            catch (SqlException ex)
-            {
-                if (ex.ErrorCode == 1062)
-                {
-                    // Only this SQL error code is reported as a duplicate booking. Every other
-                    // SqlException shows its raw message.
-                    MessageBox.Show("CN_Number: " + txt_cnno.Text.Replace("-", "") + " Already booked from :" + comFunction.d_City_code);
-                    return false;
-                }
-                else
-                {
-                    MessageBox.Show(ex.Message);
-                    return false;
                 }
             }
             finally 

@@ -56,7 +56,7 @@ namespace DravoLio.Tests
         static void Pump(Func<bool> done) { var sw = Stopwatch.StartNew(); while (!done() && sw.ElapsedMilliseconds < 15000) Application.DoEvents(); }
 
         /// <summary>Clicks frmMain's menu item (behind the login: its start flow is not run), drives the form it opens, closes it; returns the messages shown.</summary>
-        static List<string> Menu<T>(string item, Action<T> drive) where T : Form
+        internal static List<string> Menu<T>(string item, Action<T> drive) where T : Form
         {
             bool driven = false;
             using (var main = SyncTests.Main())
@@ -75,7 +75,7 @@ namespace DravoLio.Tests
             }
         }
 
-        static string[] Printed(Action print)
+        internal static string[] Printed(Action print)
         {
             var dir = new DirectoryInfo(CrystalDecisions.CrystalReports.Engine.ReportDocument.PrintFolder);
             var before = dir.Exists ? dir.GetFiles().Select(x => x.Name).ToList() : new List<string>();
@@ -230,18 +230,13 @@ namespace DravoLio.Tests
         [Fact]
         public void CN_and_client_reports()
         {
-            string[] printed = null; string hawb = null, pending = null; var status = new List<string>();
+            string hawb = null, pending = null; var status = new List<string>();
             var said = Menu<FrmAwbPrint>("printAWBToolStripMenuItem", f =>
             {
                 F<TextBox>(f, "txtCN").Text = "1100";
                 F<Button>(f, "btnShow").PerformClick();
-                F<TextBox>(f, "txtCN").Text = "11000000002";
-                F<Button>(f, "btnShow").PerformClick();
-                printed = Printed(() => F<Button>(f, "btnPrint").PerformClick());
             });
             Assert.Contains(said, m => m.Contains("Please enter a valid Consignment No"));
-            Assert.StartsWith("CustomerSlipDomOld2", printed.Single());
-            Assert.Contains("Bilal", printed[0]);
             Menu<FrmHawbReport>("hAWBReportToolStripMenuItem", f =>
             {
                 F<TextBox>(f, "txtCN").Text = "EX11000000009";

@@ -139,6 +139,28 @@ namespace DravoLio.Tests
         }
 
         [Fact]
+        public void Print_CN_reprints_the_booked_slip_with_its_GST_and_payable_amount()
+        {
+            Func<string, string[]> values = slip =>
+            {
+                var lines = slip.Split('\n');
+                int h = Array.FindIndex(lines, l => l.Contains("\tgst_val\t"));
+                var cols = lines[h].Split('\t').ToList(); var row = lines[h + 1].Split('\t');
+                return new[] { row[cols.IndexOf("gst_val")], row[cols.IndexOf("payable_amount")] };
+            };
+            string booked = ReportsTests.Printed(() => Run("BookingToolStripMenuItem_Click", f => { Fill(f, "House 12, Street 4, Model Town Lahore"); Save(f); })).Single();
+            string[] reprint = null;
+            ReportsTests.Menu<FrmAwbPrint>("printAWBToolStripMenuItem", f =>
+            {
+                F<TextBox>(f, "txtCN").Text = "KH400000001";
+                F<Button>(f, "btnShow").PerformClick();
+                reprint = ReportsTests.Printed(() => F<Button>(f, "btnPrint").PerformClick());
+            });
+            Assert.Equal(new[] { "13%       52.00", "450.00" }, values(booked));
+            Assert.Equal(values(booked), values(reprint.Single()));
+        }
+
+        [Fact]
         public void Manual_booking_saves_the_typed_consignment_as_manual()
         {
             string title = null;
