@@ -22,14 +22,16 @@ CREATE TABLE IF NOT EXISTS city (CITY_ID INT PRIMARY KEY, CITY_NAME VARCHAR(60) 
   mCity_Id INT NOT NULL DEFAULT 0, ZONE VARCHAR(10) NOT NULL, ZONE_Name VARCHAR(40) NOT NULL, Overland_Zone VARCHAR(10) NOT NULL DEFAULT '',
   Province VARCHAR(40) NOT NULL DEFAULT '', LUT BIGINT NOT NULL DEFAULT 1, Old_Id INT NOT NULL DEFAULT 0, GW_City_Id INT NOT NULL DEFAULT 0,
   Status VARCHAR(10) NOT NULL DEFAULT 'A');
-INSERT IGNORE INTO city (CITY_ID, CITY_NAME, Province_Id, lZone_Id, Is_Delete, BARCODE, ZONE, ZONE_Name, Overland_Zone, Province, LUT, GW_City_Id) VALUES
-  (1, 'KARACHI', 2, 1, 0, 'KHI', 'S', 'SOUTH', 'OS', 'SINDH', 1, 501), (2, 'LAHORE', 1, 2, 0, 'LHE', 'C', 'CENTRAL', 'OC', 'PUNJAB', 2, 502),
-  (3, 'ISLAMABAD', 3, 3, 0, 'ISB', 'N', 'NORTH', 'ON', 'CAPITAL', 3, 0), (4, 'OLDTOWN', 2, 1, 1, 'OLD', 'S', 'SOUTH', 'OS', 'SINDH', 4, 0);
+-- Values fit the local city columns (city_short_code 2, zone/overland_zone/province 1 character); a city is its own parent
+-- (colour zones go by parent), Province is the Province_Code / Province_Gst key.
+INSERT IGNORE INTO city (CITY_ID, CITY_NAME, Parent_Id, Province_Id, lZone_Id, Is_Delete, BARCODE, ZONE, ZONE_Name, Overland_Zone, Province, LUT, GW_City_Id) VALUES
+  (1, 'KARACHI', 1, 2, 1, 0, 'KH', 'S', 'SOUTH', 'S', 'S', 1, 501), (2, 'LAHORE', 2, 1, 2, 0, 'LH', 'C', 'CENTRAL', 'C', 'P', 2, 502),
+  (3, 'ISLAMABAD', 3, 3, 3, 0, 'IS', 'N', 'NORTH', 'N', 'I', 3, 0), (4, 'OLDTOWN', 4, 2, 1, 1, 'OT', 'S', 'SOUTH', 'S', 'S', 4, 0);
 
 CREATE TABLE IF NOT EXISTS zone_color (Shipment_Type_Id INT NOT NULL, City_Id INT NOT NULL, Client_Id VARCHAR(10) NOT NULL DEFAULT '999999',
   User_Id INT NOT NULL DEFAULT 1, Date_Created DATETIME NOT NULL DEFAULT '2024-01-01', Date_Modified DATETIME NOT NULL DEFAULT '2024-01-01',
   is_delete TINYINT NOT NULL DEFAULT 0, Color_Zone VARCHAR(10) NOT NULL, LUT BIGINT NOT NULL DEFAULT 1, PRIMARY KEY (Shipment_Type_Id, City_Id));
-INSERT IGNORE INTO zone_color (Shipment_Type_Id, City_Id, Color_Zone) VALUES (1, 1, 'S'), (1, 2, 'C'), (1, 3, 'N'), (2, 1, 'S'), (2, 2, 'C'), (2, 3, 'N');
+INSERT IGNORE INTO zone_color (Shipment_Type_Id, City_Id, Color_Zone) VALUES (17, 1, 'S'), (17, 2, 'C'), (17, 3, 'N');
 
 CREATE TABLE IF NOT EXISTS dravario_country (Country_Id INT PRIMARY KEY, Country_Code VARCHAR(4) NOT NULL, Country_Name VARCHAR(60) NOT NULL,
   HasZipCode VARCHAR(1) NOT NULL, Country_Zone VARCHAR(4) NOT NULL);
@@ -42,16 +44,17 @@ INSERT IGNORE INTO dravario_city VALUES ('GB', 'UNITED KINGDOM', '', '', 'LONDON
 
 CREATE TABLE IF NOT EXISTS overland_zone (Origin_Zone VARCHAR(10) NOT NULL, City_Id VARCHAR(10) NOT NULL, City_Name VARCHAR(60) NOT NULL,
   Ole_Zone VARCHAR(10) NOT NULL, Via VARCHAR(20) NOT NULL DEFAULT '', Lut BIGINT NOT NULL DEFAULT 1, PRIMARY KEY (Origin_Zone, City_Id));
-INSERT IGNORE INTO overland_zone VALUES ('OS', '1', 'KARACHI', 'A', '', 1), ('OS', '2', 'LAHORE', 'B', 'ROAD', 1), ('OS', '3', 'ISLAMABAD', 'C', 'ROAD', 1);
+-- Origin_Zone is the origin city's ZONE_Name (the OVERLAND rates join on it); Ole_Zone is the geo_area code priced.
+INSERT IGNORE INTO overland_zone VALUES ('SOUTH', '1', 'KARACHI', 'L', '', 1), ('SOUTH', '2', 'LAHORE', 'A', 'ROAD', 1), ('SOUTH', '3', 'ISLAMABAD', 'B', 'ROAD', 1);
 
 CREATE TABLE IF NOT EXISTS province (Province_Id VARCHAR(5) PRIMARY KEY, Province_Name VARCHAR(40) NOT NULL, Province_Short_Name VARCHAR(10) NOT NULL,
   Province_Code VARCHAR(10) NOT NULL, Province_Address VARCHAR(100) NOT NULL DEFAULT '');
-INSERT IGNORE INTO province VALUES ('1', 'PUNJAB', 'PB', 'PRA', 'Lahore'), ('2', 'SINDH', 'SD', 'SRB', 'Karachi'), ('3', 'CAPITAL', 'ICT', 'FBR', 'Islamabad');
+INSERT IGNORE INTO province VALUES ('1', 'PUNJAB', 'PB', 'P', 'Lahore'), ('2', 'SINDH', 'SD', 'S', 'Karachi'), ('3', 'CAPITAL', 'ICT', 'I', 'Islamabad');
 
 CREATE TABLE IF NOT EXISTS gst_province (City_Id INT PRIMARY KEY, City_Name VARCHAR(60) NOT NULL, Province_Id VARCHAR(5) NOT NULL, Province VARCHAR(40) NOT NULL,
   Province_Short_Name VARCHAR(10) NOT NULL, Gst INT NOT NULL, Effect_From VARCHAR(20) NOT NULL, Effect_To VARCHAR(20) NOT NULL, Sync INT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO gst_province VALUES (1, 'KARACHI', '2', 'SINDH', 'SD', 13, '2024-01-01', '2030-12-31', 1), (2, 'LAHORE', '1', 'PUNJAB', 'PB', 16, '2024-01-01', '2030-12-31', 1),
-  (3, 'ISLAMABAD', '3', 'CAPITAL', 'ICT', 16, '2024-01-01', '2030-12-31', 1);
+INSERT IGNORE INTO gst_province VALUES (1, 'KARACHI', '2', 'S', 'SD', 13, '2024-01-01', '2030-12-31', 1), (2, 'LAHORE', '1', 'P', 'PB', 16, '2024-01-01', '2030-12-31', 1),
+  (3, 'ISLAMABAD', '3', 'I', 'ICT', 16, '2024-01-01', '2030-12-31', 1);
 
 CREATE TABLE IF NOT EXISTS dollar_rate (id INT AUTO_INCREMENT PRIMARY KEY, Rate DECIMAL(10,2) NOT NULL, RMonth VARCHAR(10) NOT NULL);
 INSERT IGNORE INTO dollar_rate VALUES (1, 278.50, DATE_FORMAT(CURDATE() - INTERVAL 1 MONTH, '%Y-%m-01')), (2, 280.25, DATE_FORMAT(CURDATE(), '%Y-%m-01'));
@@ -75,24 +78,30 @@ CREATE TABLE IF NOT EXISTS shipment_type (Shipment_Code_Id INT PRIMARY KEY, Ship
   Additional_Kg_Box SMALLINT NOT NULL DEFAULT 1, Local_Rates_Apply SMALLINT NOT NULL DEFAULT 1, Rate_Calculation VARCHAR(10) NOT NULL DEFAULT 'WEIGHT',
   Min_Kg SMALLINT NOT NULL DEFAULT 0, Units VARCHAR(10) NOT NULL DEFAULT 'KG', Is_Rms TINYINT NOT NULL DEFAULT 1, Is_International SMALLINT NOT NULL DEFAULT 0,
   Is_Deleted TINYINT NOT NULL DEFAULT 0, Allowed INT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO shipment_type (Shipment_Code_Id, Shipment_Type, Code, Geo_Area_Type, Is_International) VALUES
-  (1, 'OVERNIGHT', 'ON', 'OVERNIGHT CZ', 0), (2, 'OVERLAND', 'OL', 'OVERLAND', 0), (3, 'DETAIN', 'DT', 'DETAIN', 0), (4, 'EXPRESS WORLDWIDE', 'EW', 'INTERNATIONAL', 1);
+-- Ids as the program knows them (CODHelper.AddCODCity, frmSalesPoint.GetCn, ClientRateCalculate): OVERNIGHT 17, DETAIN 2 and
+-- the COD boxes 21-25, 32 are priced by the distance tariff (product G, service O) and per piece (the booking form passes pieces
+-- only for PCS types); OVERLAND 3 by the cash client's rates over the overland zones.
+INSERT IGNORE INTO shipment_type (Shipment_Code_Id, Shipment_Type, Code, Geo_Area_Type, Rate_Calculation, Is_International) VALUES
+  (17, 'OVERNIGHT', 'ON', 'OVERNIGHT CZ', 'PCS', 0), (2, 'DETAIN', 'DT', 'DETAIN', 'PCS', 0), (3, 'OVERLAND', 'OL', 'OVERLAND', 'WEIGHT', 0),
+  (4, 'EXPRESS WORLDWIDE', 'EW', 'INTERNATIONAL', 'WEIGHT', 1), (21, 'LEOPARD BOX CZ 1KG', 'B1', 'LEOPARD BOX CZ 1KG', 'PCS', 0),
+  (22, 'LEOPARD BOX CZ 2KG', 'B2', 'LEOPARD BOX CZ 2KG', 'PCS', 0), (23, 'LEOPARD BOX CZ 5KG', 'B5', 'LEOPARD BOX CZ 5KG', 'PCS', 0),
+  (24, 'LEOPARD BOX CZ 10KG', 'B10', 'LEOPARD BOX CZ 10KG', 'PCS', 0), (32, 'LEOPARD BOX CZ 15KG', 'B15', 'LEOPARD BOX CZ 15KG', 'PCS', 0),
+  (25, 'LEOPARD BOX CZ 25KG', 'B25', 'LEOPARD BOX CZ 25KG', 'PCS', 0);
 
 CREATE TABLE IF NOT EXISTS weight_range (Ship_Weight_Range_Id INT PRIMARY KEY, Ship_Code_Id INT NOT NULL, Low_Weight INT NOT NULL, High_Weight INT NOT NULL);
-INSERT IGNORE INTO weight_range VALUES (1, 1, 0, 500), (2, 1, 501, 1000), (3, 2, 0, 3000), (4, 2, 3001, 10000), (5, 3, 0, 1000), (6, 4, 0, 500);
+INSERT IGNORE INTO weight_range VALUES (31, 3, 0, 1000), (41, 4, 0, 500);
 
 CREATE TABLE IF NOT EXISTS geo_area (Geo_Area_Id INT PRIMARY KEY, Area_Id INT NOT NULL, Area_Code VARCHAR(4) NOT NULL, Area_Name VARCHAR(30) NOT NULL, Is_Zone VARCHAR(1) NOT NULL, Lut BIGINT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO geo_area VALUES (1, 1, 'L', 'LOCAL', 'N', 1), (2, 2, 'S', 'SAME ZONE', 'Y', 1), (3, 3, 'D', 'DIFFERENT ZONE', 'Y', 1), (4, 4, 'K', 'OVERLAND K', 'N', 1), (5, 5, 'T', 'OVERLAND T', 'N', 1);
+INSERT IGNORE INTO geo_area VALUES (1, 1, 'L', 'LOCAL', 'Y', 1), (2, 2, 'A', 'OVERLAND A', 'Y', 1), (3, 3, 'B', 'OVERLAND B', 'Y', 1);
 
 CREATE TABLE IF NOT EXISTS client_rate (Client_Rate_Id INT PRIMARY KEY, Client_Id VARCHAR(10) NOT NULL, Shipment_Code_Id INT NOT NULL, Min_Kg INT NOT NULL DEFAULT 0,
   City_Id VARCHAR(5) NOT NULL, LUT BIGINT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO client_rate VALUES (11, '999999', 1, 0, '1', 1), (12, '999999', 2, 3, '1', 1), (13, '999999', 3, 0, '1', 1), (21, '999999', 1, 0, '2', 1);
+INSERT IGNORE INTO client_rate VALUES (31, '999999', 3, 0, '1', 1), (32, '999999', 3, 0, '2', 1);
 CREATE TABLE IF NOT EXISTS client_rate_details (Client_Rate_Details_Id BIGINT PRIMARY KEY, Client_Rate_Id BIGINT NOT NULL, Weight_Range_Id INT NOT NULL, Geo_Area_Id INT NOT NULL,
   Rate DECIMAL(10,2) NOT NULL, City_Id VARCHAR(5) NOT NULL, LUT BIGINT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO client_rate_details VALUES (1, 11, 1, 1, 150, '1', 1), (2, 11, 1, 2, 200, '1', 1), (3, 11, 1, 3, 250, '1', 1), (4, 11, 2, 1, 220, '1', 1),
-  (5, 11, 2, 2, 280, '1', 1), (6, 11, 2, 3, 340, '1', 1), (7, 12, 3, 4, 400, '1', 1), (8, 12, 3, 5, 450, '1', 1), (9, 13, 5, 3, 500, '1', 1), (10, 21, 1, 1, 150, '2', 1);
+INSERT IGNORE INTO client_rate_details VALUES (1, 31, 31, 1, 200, '1', 1), (2, 31, 31, 2, 300, '1', 1), (3, 31, 31, 3, 340, '1', 1), (4, 32, 31, 1, 200, '2', 1);
 CREATE TABLE IF NOT EXISTS additional_kg_rates (Add_Kg_Id BIGINT PRIMARY KEY, Client_Rate_Id BIGINT NOT NULL, Rate DECIMAL(10,2) NOT NULL, Geo_Area_Id INT NOT NULL, City_id VARCHAR(5) NOT NULL);
-INSERT IGNORE INTO additional_kg_rates VALUES (1, 11, 120, 1, '1'), (2, 11, 150, 2, '1'), (3, 11, 180, 3, '1'), (4, 12, 60, 4, '1'), (5, 12, 70, 5, '1');
+INSERT IGNORE INTO additional_kg_rates VALUES (1, 31, 100, 1, '1'), (2, 31, 120, 2, '1'), (3, 31, 140, 3, '1'), (4, 32, 100, 1, '2');
 
 CREATE TABLE IF NOT EXISTS alert (Alert_Id INT PRIMARY KEY, Alert_Text VARCHAR(200) NOT NULL, Alert_Type VARCHAR(20) NOT NULL, Status TINYINT NOT NULL, Express_Id INT NOT NULL, Station_Id INT NOT NULL);
 INSERT IGNORE INTO alert VALUES (1, 'Please upload pending consignments before day end.', 'INFO', 1, 101, 1), (2, 'Old notice', 'INFO', 0, 101, 1);
@@ -138,9 +147,9 @@ CREATE TABLE IF NOT EXISTS vas (Id INT PRIMARY KEY, Shipment_Type_Id INT NOT NUL
   DateCreated VARCHAR(20) NOT NULL DEFAULT '2024-01-01', DateUpdated VARCHAR(20) NOT NULL DEFAULT '2024-01-01', IsNorroBex INT NOT NULL DEFAULT 0, Min_Value INT NOT NULL DEFAULT 0,
   Max_Value INT NOT NULL DEFAULT 0, Calculation_Type VARCHAR(20) NOT NULL DEFAULT 'FIXED', Rate_Type VARCHAR(20) NOT NULL DEFAULT 'AMOUNT');
 INSERT IGNORE INTO vas (Id, Shipment_Type_Id, Vas_Type, Title, Vas_Code, LocalVas, SameZoneVas, DifferentZoneVas, IsNorroBex) VALUES
-  (1, 1, 'FRAGILE', 'Fragile handling', 'FRG', 50, 75, 100, 0), (2, 1, 'HOLIDAY DELIVERY', 'Holiday delivery', 'HLD', 200, 300, 400, 0),
-  (17, 1, 'NORROBEX', 'SAME DAY DELIVERY', 'GSSD', 300, 0, 0, 1),
-  (19, 1, 'NORROBEX', 'SUNDAY/HOLIDAY DELIVERY', 'GSHD', 250, 250, 250, 1), (21, 1, 'NORROBEX', 'GREETING CARD', 'GGC', 150, 150, 150, 1);
+  (1, 17, 'FRAGILE', 'Fragile handling', 'FRG', 50, 75, 100, 0), (2, 17, 'HOLIDAY DELIVERY', 'Holiday delivery', 'HLD', 200, 300, 400, 0),
+  (17, 17, 'NORROBEX', 'SAME DAY DELIVERY', 'GSSD', 300, 0, 0, 1),
+  (19, 17, 'NORROBEX', 'SUNDAY/HOLIDAY DELIVERY', 'GSHD', 250, 250, 250, 1), (21, 17, 'NORROBEX', 'GREETING CARD', 'GGC', 150, 150, 150, 1);
 
 CREATE TABLE IF NOT EXISTS fuel_surcharge (fid INT PRIMARY KEY, frate FLOAT NOT NULL, updated_date VARCHAR(20) NOT NULL, updated_by VARCHAR(20) NOT NULL);
 INSERT IGNORE INTO fuel_surcharge VALUES (1, 22.5, '2025-01-01', 'admin');
@@ -181,9 +190,9 @@ CREATE TABLE IF NOT EXISTS discount (Id INT PRIMARY KEY, CN_Number VARCHAR(12) N
   Activity VARCHAR(20) NOT NULL DEFAULT '', Express_Id INT NOT NULL DEFAULT 0, Is_Cod TINYINT NOT NULL DEFAULT 0);
 INSERT IGNORE INTO discount (Id, Discount_Id, Shipment_Type_Id, Weight_Range_Id, Min_Weight, Max_Weight, Discount_Code, Discount_Title, Discount_Type, Discount_Calculation,
   Discount_Local, Discount_Same_Zone, Discount_Diff_Zone, Effect_From, Effect_To, Expiry_Date, Express_Id, Is_Cod) VALUES
-  (1, 1, 1, 1, 0, 500, 'CASH10', 'Cash discount 10%', 'CASH', 'PERCENT', 10, 10, 10, '2024-01-01', '2030-12-31', '2030-12-31', 0, 0),
-  (2, 2, 1, 2, 501, 1000, 'KHI5', 'KHI centre 5%', 'CASH', 'PERCENT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 101, 0),
-  (3, 3, 1, 1, 0, 500, 'COD5', 'COD cash 5%', 'COD', 'PERCENT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 0, 1);
+  (1, 1, 17, 1, 0, 500, 'CASH10', 'Cash discount 10%', 'CASH', 'PERCENT', 10, 10, 10, '2024-01-01', '2030-12-31', '2030-12-31', 0, 0),
+  (2, 2, 17, 2, 501, 1000, 'KHI5', 'KHI centre 5%', 'CASH', 'PERCENT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 101, 0),
+  (3, 3, 17, 1, 0, 500, 'COD5', 'COD cash 5%', 'COD', 'PERCENT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 0, 1);
 
 CREATE TABLE IF NOT EXISTS discount_credit (Id INT PRIMARY KEY, Country_Id VARCHAR(5) NOT NULL DEFAULT '1', Country_Name VARCHAR(30) NOT NULL DEFAULT 'PAKISTAN', City_Id VARCHAR(5) NOT NULL,
   City_Name VARCHAR(30) NOT NULL, Client_Id VARCHAR(10) NOT NULL, Shipment_Type_Id INT NOT NULL, Weight_Range_Id INT NOT NULL, Min_Weight INT NOT NULL, Max_Weight INT NOT NULL,
@@ -191,14 +200,14 @@ CREATE TABLE IF NOT EXISTS discount_credit (Id INT PRIMARY KEY, Country_Id VARCH
   Max_Value VARCHAR(10) NOT NULL DEFAULT '0', Discount_Type VARCHAR(20) NOT NULL, Discount_Calculation VARCHAR(20) NOT NULL, Actual_Rate DOUBLE NOT NULL, Discount_Local DOUBLE NOT NULL,
   Discount_Same_Zone DOUBLE NOT NULL, Discount_Diff_Zone DOUBLE NOT NULL, Effect_From VARCHAR(20) NOT NULL, Effect_To VARCHAR(20) NOT NULL, Expiry_Date VARCHAR(20) NOT NULL,
   Trans_Id INT NOT NULL DEFAULT 0, Sync INT NOT NULL DEFAULT 1, Lut BIGINT NOT NULL DEFAULT 1, Is_Deleted INT NOT NULL DEFAULT 0, Is_AddKg INT NOT NULL DEFAULT 0);
-INSERT IGNORE INTO discount_credit VALUES (1, '1', 'PAKISTAN', '1', 'KARACHI', '100001', 1, 1, 0, 500, 'CRD10', 'Credit client 10%', '', '0', '0', 'CREDIT', 'PERCENT', 150, 10, 10, 10,
+INSERT IGNORE INTO discount_credit VALUES (1, '1', 'PAKISTAN', '1', 'KARACHI', '100001', 17, 1, 0, 500, 'CRD10', 'Credit client 10%', '', '0', '0', 'CREDIT', 'PERCENT', 150, 10, 10, 10,
   '2024-01-01', '2030-12-31', '2030-12-31', 0, 1, 1, 0, 0);
 
 CREATE TABLE IF NOT EXISTS discount_distance (Id INT PRIMARY KEY, Shipment_Type_Id INT NOT NULL, Weight_Range_Id INT NOT NULL, Origin_Zone VARCHAR(10) NOT NULL, Origin_Id VARCHAR(5) NOT NULL,
   Dest_Zone VARCHAR(10) NOT NULL, Dest_Id VARCHAR(5) NOT NULL, Min_Value BIGINT NOT NULL, Max_Value BIGINT NOT NULL, Distance_Type VARCHAR(20) NOT NULL, Actual_Rate VARCHAR(10) NOT NULL,
   Discounted_Rate VARCHAR(10) NOT NULL, Add_Wgt_Slab VARCHAR(10) NOT NULL, Add_Local_Value VARCHAR(10) NOT NULL, Add_Same_Zone_Value VARCHAR(10) NOT NULL, Add_Diff_Zone_Value VARCHAR(10) NOT NULL,
   Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO discount_distance VALUES (1, 1, 1, 'S', '1', 'C', '2', 0, 500, 'LONG', '250', '220', '500', '100', '120', '140', 0, 1);
+INSERT IGNORE INTO discount_distance VALUES (1, 17, 1, 'S', '1', 'C', '2', 0, 500, 'LONG', '250', '220', '500', '100', '120', '140', 0, 1);
 
 CREATE TABLE IF NOT EXISTS dynamic_tariff (Id INT PRIMARY KEY, ClientId VARCHAR(10) NOT NULL DEFAULT '999999', ShipmentTypeId VARCHAR(5) NOT NULL, DiscountCode VARCHAR(20) NOT NULL,
   DiscountTitle VARCHAR(50) NOT NULL, DiscountDetail VARCHAR(100) NOT NULL DEFAULT '', MinValue VARCHAR(10) NOT NULL DEFAULT '0', `MaxValue` INT NOT NULL DEFAULT 0,
@@ -216,7 +225,7 @@ CREATE TABLE IF NOT EXISTS mtd_commision (Id INT PRIMARY KEY, Product_name VARCH
   Commision VARCHAR(10) NOT NULL, Min_value INT NOT NULL DEFAULT 0, Max_value INT NOT NULL DEFAULT 0, City_id INT NOT NULL DEFAULT 0, Is_deleted INT NOT NULL DEFAULT 0,
   Is_addkg INT NOT NULL DEFAULT 0, Is_cod INT NOT NULL DEFAULT 0, Shipment_type VARCHAR(40) NOT NULL, Is_international INT NOT NULL DEFAULT 0, Is_attest INT NOT NULL DEFAULT 0);
 INSERT IGNORE INTO mtd_commision (Id, Product_name, Commision_calculation, Shipment_type_id, Commision, City_id, Shipment_type) VALUES
-  (1, 'OVERNIGHT', 'PERCENTAGE', 1, '5', 0, 'OVERNIGHT'), (2, 'OVERLAND', 'FIXED', 2, '10', 1, 'OVERLAND'), (3, 'DETAIN', 'FIXED', 3, '8', 2, 'DETAIN');
+  (1, 'OVERNIGHT', 'PERCENTAGE', 17, '5', 0, 'OVERNIGHT'), (2, 'OVERLAND', 'FIXED', 3, '10', 1, 'OVERLAND'), (3, 'DETAIN', 'FIXED', 2, '8', 2, 'DETAIN');
 CREATE TABLE IF NOT EXISTS apostille_country (id INT PRIMARY KEY, country_name VARCHAR(60) NOT NULL);
 INSERT IGNORE INTO apostille_country VALUES (1, 'UNITED KINGDOM'), (2, 'UNITED STATES'), (3, 'GERMANY');
 
@@ -260,8 +269,8 @@ CREATE TABLE IF NOT EXISTS cod_bank (bank_id VARCHAR(5) PRIMARY KEY, bank_name_e
 INSERT IGNORE INTO cod_bank VALUES ('1', 'First Sample Bank'), ('2', 'Second Sample Bank');
 CREATE TABLE IF NOT EXISTS cod_city (id VARCHAR(5) PRIMARY KEY, name VARCHAR(40) NOT NULL, shipment_type VARCHAR(200) NOT NULL, shipment_title VARCHAR(40) NOT NULL, shipment_id INT NOT NULL,
   allow_as_origin TINYINT NOT NULL, is_origin_allowed VARCHAR(1) NOT NULL, is_destination_allowed VARCHAR(1) NOT NULL, allow_as_destination TINYINT NOT NULL);
-INSERT IGNORE INTO cod_city VALUES ('1', 'KARACHI', '["OVERNIGHT","OVERLAND"]', 'OVERNIGHT', 1, 1, '1', '1', 1), ('2', 'LAHORE', '["OVERNIGHT","OVERLAND"]', 'OVERNIGHT', 1, 1, '1', '1', 1),
-  ('3', 'ISLAMABAD', '["OVERNIGHT"]', 'OVERNIGHT', 1, 0, '0', '1', 1);
+INSERT IGNORE INTO cod_city VALUES ('1', 'KARACHI', '["OVERNIGHT","DETAIN"]', 'OVERNIGHT', 17, 1, '1', '1', 1), ('2', 'LAHORE', '["OVERNIGHT","DETAIN"]', 'OVERNIGHT', 17, 1, '1', '1', 1),
+  ('3', 'ISLAMABAD', '["OVERNIGHT"]', 'OVERNIGHT', 17, 0, '0', '1', 1);
 CREATE TABLE IF NOT EXISTS cod_shipper (shipment_id VARCHAR(10) PRIMARY KEY, shipment_name_eng VARCHAR(60) NOT NULL, shipment_contact_person VARCHAR(60) NOT NULL, shipment_email VARCHAR(60) NOT NULL,
   shipment_phone VARCHAR(15) NOT NULL, shipment_address VARCHAR(100) NOT NULL, shipper_city_id VARCHAR(5) NOT NULL, bank_id VARCHAR(5) NOT NULL, bank_name_eng VARCHAR(60) NOT NULL,
   bank_account_no VARCHAR(30) NOT NULL, bank_account_title VARCHAR(60) NOT NULL, bank_branch VARCHAR(30) NOT NULL, bank_account_iban_no VARCHAR(34) NOT NULL, is_settlement VARCHAR(1) NOT NULL,
@@ -306,20 +315,29 @@ CREATE TABLE IF NOT EXISTS distance_tariff (TableName VARCHAR(40) NOT NULL, Id V
   dstn_city_id VARCHAR(5) NOT NULL DEFAULT '', dstn_City_Code VARCHAR(5) NOT NULL DEFAULT '', Provience VARCHAR(20) NOT NULL DEFAULT '', Zone VARCHAR(10) NOT NULL DEFAULT '',
   ZoneName VARCHAR(20) NOT NULL DEFAULT '', OLEZone VARCHAR(10) NOT NULL DEFAULT '', lat VARCHAR(12) NOT NULL DEFAULT '', longitude VARCHAR(12) NOT NULL DEFAULT '',
   distance_slab VARCHAR(10) NOT NULL DEFAULT '', distance VARCHAR(10) NOT NULL DEFAULT '', product_code VARCHAR(10) NOT NULL DEFAULT '', service_code VARCHAR(10) NOT NULL DEFAULT '',
-  rating_zone VARCHAR(10) NOT NULL DEFAULT '', rating_zone_prov VARCHAR(10) NOT NULL DEFAULT '', created_by VARCHAR(10) NOT NULL DEFAULT 'admin', updated_by VARCHAR(10) NOT NULL DEFAULT 'admin',
+  rating_zone VARCHAR(10) NOT NULL DEFAULT '', rating_zone_prov VARCHAR(10) NOT NULL DEFAULT '', created_by VARCHAR(10) NOT NULL DEFAULT '1', updated_by VARCHAR(10) NOT NULL DEFAULT '1',
   date_created VARCHAR(20) NOT NULL DEFAULT '2025-01-01', date_modified VARCHAR(20) NOT NULL DEFAULT '2025-01-01', is_delete VARCHAR(1) NOT NULL DEFAULT '0',
   Division_code VARCHAR(10) NOT NULL DEFAULT '', service_category_code VARCHAR(10) NOT NULL DEFAULT '', Payment_Type VARCHAR(10) NOT NULL DEFAULT '', Zone_Name VARCHAR(20) NOT NULL DEFAULT '',
   weight_type VARCHAR(10) NOT NULL DEFAULT '', from_weight VARCHAR(10) NOT NULL DEFAULT '', to_weight VARCHAR(10) NOT NULL DEFAULT '', tarrif_rate VARCHAR(10) NOT NULL DEFAULT '',
-  add_weight VARCHAR(10) NOT NULL DEFAULT '', add_charges VARCHAR(10) NOT NULL DEFAULT '', Other_charges VARCHAR(10) NOT NULL DEFAULT '', calculation_type VARCHAR(10) NOT NULL DEFAULT '',
-  Currency VARCHAR(5) NOT NULL DEFAULT 'PKR', is_GSTInclusive VARCHAR(1) NOT NULL DEFAULT '0', VendorID VARCHAR(10) NOT NULL DEFAULT '', System_DateTime VARCHAR(20) NOT NULL DEFAULT '2025-01-01',
+  add_weight VARCHAR(10) NOT NULL DEFAULT '', add_charges VARCHAR(10) NOT NULL DEFAULT '', Other_charges VARCHAR(10) NOT NULL DEFAULT '0', calculation_type VARCHAR(10) NOT NULL DEFAULT '',
+  Currency VARCHAR(5) NOT NULL DEFAULT 'PKR', is_GSTInclusive VARCHAR(1) NOT NULL DEFAULT '0', VendorID VARCHAR(10) NOT NULL DEFAULT '0', System_DateTime VARCHAR(20) NOT NULL DEFAULT '2025-01-01',
   Service_Category VARCHAR(10) NOT NULL DEFAULT '', Shipment_Code_id VARCHAR(5) NOT NULL DEFAULT '', PaymentType VARCHAR(10) NOT NULL DEFAULT '', new_zone VARCHAR(10) NOT NULL DEFAULT '',
   type VARCHAR(10) NOT NULL DEFAULT '', PRIMARY KEY (TableName, Id));
-INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, orgn_city_Code, dstn_city_id, dstn_City_Code, Zone, ZoneName, distance_slab, distance, product_code, rating_zone) VALUES
-  ('lss_ref_zone_matrix', '1', '1', 'KHI', '1', 'KHI', 'L', 'LOCAL', 'A', '0', 'ON', 'L'), ('lss_ref_zone_matrix', '2', '1', 'KHI', '2', 'LHE', 'D', 'DIFFERENT', 'C', '1210', 'ON', 'D'),
-  ('lss_ref_zone_matrix', '3', '1', 'KHI', '3', 'ISB', 'D', 'DIFFERENT', 'C', '1410', 'ON', 'D');
-INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, product_code, service_code, distance_slab, weight_type, from_weight, to_weight, tarrif_rate, add_weight, add_charges, calculation_type, Shipment_Code_id) VALUES
-  ('lss_ref_rate_matrix', '1', '1', 'ON', 'ON', 'A', 'KG', '0', '0.5', '150', '0.5', '120', 'SLAB', '1'), ('lss_ref_rate_matrix', '2', '1', 'ON', 'ON', 'C', 'KG', '0', '0.5', '250', '0.5', '180', 'SLAB', '1');
-INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, dstn_city_id, Zone, new_zone, type) VALUES ('lss_ref_junction_matrix', '1', '1', '2', 'D', 'C', 'JUNCTION');
+-- Values fit the local distance_tariff_* columns (created_by, VendorID INT; charges NUMERIC). KARACHI's zones to the three
+-- cities for product G / service O; rates by service category (OVN: OVERNIGHT and the boxes, DET: DETAIN) and rating zone,
+-- slabs in kg; the junction names the shipment types of each category.
+INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, orgn_city_Code, dstn_city_id, dstn_City_Code, Zone, ZoneName, distance_slab, distance, product_code, service_code, rating_zone) VALUES
+  ('lss_ref_zone_matrix', '1', '1', 'KH', '1', 'KH', 'L', 'LOCAL', 'A', '0', 'G', 'O', 'LOCAL'), ('lss_ref_zone_matrix', '2', '1', 'KH', '2', 'LH', 'D', 'DIFFERENT', 'C', '1210', 'G', 'O', 'DIFFERENT'),
+  ('lss_ref_zone_matrix', '3', '1', 'KH', '3', 'IS', 'D', 'DIFFERENT', 'C', '1410', 'G', 'O', 'DIFFERENT');
+INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, Division_code, product_code, service_code, service_category_code, rating_zone, weight_type, from_weight, to_weight, tarrif_rate, add_weight, add_charges, calculation_type) VALUES
+  ('lss_ref_rate_matrix', '1', '1', 'DOM', 'G', 'O', 'OVN', 'LOCAL', 'KG', '0', '0.5', '150', '0.5', '100', 'SLAB'), ('lss_ref_rate_matrix', '2', '1', 'DOM', 'G', 'O', 'OVN', 'LOCAL', 'KG', '0.501', '100', '220', '0.5', '100', 'SLAB'),
+  ('lss_ref_rate_matrix', '3', '1', 'DOM', 'G', 'O', 'OVN', 'DIFFERENT', 'KG', '0', '0.5', '250', '0.5', '150', 'SLAB'), ('lss_ref_rate_matrix', '4', '1', 'DOM', 'G', 'O', 'OVN', 'DIFFERENT', 'KG', '0.501', '100', '340', '0.5', '150', 'SLAB'),
+  ('lss_ref_rate_matrix', '5', '1', 'DOM', 'G', 'O', 'DET', 'LOCAL', 'KG', '0', '100', '400', '1', '50', 'SLAB'), ('lss_ref_rate_matrix', '6', '1', 'DOM', 'G', 'O', 'DET', 'DIFFERENT', 'KG', '0', '100', '600', '1', '80', 'SLAB');
+INSERT IGNORE INTO distance_tariff (TableName, Id, orgn_city_id, Division_code, product_code, service_code, Service_Category, Shipment_Code_id) VALUES
+  ('lss_ref_junction_matrix', '1', '1', 'DOM', 'G', 'O', 'OVN', '17'), ('lss_ref_junction_matrix', '2', '1', 'DOM', 'G', 'O', 'DET', '2'),
+  ('lss_ref_junction_matrix', '3', '1', 'DOM', 'G', 'O', 'OVN', '21'), ('lss_ref_junction_matrix', '4', '1', 'DOM', 'G', 'O', 'OVN', '22'),
+  ('lss_ref_junction_matrix', '5', '1', 'DOM', 'G', 'O', 'OVN', '23'), ('lss_ref_junction_matrix', '6', '1', 'DOM', 'G', 'O', 'OVN', '24'),
+  ('lss_ref_junction_matrix', '7', '1', 'DOM', 'G', 'O', 'OVN', '25'), ('lss_ref_junction_matrix', '8', '1', 'DOM', 'G', 'O', 'OVN', '32');
 
 -- Bills the 1Link wrapper (/api/1LinkWrapper/BillInquiry, BillPayment) answers for; status U unpaid, P paid; due date yyyyMMdd.
 CREATE TABLE IF NOT EXISTS onelink_bill (company_code VARCHAR(20) NOT NULL, consumer_no VARCHAR(30) NOT NULL, customer_name VARCHAR(60) NOT NULL, bill_status VARCHAR(2) NOT NULL,

@@ -127,6 +127,6 @@ USE elrolia_billing;
 CREATE TABLE IF NOT EXISTS Dollar_rates (ratemonth DATE PRIMARY KEY, rate DECIMAL(10,2) NOT NULL);
 INSERT IGNORE INTO Dollar_rates VALUES (LAST_DAY(CURDATE()), 280.25), (LAST_DAY(CURDATE() - INTERVAL 1 MONTH), 278.50);
 CREATE TABLE IF NOT EXISTS shipment_codes (shipment_code_id INT PRIMARY KEY, shipment_type VARCHAR(40) NOT NULL);
-INSERT IGNORE INTO shipment_codes VALUES (1, 'OVERNIGHT'), (2, 'OVERLAND'), (3, 'DETAIN'), (4, 'EXPRESS WORLDWIDE');
+INSERT IGNORE INTO shipment_codes VALUES (17, 'OVERNIGHT'), (2, 'DETAIN'), (3, 'OVERLAND'), (4, 'EXPRESS WORLDWIDE');
 EOF
 echo "central databases ready"

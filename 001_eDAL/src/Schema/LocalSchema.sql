@@ -183,6 +183,9 @@ CREATE TABLE client (
     recovery_city INT NULL
 );
 GO
+IF NOT EXISTS (SELECT clnt_id FROM client WHERE clnt_id = '999999')
+INSERT INTO client (clnt_id, clnt_name, clnt_status_code) VALUES ('999999', 'CASH CLIENT', 'ACTIVE');
+GO
 IF OBJECT_ID('users') IS NULL
 CREATE TABLE users (
     user_id INT NOT NULL,
