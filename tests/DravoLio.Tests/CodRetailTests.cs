@@ -35,7 +35,7 @@ namespace DravoLio.Tests
         public CodRetailTests()
         {
             foreach (var t in new[] { "shipment_codes", "mtd_commision", "zone_color", "Province_Gst", "distance_tariff_zone_matrix_new", "distance_tariff_junction_matrix", "distance_tariff_rate_matrix_new",
-                                      "cod_discount", "city", "client", "client_rate", "client_rate_details", "shipment_weight_ranges", "geo_area" })
+                                      "cod_discount", "city", "client_rate", "client_rate_details", "shipment_weight_ranges", "geo_area" })
                 X("delete from " + t);
             X("delete from cod_booking_detail where express_id = 505; delete from cod_items where express_id = 505; delete from cod_discount_booking_detail where cn_number like 'KH5%'; delete from cod_shipper where shipper_id = 70001");
             new CODHelper().AddCODCity(new List<CODCity> {
@@ -52,7 +52,7 @@ namespace DravoLio.Tests
             X(@"insert into cod_discount (Id, Client_Id, Shipment_Type_Id, Weight_Range_Id, Discount_Code, Discount_Title, Min_Value, Max_Value, Discount_Type, Discount_Local, Discount_Same_Zone, Discount_Diff_Zone, Region, City_Id, Lut, Is_Deleted, Discount_Calculation, Is_AddKg)
                 values (1, '999999', 28, 1, 'COD RETAIL 10', 'COD RETAIL 10', '0', '100000', 'RATE', 10, 10, 10, '', 28, 1, 0, 'WEIGHT', 0)");
             X("insert into city (City_id, City_name, parent_id, is_delete, city_short_code, province) values (1, 'KARACHI', 1, 0, 'KH', 'S'), (28, 'LAHORE', 28, 0, 'LH', 'P')");
-            X("insert into client (clnt_id, city_id, gst) values ('999999', 1, 0)");
+            X("update client set city_id = 1 where clnt_id = '999999'");   // the shipped cash client, in the city of its rates
             X("insert into client_rate (Client_Rate_Id, client_id, shipment_code_id, min_kg, city_id) values (1, '999999', 28, 0, 1)");
             X("insert into shipment_weight_ranges values (1, 28, 0, 1000)");
             X("insert into client_rate_details values (1, 1, 300, 5, 1)");

@@ -21,7 +21,7 @@ namespace DravoLio.Tests
 
         public DiscountBookingTests()
         {
-            foreach (var t in new[] { "city", "shipment_codes", "shipment_weight_ranges", "discount", "client", "client_rate", "client_rate_details", "geo_area", "Province_Gst", "zone_color", "Discount_Booking_Detail" })
+            foreach (var t in new[] { "city", "shipment_codes", "shipment_weight_ranges", "discount", "client_rate", "client_rate_details", "geo_area", "Province_Gst", "zone_color", "Discount_Booking_Detail" })
                 X("delete from " + t);
             X("delete from booking_info where cn_number like 'KH4%'");
             X(@"insert into city (City_id, City_name, country_id, parent_id, province_id, date_created, date_modified, user_id, olZone_id, codzone_id, lzone_id, is_delete, city_short_code, mcity_id, zone, province, zone_name)
@@ -30,7 +30,7 @@ namespace DravoLio.Tests
             X("insert into shipment_weight_ranges values (1,27,0,500)");
             X(@"insert into discount (Id, Client_Id, Shipment_Type_Id, Weight_Range_Id, Discount_Code, Discount_Title, Min_Value, Max_Value, Discount_Type, Discount_Local, Discount_Same_Zone, Discount_Diff_Zone, City_Id, Lut, Is_Deleted, Discount_Calculation)
                 values (1,'999999',27,1,'WT50','WEIGHT SAVER','0','100000','AMOUNT',50,40,30,0,1,0,'WEIGHT'), (2,'999999',27,1,'GOL10','GOLOOTLO DISCOUNT','0','100000','RATE',10,10,10,0,1,0,'CUPON')");
-            X("insert into client (clnt_id, city_id, gst) values ('999999',1,0)");
+            X("update client set city_id = 1 where clnt_id = '999999'");   // the shipped cash client, in the city of its rates
             X("insert into client_rate (client_id, shipment_code_id, min_kg, city_id) values ('999999',27,0,1)");
             X("insert into client_rate_details select client_rate_id, 1, 250, 5, 1 from client_rate");
             X("insert into geo_area values (5,'T','TOWN','Y')");

@@ -24,7 +24,7 @@ namespace DravoLio.Tests
 
         public IntlBookingTests()
         {
-            foreach (var t in new[] { "country_dravario", "ShippingCountries", "country", "products", "payment_modes", "currency", "dollar_rates", "client", "shipment_codes",
+            foreach (var t in new[] { "country_dravario", "ShippingCountries", "country", "products", "payment_modes", "currency", "dollar_rates", "shipment_codes",
                                       "shipment_weight_ranges", "geo_area", "client_rate", "client_rate_details", "additional_kg_rates", "Province", "Province_Gst", "Insurance",
                                       "invoice_type", "export_type", "intl_shipmentdetail", "intl_invoice", "intl_invoice_items", "VolWeight", "DRAVARIO_Response" })
                 X("delete from " + t);
@@ -36,7 +36,7 @@ namespace DravoLio.Tests
             X("insert into payment_modes (Id, Payment_Type, Short_Payment_Type, Mode_Type, Lut, Is_Deleted) values (1,'CASH','CASH','CASH',1,0)");
             X("insert into currency values (1,'PKR'), (2,'USD')");
             X("insert into dollar_rates values (EOMONTH(GETDATE()), 280.25)");
-            X("insert into client (clnt_id, clnt_name, city_id, gst) values ('999999','CASH',1,13)");
+            X("update client set city_id = 1 where clnt_id = '999999'");   // the shipped cash client, in the city of its rates
             X("insert into shipment_codes (shipment_code_id, shipment_type, code) values (6,'NON DOCUMENTS','ND'), (7,'DOCUMENTS','D')");
             X("insert into shipment_weight_ranges values (1,6,0,5000), (2,7,0,2000)");
             X("insert into geo_area values (3,'Z3','ZONE 3','Y')");

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>J1/J2: frmMain's Booking and Manual Booking items open frmSalesPoint; it prices from the local rate tables, saves and prints.</summary>
+    /// <summary>J1/J2: frmMain's Booking and Manual Booking items open frmSalesPoint; it prices from the tariff frmMain's Updates bring, saves and prints.</summary>
     [Collection("db")]
     public class SalesPointTests
     {
@@ -27,31 +27,18 @@ namespace DravoLio.Tests
 
         public SalesPointTests()
         {
-            foreach (var t in new[] { "city", "client", "shipment_codes", "shipment_weight_ranges", "geo_area", "zone_color", "client_rate", "client_rate_details", "additional_kg_rates", "insurance", "Province_Gst", "vas", "osa_rate_detail", "Mtd_Commision", "Vas_Booking_Detail", "VolWeight" })
+            foreach (var t in new[] { "Vas_Booking_Detail", "VolWeight" })
                 X("delete from " + t);
             X("delete from booking_info where status = 'CB' or cn_number like 'KH4%'");
-            X(@"insert into city (City_id, City_name, country_id, parent_id, province_id, date_created, date_modified, user_id, olZone_id, codzone_id, lzone_id, is_delete, city_short_code, mcity_id, zone, overland_zone, province, zone_name, City_Status)
-                values (1,'KARACHI',1,1,2,getdate(),getdate(),1,0,0,1,0,'KH',0,'S','OS','S','SOUTH','ACTIVE'), (2,'LAHORE',1,2,1,getdate(),getdate(),1,0,0,2,0,'LH',0,'C','OC','P','CENTRAL','ACTIVE')");
-            X("insert into client (clnt_id, clnt_name, clnt_status_code, city_id, gst) values ('999999','CASH CLIENT','ACTIVE',1,13)");
-            X("insert into shipment_codes (shipment_code_id, shipment_type, code, geo_area_type, units, additional_kg_box, local_rates_apply, rate_calculation, min_kg, Is_Rms, Is_International) values (40,'OVERNIGHT','ON','OVERNIGHT','KG',1,1,'WEIGHT',0,1,0)");
-            X("insert into shipment_weight_ranges values (401,40,0,500), (402,40,501,1000)");
-            X("insert into geo_area values (11,'S','SAME ZONE','Y'), (12,'C','CENTRAL','Y')");
-            X("insert into zone_color (shipment_type_id, city_id, client_id, color_zone) values (40,1,'999999','S'), (40,2,'999999','C')");
-            X("SET IDENTITY_INSERT client_rate ON; insert into client_rate (Client_Rate_Id, client_id, shipment_code_id, min_kg, city_id) values (4001,'999999',40,0,1); SET IDENTITY_INSERT client_rate OFF");
-            X("insert into client_rate_details values (4001,401,150,11,1), (4001,402,200,11,1), (4001,401,250,12,1), (4001,402,300,12,1)");
-            X("insert into additional_kg_rates values (4001,100,11,1), (4001,120,12,1)");
-            X("insert into insurance values (5000,2,'2024-01-01','2099-12-31',1,1,2)");
-            X("insert into Province_Gst values ('S',13,'2024-01-01','2099-12-31')");
-            X("insert into vas values (1,'FRAGILE',40,'FRAGILE HANDLING','FRG','2099-12-31',50,75,100,'0',0,0,0,'FIXED','AMOUNT')");
-            X("insert into osa_rate_detail values (1,1,12,0,500,300,100,500)");
-            X("insert into Mtd_Commision (Id, Product_name, Commision_calculation, Shipment_type_id, Commision, Min_value, Max_value, City_id, Is_deleted) values (1,'OVERNIGHT','PERCENT',40,'5',0,100000,1,0)");
+            // TODO books: frmDownload
             X("insert into booking_info (cn_number, status, book_type_code, station_id, lut) values ('KH400000001','CB','CASH','1',1), ('KH400000002','CB','CASH','1',1)");
         }
 
-        /// <summary>Opens the sale point through frmMain's menu item, lets drive fill and press it (message boxes closed, slip dialog answered Yes), returns the message texts.</summary>
+        /// <summary>Runs frmMain's Updates, opens the sale point through frmMain's menu item, lets drive fill and press it (message boxes closed, slip dialog answered Yes), returns the message texts.</summary>
         static List<string> Run(string menuItem, Action<frmSalesPoint> drive)
         {
             var main = SyncTests.Main();
+            SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateRates", "UpdateVas", "updateOSARates" }) main.GetType().GetMethod(job).Invoke(main, null); });
             comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "S"; comFunction.Origin_city_id = "1"; comFunction.U_Name = "clerk";
             var msgs = new List<string>();
             frmSalesPoint sp = null;
@@ -104,7 +91,7 @@ namespace DravoLio.Tests
         static void Save(frmSalesPoint f)
         {
             F<Button>(f, "cmd_Save").PerformClick();
-            for (int i = 0; i < 150 && F<TextBox>(f, "txt_Amount").Text != "0"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+            for (int i = 0; i < 150 && F<TextBox>(f, "txt_Weight").Text != "0.25"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
         }
 
         [Fact]
@@ -126,12 +113,12 @@ namespace DravoLio.Tests
                 next = F<TextBox>(f, "txt_cnno").Text;
             });
             Assert.Equal("400-000-001", cn);
-            Assert.Equal("420.00 200 100.00 720.00", priced);   // 1.5 kg volumetric: 300 + 1 kg x 120, insurance 2% of 10000, VAS 100
+            Assert.Equal("340.00 300 100.00 740.00", priced);   // OVERNIGHT 17 to LAHORE, 1.5 kg volumetric: distance tariff 340 a piece, insurance 3% of 10000, VAS 100
             Assert.Equal("400-000-002", next);
             var bk = Q("select status, is_manual, amount, gst, net_amount, dim_weight, name_to from booking_info where cn_number='KH400000001'").Rows[0];
             Assert.Equal("RC", bk["status"]);
             Assert.Equal(0, Convert.ToInt32(bk["is_manual"]));
-            Assert.Equal(new[] { 720m, 83m, 637m, 1500m }, new[] { bk["amount"], bk["gst"], bk["net_amount"], bk["dim_weight"] }.Select(Convert.ToDecimal));
+            Assert.Equal(new[] { 740m, 85m, 655m, 1500m }, new[] { bk["amount"], bk["gst"], bk["net_amount"], bk["dim_weight"] }.Select(Convert.ToDecimal));
             Assert.Equal("FRG", Q("select vas_code from Vas_Booking_Detail where cn_number='KH400000001'").Rows[0][0]);
             Assert.Equal(1.5, Convert.ToDouble(Q("select VolWeight from VolWeight where cn='KH400000001'").Rows[0][0]));
             string slip = Directory.GetFiles(printed).Except(before).Select(File.ReadAllText).Single(t => t.Contains("KH400000001"));
@@ -155,7 +142,7 @@ namespace DravoLio.Tests
             Assert.True(valid);
             var bk = Q("select status, is_manual, book_type_code, rate, amount from booking_info where cn_number='KH400000009'").Rows[0];
             Assert.Equal(new object[] { "RC", 1, "CASH" }, new[] { bk["status"], Convert.ToInt32(bk["is_manual"]), bk["book_type_code"] });
-            Assert.Equal(new[] { 250m, 450m }, new[] { bk["rate"], bk["amount"] }.Select(Convert.ToDecimal));
+            Assert.Equal(new[] { 250m, 550m }, new[] { bk["rate"], bk["amount"] }.Select(Convert.ToDecimal));
         }
 
         [Fact]

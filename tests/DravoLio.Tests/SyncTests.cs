@@ -34,7 +34,7 @@ namespace DravoLio.Tests
         /// <summary>frmMain as a login leaves it (its timers stopped, so only the job under test runs).</summary>
         internal static frmMain Main()
         {
-            comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KHI";
+            comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KH";
             comFunction.Express_Id = 101; comFunction.ExpressName = "KHI Express Centre"; comFunction.U_Id = "1"; comFunction.user_employee_no = 9001;
             var main = new frmMain();
             foreach (var t in new[] { "TimerWork", "timerAWB", "timerAlert" }) ((Timer)Field(main, t)).Enabled = false;
