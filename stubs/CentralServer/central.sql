@@ -103,6 +103,20 @@ INSERT IGNORE INTO client_rate_details VALUES (1, 31, 31, 1, 200, '1', 1), (2, 3
 CREATE TABLE IF NOT EXISTS additional_kg_rates (Add_Kg_Id BIGINT PRIMARY KEY, Client_Rate_Id BIGINT NOT NULL, Rate DECIMAL(10,2) NOT NULL, Geo_Area_Id INT NOT NULL, City_id VARCHAR(5) NOT NULL);
 INSERT IGNORE INTO additional_kg_rates VALUES (1, 31, 100, 1, '1'), (2, 31, 120, 2, '1'), (3, 31, 140, 3, '1'), (4, 32, 100, 1, '2');
 
+-- International (FrmIntl): products 6 (non documents, priced in rupees) and 7 (documents, in dollars) beside 4, zone areas
+-- named as dravario_country's zones, the cash client's rates from KARACHI to each zone (a slab to 500 g, then per 500 g).
+INSERT IGNORE INTO shipment_type (Shipment_Code_Id, Shipment_Type, Code, Geo_Area_Type, Rate_Calculation, Is_International) VALUES
+  (6, 'EXPRESS WORLDWIDE NON DOC', 'ND', 'INTERNATIONAL', 'WEIGHT', 1), (7, 'EXPRESS WORLDWIDE DOC', 'DX', 'INTERNATIONAL', 'WEIGHT', 1);
+INSERT IGNORE INTO weight_range VALUES (61, 6, 0, 500), (71, 7, 0, 500);
+INSERT IGNORE INTO geo_area VALUES (61, 61, 'ZA', 'A', 'Y', 1), (62, 62, 'ZB', 'B', 'Y', 1), (63, 63, 'ZD', 'D', 'Y', 1), (64, 64, 'ZE', 'E', 'Y', 1);
+INSERT IGNORE INTO client_rate VALUES (41, '999999', 4, 0, '1', 1), (61, '999999', 6, 0, '1', 1), (71, '999999', 7, 0, '1', 1);
+INSERT IGNORE INTO client_rate_details VALUES (4101, 41, 41, 61, 20, '1', 1), (4102, 41, 41, 62, 25, '1', 1), (4103, 41, 41, 63, 30, '1', 1), (4104, 41, 41, 64, 35, '1', 1),
+  (6101, 61, 61, 61, 4000, '1', 1), (6102, 61, 61, 62, 5000, '1', 1), (6103, 61, 61, 63, 6000, '1', 1), (6104, 61, 61, 64, 7000, '1', 1),
+  (7101, 71, 71, 61, 15, '1', 1), (7102, 71, 71, 62, 18, '1', 1), (7103, 71, 71, 63, 22, '1', 1), (7104, 71, 71, 64, 25, '1', 1);
+INSERT IGNORE INTO additional_kg_rates VALUES (4101, 41, 5, 61, '1'), (4102, 41, 6, 62, '1'), (4103, 41, 8, 63, '1'), (4104, 41, 9, 64, '1'),
+  (6101, 61, 1000, 61, '1'), (6102, 61, 1200, 62, '1'), (6103, 61, 1400, 63, '1'), (6104, 61, 1500, 64, '1'),
+  (7101, 71, 4, 61, '1'), (7102, 71, 5, 62, '1'), (7103, 71, 6, 63, '1'), (7104, 71, 7, 64, '1');
+
 CREATE TABLE IF NOT EXISTS alert (Alert_Id INT PRIMARY KEY, Alert_Text VARCHAR(200) NOT NULL, Alert_Type VARCHAR(20) NOT NULL, Status TINYINT NOT NULL, Express_Id INT NOT NULL, Station_Id INT NOT NULL);
 INSERT IGNORE INTO alert VALUES (1, 'Please upload pending consignments before day end.', 'INFO', 1, 101, 1), (2, 'Old notice', 'INFO', 0, 101, 1);
 
