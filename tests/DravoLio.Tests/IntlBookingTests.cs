@@ -162,7 +162,7 @@ namespace DravoLio.Tests
             F<Button>(inv, "btnOk").PerformClick();
         }
 
-        static DataRow Shipment(string cn) => Q($"select product, weight, AmountPkr, rcv_city, rcv_zip_code, IsVoid from intl_shipmentdetail where cn_number='{cn}'").Rows.Cast<DataRow>().Single();
+        static DataRow Shipment(string cn) => Q($"select AmountPkr, rcv_city, rcv_zip_code, IsVoid from intl_shipmentdetail where cn_number='{cn}'").Rows.Cast<DataRow>().Single();
 
         [Fact]
         public void Parcel_to_New_York_with_a_two_item_invoice_is_priced_saved_printed_and_edited_from_the_list()
