@@ -29,16 +29,15 @@ namespace DravoLio.Tests
         {
             foreach (var t in new[] { "Vas_Booking_Detail", "VolWeight" })
                 X("delete from " + t);
-            X("delete from booking_info where status = 'CB' or cn_number like 'KH4%'");
-            // TODO books: frmDownload
-            X("insert into booking_info (cn_number, status, book_type_code, station_id, lut) values ('KH400000001','CB','CASH','1',1), ('KH400000002','CB','CASH','1',1)");
+            X("delete from booking_info where cn_number like 'KH4%'");
         }
 
-        /// <summary>Runs frmMain's Updates, opens the sale point through frmMain's menu item, lets drive fill and press it (message boxes closed, slip dialog answered Yes), returns the message texts.</summary>
+        /// <summary>Runs frmMain's Updates and the CN books' download, opens the sale point through frmMain's menu item, lets drive fill and press it (message boxes closed, slip dialog answered Yes), returns the message texts.</summary>
         static List<string> Run(string menuItem, Action<frmSalesPoint> drive)
         {
             var main = SyncTests.Main();
             SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateRates", "UpdateVas", "updateOSARates" }) main.GetType().GetMethod(job).Invoke(main, null); });
+            SyncTests.Download(main);
             comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "S"; comFunction.Origin_city_id = "1"; comFunction.U_Name = "clerk";
             var msgs = new List<string>();
             frmSalesPoint sp = null;
@@ -70,9 +69,9 @@ namespace DravoLio.Tests
             return msgs;
         }
 
-        static void Fill(frmSalesPoint f, string consigneeAddress)
+        static void Fill(frmSalesPoint f, string consigneeAddress, int city = 2)
         {
-            F<ComboBox>(f, "cmb_City").SelectedValue = 2;
+            F<ComboBox>(f, "cmb_City").SelectedValue = city;
             Valid(f, "cmb_City_Validating1", "cmb_City");
             F<TextBox>(f, "txt_Weight").Text = "0.5";
             Valid(f, "txt_Weight_Validating", "txt_Weight");
@@ -99,30 +98,39 @@ namespace DravoLio.Tests
         {
             string printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
             var before = Directory.Exists(printed) ? Directory.GetFiles(printed) : new string[0];
-            string cn = null, priced = null, next = null;
+            string cn = null, priced = null;
+            var others = new List<string>();
             Run("BookingToolStripMenuItem_Click", f =>
             {
-                cn = F<TextBox>(f, "txt_cnno").Text;
                 Fill(f, "House 12, Street 4, Model Town Lahore");
+                cn = "KH" + F<TextBox>(f, "txt_cnno").Text.Replace("-", "");
                 F<ComboBox>(f, "cmb_vas").SelectedValue = 1;
                 F<Button>(f, "btnAddVas").PerformClick();
                 f.VolumetricWeights = new List<VolumetricWeight> { new VolumetricWeight(30, 20, 10) { ActWeight = 0.5 } };
                 Valid(f, "txt_VWeight_Validating", "txt_VWeight");
                 priced = F<TextBox>(f, "txt_Rate").Text + " " + F<TextBox>(f, "txt_InsAmount").Text + " " + F<TextBox>(f, "txt_Extra").Text + " " + F<TextBox>(f, "txt_Amount").Text;
                 Save(f);
-                next = F<TextBox>(f, "txt_cnno").Text;
+                foreach (int city in new[] { 1, 3 })
+                {
+                    Fill(f, "House 12, Street 4, Clifton Block 5, Karachi", city);
+                    others.Add("KH" + F<TextBox>(f, "txt_cnno").Text.Replace("-", ""));
+                    Save(f);
+                }
             });
-            Assert.Equal("400-000-001", cn);
+            Assert.Matches("^KH1000000[0-9][0-9]$", cn);
             Assert.Equal("340.00 300 100.00 740.00", priced);   // OVERNIGHT 17 to LAHORE, 1.5 kg volumetric: distance tariff 340 a piece, insurance 3% of 10000, VAS 100
-            Assert.Equal("400-000-002", next);
-            var bk = Q("select status, is_manual, amount, gst, net_amount, dim_weight, name_to from booking_info where cn_number='KH400000001'").Rows[0];
+            var bk = Q($"select status, is_manual, amount, gst, net_amount, dim_weight, name_to from booking_info where cn_number='{cn}'").Rows[0];
             Assert.Equal("RC", bk["status"]);
             Assert.Equal(0, Convert.ToInt32(bk["is_manual"]));
             Assert.Equal(new[] { 740m, 85m, 655m, 1500m }, new[] { bk["amount"], bk["gst"], bk["net_amount"], bk["dim_weight"] }.Select(Convert.ToDecimal));
-            Assert.Equal("FRG", Q("select vas_code from Vas_Booking_Detail where cn_number='KH400000001'").Rows[0][0]);
-            Assert.Equal(1.5, Convert.ToDouble(Q("select VolWeight from VolWeight where cn='KH400000001'").Rows[0][0]));
-            string slip = Directory.GetFiles(printed).Except(before).Select(File.ReadAllText).Single(t => t.Contains("KH400000001"));
+            Assert.Equal("FRG", Q($"select vas_code from Vas_Booking_Detail where cn_number='{cn}'").Rows[0][0]);
+            Assert.Equal(1.5, Convert.ToDouble(Q($"select VolWeight from VolWeight where cn='{cn}'").Rows[0][0]));
+            string slip = Directory.GetFiles(printed).Except(before).Select(File.ReadAllText).Single(t => t.Contains(cn));
             Assert.Contains("LAHORE", slip);
+            // KARACHI on the local series, ISLAMABAD on the next cash number: 0.5 kg at 150 / 250, insurance 300
+            Assert.Matches("^KH2000000[0-9][0-9]$", others[0]);
+            Assert.Equal(long.Parse(cn.Substring(2)) + 1, long.Parse(others[1].Substring(2)));
+            Assert.Equal(new[] { "1 450.00", "3 550.00" }, others.Select(o => string.Join(" ", Q($"select dest_city_id, amount from booking_info where status = 'RC' and cn_number = '{o}'").Rows[0].ItemArray)));
         }
 
         [Fact]
@@ -135,15 +143,16 @@ namespace DravoLio.Tests
                 var cols = lines[h].Split('\t').ToList(); var row = lines[h + 1].Split('\t');
                 return new[] { row[cols.IndexOf("gst_val")], row[cols.IndexOf("payable_amount")] };
             };
-            string booked = ReportsTests.Printed(() => Run("BookingToolStripMenuItem_Click", f => { Fill(f, "House 12, Street 4, Model Town Lahore"); Save(f); })).Single();
+            string cn = null;
+            string booked = ReportsTests.Printed(() => Run("BookingToolStripMenuItem_Click", f => { Fill(f, "House 12, Street 4, Model Town Lahore"); cn = "KH" + F<TextBox>(f, "txt_cnno").Text.Replace("-", ""); Save(f); })).Single();
             string[] reprint = null;
             ReportsTests.Menu<FrmAwbPrint>("printAWBToolStripMenuItem", f =>
             {
-                F<TextBox>(f, "txtCN").Text = "KH400000001";
+                F<TextBox>(f, "txtCN").Text = cn;
                 F<Button>(f, "btnShow").PerformClick();
                 reprint = ReportsTests.Printed(() => F<Button>(f, "btnPrint").PerformClick());
             });
-            Assert.Equal(new[] { "13%       52.00", "450.00" }, values(booked));
+            Assert.Equal(new[] { "13%       63.00", "550.00" }, values(booked));
             Assert.Equal(values(booked), values(reprint.Single()));
         }
 
@@ -170,9 +179,10 @@ namespace DravoLio.Tests
         [Fact]
         public void A_short_consignee_address_is_refused_and_nothing_is_saved()
         {
-            var msgs = Run("BookingToolStripMenuItem_Click", f => { Fill(f, "Model Town, Lahore"); F<Button>(f, "cmd_Save").PerformClick(); });
+            string cn = null;
+            var msgs = Run("BookingToolStripMenuItem_Click", f => { Fill(f, "Model Town, Lahore"); cn = "KH" + F<TextBox>(f, "txt_cnno").Text.Replace("-", ""); F<Button>(f, "cmd_Save").PerformClick(); });
             Assert.Contains(msgs, m => m.Contains("Minimum Consignee Address Required 25 length"));
-            Assert.Equal("CB", Q("select status from booking_info where cn_number='KH400000001'").Rows[0][0]);
+            Assert.Equal("CB", Q($"select status from booking_info where cn_number='{cn}'").Rows[0][0]);
         }
 
         [Fact]
@@ -181,7 +191,7 @@ namespace DravoLio.Tests
             var valid = new List<bool>();
             var msgs = Run("manualBookingToolStripMenuItem_Click", f =>
             {
-                foreach (var cn in new[] { "40000", "400000002" })
+                foreach (var cn in new[] { "40000", new BookingHelper().GetMaxCN("CASH") })
                 {
                     F<TextBox>(f, "txt_cnno").Text = cn;
                     valid.Add(Valid(f, "txt_cnno_Validating_1", "txt_cnno"));

@@ -171,22 +171,23 @@ namespace DravoLio.Tests
         [Fact]
         public void Download_brings_the_express_centres_consignment_books_and_a_withdrawn_one_goes()
         {
-            Exec("delete from booking_info where status in ('CB','UD'); delete from cod_booking_detail where status in ('CB','UD')");
             using (var main = Main())
                 Assert.Contains("Download completed.", string.Join("|", Download(main)));
-            Assert.Equal("100000001", new BookingHelper().GetMaxCN("CASH"));
-            Assert.Equal("800000001", new BookingHelper().GetMaxCN("DETAIN"));
+            string cash = new BookingHelper().GetMaxCN("CASH");
+            Assert.Matches("^1000000[0-9][0-9]$", cash);
+            Assert.Matches("^8000000[0-9][0-9]$", new BookingHelper().GetMaxCN("DETAIN"));
             Assert.Equal("0", Scalar("select count(*) from booking_info where cn_number like 'LH%'"));
-            Assert.Equal("910000001", new CODBookingHelper().GetMaxCodCN("DETAIN", 101));
+            Assert.Matches("^9100000[0-9][0-9]$", new CODBookingHelper().GetMaxCodCN("DETAIN", 101));
             Assert.Equal("0", Scalar("select count(*) from cod_booking_detail where cn_number in ('KH900000099', 'LH900000001')"));
 
-            Central("insert into central.cn_book values ('KH100000001', 'CASH', 'DL', 9999, '1', '1', 101, 'KHI Express Centre') on duplicate key update Status = 'DL', LUT = 9999");
+            Central($"update central.cn_book set Status = 'DL', LUT = 9999 where CN_NUMBER = 'KH{cash}'");
             try
             {
                 using (var main = Main()) Download(main);
-                Assert.Equal("100000002", new BookingHelper().GetMaxCN("CASH"));
+                Assert.Equal("0", Scalar($"select count(*) from booking_info where cn_number = 'KH{cash}'"));
+                Assert.Equal(long.Parse(cash) + 1, long.Parse(new BookingHelper().GetMaxCN("CASH")));
             }
-            finally { Central("update central.cn_book set Status = 'CB', LUT = 1 where CN_NUMBER = 'KH100000001'"); }
+            finally { Central($"update central.cn_book set Status = 'CB', LUT = 0 where CN_NUMBER = 'KH{cash}'"); }
         }
 
         [Fact]
