@@ -3,6 +3,7 @@
 # Usage: stubs/mariadb.sh start|stop
 # Env: MARIADB_DIR (default <repo>/run/mariadb), MARIADB_PORT (default 3306).
 # Root has an empty password (usable over TCP from 127.0.0.1) and the socket $MARIADB_DIR/mariadb.sock.
+# It listens on 127.0.0.1 and ::1 (billing-db.example, see services.sh).
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 DIR=${MARIADB_DIR:-$ROOT/run/mariadb}
@@ -23,7 +24,7 @@ start)
   fi
   mariadbd --no-defaults $USER_OPT --datadir="$DIR/data" --socket="$SOCK" \
     --pid-file="$DIR/mariadbd.pid" --log-error="$DIR/error.log" \
-    --bind-address=127.0.0.1 --port="$PORT" --skip-name-resolve \
+    --bind-address=127.0.0.1,::1 --port="$PORT" --skip-name-resolve \
     --sql-mode=NO_ENGINE_SUBSTITUTION --lower-case-table-names=1 --old-mode=NO_NULL_COLLATION_IDS \
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
     --max-allowed-packet=64M --innodb-buffer-pool-size=64M >/dev/null 2>&1 &

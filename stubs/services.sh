@@ -15,9 +15,12 @@ CENTRAL=$ROOT/stubs/CentralServer/bin/Debug/net10.0/CentralServer.dll
 case "$1" in
 start)
   # the code pings www.google.com to tell whether it is online: answered on this machine
-  for h in db.example db.courier.example billing-db.example dbserver.example www.google.com google.com; do
+  for h in db.example db.courier.example dbserver.example www.google.com google.com; do
     grep -q " $h\$" /etc/hosts || echo "127.0.0.1 $h" >> /etc/hosts
   done
+  # billing-db.example on ::1: MariaDB sees its client as root@::1, an account of its own (setup-db.sh)
+  grep -q "^::1 billing-db.example\$" /etc/hosts || { grep -v " billing-db.example\$" /etc/hosts > "$RUN/hosts"
+    echo "::1 billing-db.example" >> "$RUN/hosts"; cat "$RUN/hosts" > /etc/hosts; rm -f "$RUN/hosts"; }
   mkdir -p "$RUN/lib" && gcc -shared -fPIC -O2 -o "$RUN/lib/libwininet.so" "$ROOT/stubs/wininet/wininet.c"
   sh "$ROOT/stubs/mariadb.sh" start
   DB_SOCKET=$MARIADB_DIR/mariadb.sock sh "$ROOT/stubs/CentralServer/setup-db.sh" >/dev/null

@@ -3,11 +3,12 @@
 #  - central: what the web-service stand-in serves and stores (central.sql); account central/central
 #  - the central MySQL databases the program reaches directly (elrolia, elrolia_int, elrolia_billing,
 #    elrolia_ref) with the accounts its connection strings name: root with the passwords
-#    YOUR_DB_PASSWORD, YOUR_PASSWORD and <db-password>, all accepted for root@127.0.0.1 next to the empty
-#    password stubs/mariadb.sh gives it (MySql.Data 6.9 manages the first two only; <db-password> has no
-#    caller). GlobalVariables.TeldefenServerconnString should use root / YOUR_DB_PASSWORD.
-# The host names db.example, db.courier.example, billing-db.example, dbserver.example must resolve to
-# 127.0.0.1 (/etc/hosts) and MariaDB must listen on 3306 there, since the code names no port.
+#    YOUR_DB_PASSWORD and YOUR_PASSWORD, both accepted for root@127.0.0.1 next to the empty password
+#    stubs/mariadb.sh gives it (MySql.Data 6.9 manages the first two only), and root / <db-password>
+#    (DollarRateHelper) as root@::1, since services.sh maps billing-db.example to ::1.
+#    GlobalVariables.TeldefenServerconnString should use root / YOUR_DB_PASSWORD.
+# The host names db.example, db.courier.example, dbserver.example must resolve to 127.0.0.1 and
+# billing-db.example to ::1 (/etc/hosts) and MariaDB must listen on 3306 there, since the code names no port.
 # Env: DB_SOCKET (preferred) or DB_HOST (127.0.0.1) + DB_PORT (3306); DB_USER (root), DB_PASSWORD ('').
 set -e
 cd "$(dirname "$0")"
@@ -23,8 +24,9 @@ CREATE USER IF NOT EXISTS 'root'@'127.0.0.1';
 -- MySql.Data 6.9 follows one authentication switch only: its passwords come first, in the order of use
 -- (MySqlConnector and the mariadb client follow any number of switches).
 ALTER USER 'root'@'127.0.0.1' IDENTIFIED VIA mysql_native_password USING PASSWORD('YOUR_DB_PASSWORD')
-  OR mysql_native_password USING PASSWORD('YOUR_PASSWORD') OR mysql_native_password USING PASSWORD('')
-  OR mysql_native_password USING PASSWORD('<db-password>');
+  OR mysql_native_password USING PASSWORD('YOUR_PASSWORD') OR mysql_native_password USING PASSWORD('');
+CREATE USER IF NOT EXISTS 'root'@'::1';
+ALTER USER 'root'@'::1' IDENTIFIED BY '<db-password>';
 -- MySql.Data 6.9 fails on the NULL collation ids of SHOW COLLATION (MariaDB >= 10.10) without this
 -- (better still: start mariadbd with --old-mode=NO_NULL_COLLATION_IDS).
 SET GLOBAL old_mode = CONCAT_WS(',', NULLIF(@@global.old_mode, ''), 'NO_NULL_COLLATION_IDS');
@@ -34,6 +36,7 @@ CREATE DATABASE IF NOT EXISTS elrolia CHARACTER SET utf8mb4;
 CREATE DATABASE IF NOT EXISTS elrolia_int CHARACTER SET utf8mb4;
 CREATE DATABASE IF NOT EXISTS elrolia_billing CHARACTER SET utf8mb4;
 CREATE DATABASE IF NOT EXISTS elrolia_ref CHARACTER SET utf8mb4;
+GRANT SELECT ON elrolia_billing.* TO 'root'@'::1';
 GRANT SELECT ON elrolia.* TO 'central'@'127.0.0.1';
 GRANT SELECT ON elrolia.* TO 'central'@'localhost';
 
