@@ -46,12 +46,12 @@ INSERT IGNORE INTO overland_zone VALUES ('OS', '1', 'KARACHI', 'A', '', 1), ('OS
 
 CREATE TABLE IF NOT EXISTS province (Province_Id VARCHAR(5) PRIMARY KEY, Province_Name VARCHAR(40) NOT NULL, Province_Short_Name VARCHAR(10) NOT NULL,
   Province_Code VARCHAR(10) NOT NULL, Province_Address VARCHAR(100) NOT NULL DEFAULT '');
-INSERT IGNORE INTO province VALUES ('1', 'PUNJAB', 'PB', 'PRA', 'Lahore'), ('2', 'SINDH', 'SD', 'SRB', 'Karachi'), ('3', 'CAPITAL', 'ICT', 'FBR', 'Islamabad');
+INSERT IGNORE INTO province VALUES ('1', 'PUNJAB', 'PB', 'P', 'Lahore'), ('2', 'SINDH', 'SD', 'S', 'Karachi'), ('3', 'CAPITAL', 'ICT', 'C', 'Islamabad');
 
 CREATE TABLE IF NOT EXISTS gst_province (City_Id INT PRIMARY KEY, City_Name VARCHAR(60) NOT NULL, Province_Id VARCHAR(5) NOT NULL, Province VARCHAR(40) NOT NULL,
   Province_Short_Name VARCHAR(10) NOT NULL, Gst INT NOT NULL, Effect_From VARCHAR(20) NOT NULL, Effect_To VARCHAR(20) NOT NULL, Sync INT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO gst_province VALUES (1, 'KARACHI', '2', 'SINDH', 'SD', 13, '2024-01-01', '2030-12-31', 1), (2, 'LAHORE', '1', 'PUNJAB', 'PB', 16, '2024-01-01', '2030-12-31', 1),
-  (3, 'ISLAMABAD', '3', 'CAPITAL', 'ICT', 16, '2024-01-01', '2030-12-31', 1);
+INSERT IGNORE INTO gst_province VALUES (1, 'KARACHI', '2', 'S', 'SD', 13, '2024-01-01', '2030-12-31', 1), (2, 'LAHORE', '1', 'P', 'PB', 16, '2024-01-01', '2030-12-31', 1),
+  (3, 'ISLAMABAD', '3', 'C', 'ICT', 16, '2024-01-01', '2030-12-31', 1);
 
 CREATE TABLE IF NOT EXISTS dollar_rate (id INT AUTO_INCREMENT PRIMARY KEY, Rate DECIMAL(10,2) NOT NULL, RMonth VARCHAR(10) NOT NULL);
 INSERT IGNORE INTO dollar_rate VALUES (1, 278.50, DATE_FORMAT(CURDATE() - INTERVAL 1 MONTH, '%Y-%m-01')), (2, 280.25, DATE_FORMAT(CURDATE(), '%Y-%m-01'));
@@ -170,7 +170,7 @@ REPLACE INTO mtd_refund VALUES ('11000000001', 1, 'MTD1030', '2025-01-10', 300, 
 
 CREATE TABLE IF NOT EXISTS nts (Nts_Id INT PRIMARY KEY, Nts_Code VARCHAR(10) NOT NULL, Nts_Name VARCHAR(60) NOT NULL, Nts_Address VARCHAR(100) NOT NULL, Nts_Mobile VARCHAR(15) NOT NULL,
   Nts_Phone VARCHAR(15) NOT NULL, Nts_Cnic VARCHAR(15) NOT NULL, Nts_Ntn VARCHAR(15) NOT NULL, Nts_Email VARCHAR(60) NOT NULL, Nts_City VARCHAR(30) NOT NULL, Lut DOUBLE NOT NULL DEFAULT 1, Is_Deleted INT NOT NULL DEFAULT 0);
-INSERT IGNORE INTO nts VALUES (1, 'NTS01', 'Sample Testing Service', 'Main Road', '03000000002', '0210000000', '4210100000002', '1234567', 'nts@example.invalid', 'KARACHI', 1, 0);
+INSERT IGNORE INTO nts VALUES (1, 'NTS01', 'Sample Testing Service', 'Main Road', '03000000002', '0210000000', '4210100000002', '1234567', 'nts@example.invalid', '1', 1, 0);
 
 CREATE TABLE IF NOT EXISTS discount (Id INT PRIMARY KEY, CN_Number VARCHAR(12) NOT NULL DEFAULT '', Discount_Id INT NOT NULL, Client_Id VARCHAR(10) NOT NULL DEFAULT '999999', Shipment_Type_Id INT NOT NULL,
   Weight_Range_Id INT NOT NULL, Min_Weight INT NOT NULL, Max_Weight INT NOT NULL, Discount_Code VARCHAR(20) NOT NULL, Discount_Title VARCHAR(60) NOT NULL, Discount_Detail VARCHAR(100) NOT NULL DEFAULT '',
@@ -247,14 +247,15 @@ CREATE TABLE IF NOT EXISTS noncore_product (Product_Id INT PRIMARY KEY, Vendor_I
   Staff_Incentive DOUBLE NOT NULL DEFAULT 0, NC_Type VARCHAR(20) NOT NULL, Start_Date VARCHAR(20) NOT NULL DEFAULT '2024-01-01', End_Date VARCHAR(20) NOT NULL DEFAULT '2030-12-31',
   Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO noncore_product (Product_Id, Vendor_Id, Vendor_Name, Product_Code, Product_Name, Booking_Type, Unit_Price, Tax_Rate1, Leopard_Share_Rate, NC_Type) VALUES
-  (1, 1, 'Sample Attestation Office', 'DEG', 'Degree Attestation', 'ATTESTATION', 1500, 13, 20, 'ATTEST'),
+  (1, 1, 'Sample Attestation Office', 'DEG', 'Degree Attestation Forward', 'ATTEST', 1500, 13, 20, 'ATTEST'),
   (2, 2, 'Sample Utility Company', 'BILL', 'Bill Collection', 'NONCORE', 0, 0, 1, 'NONCORE');
-CREATE TABLE IF NOT EXISTS noncore_doc (Doc_Id INT PRIMARY KEY, Prod_Id INT NOT NULL DEFAULT 0, Doc_Name VARCHAR(60) NOT NULL, Lut BIGINT NOT NULL DEFAULT 1, Is_Required INT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO noncore_doc VALUES (1, 0, 'DEGREE', 1, 1), (2, 0, 'TRANSCRIPT', 1, 0), (3, 0, 'CNIC COPY', 1, 1), (11, 1, 'DEGREE', 1, 1), (12, 1, 'CNIC COPY', 1, 1);
+CREATE TABLE IF NOT EXISTS noncore_doc (Doc_Id INT NOT NULL, Prod_Id INT NOT NULL DEFAULT 0, Doc_Name VARCHAR(60) NOT NULL, Lut BIGINT NOT NULL DEFAULT 1, Is_Required INT NOT NULL DEFAULT 1,
+  PRIMARY KEY (Doc_Id, Prod_Id));
+INSERT IGNORE INTO noncore_doc VALUES (1, 0, 'DEGREE', 1, 1), (2, 0, 'TRANSCRIPT', 1, 0), (3, 0, 'CNIC COPY', 1, 1), (1, 1, 'DEGREE', 1, 1), (2, 1, 'TRANSCRIPT', 1, 0), (3, 1, 'CNIC COPY', 1, 1);
 CREATE TABLE IF NOT EXISTS noncore_rate (NC_Rate_Id INT PRIMARY KEY, Vendor_Id INT NOT NULL, Vendor_Name INT NOT NULL DEFAULT 0, Product_Id INT NOT NULL, Product_Name VARCHAR(60) NOT NULL,
   Local_Rate INT NOT NULL, Same_Zone_Rate INT NOT NULL, Diff_Zone_Rate INT NOT NULL, Calculation_Type VARCHAR(20) NOT NULL, Is_Two_Way INT NOT NULL DEFAULT 0, Shipment_Type_Id INT NOT NULL,
-  Weight_Range_Id INT NOT NULL, Min_Value INT NOT NULL, Max_Value DOUBLE NOT NULL, Is_AddKg INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
-INSERT IGNORE INTO noncore_rate VALUES (1, 1, 0, 1, 'Degree Attestation', 300, 400, 500, 'FIXED', 1, 1, 1, 0, 500, 0, 1);
+  Weight_Range_Id INT NOT NULL, Min_Value INT NOT NULL, Max_Value DOUBLE NOT NULL, Is_AddKg INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1, City_Id INT NOT NULL);
+INSERT IGNORE INTO noncore_rate VALUES (1, 1, 0, 1, 'Degree Attestation Forward', 300, 400, 500, 'FIXED', 1, 1, 1, 0, 500, 0, 1, 1);
 
 CREATE TABLE IF NOT EXISTS cod_bank (bank_id VARCHAR(5) PRIMARY KEY, bank_name_eng VARCHAR(60) NOT NULL);
 INSERT IGNORE INTO cod_bank VALUES ('1', 'First Sample Bank'), ('2', 'Second Sample Bank');
