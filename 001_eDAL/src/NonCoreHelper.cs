@@ -1557,9 +1557,9 @@ order by sale_date desc, sale_time desc;";
                 // The same @cn parameter serves both updates. The result of each is not checked,
                 // and any exception returns false.
                 cmd.Parameters.Add(new SqlParameter("@cn", (object)cn ?? ""));
-                cmd.CommandText = "update service_attest_booking set Is_SmS_Send = 1 where CN = @cn;";
+                cmd.CommandText = "update service_attest_booking set Is_SmS_Send = 1 where CN_NUMBER = @cn;";
                 int result = cmd.ExecuteNonQuery();
-                cmd.CommandText = "update booking_info set Is_Sms_Send = 1 where CN = @cn;";
+                cmd.CommandText = "update booking_info set Is_Sms_Send = 1 where CN_NUMBER = @cn;";
                 int res1 = cmd.ExecuteNonQuery();
                 return true;
             }
