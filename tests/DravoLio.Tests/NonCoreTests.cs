@@ -30,14 +30,10 @@ namespace DravoLio.Tests
             X(@"delete from shipment_codes; insert into shipment_codes (shipment_code_id, shipment_type, code, geo_area_type, local_rates_apply, min_kg) values (1,'OVERNIGHT','ON','OVERNIGHT',1,0)");
             X("delete from Province_Gst; insert into Province_Gst (province, gst) values ('S', 13)");
             X("delete from users; insert into users (user_id, user_name, user_employee_no, inactive, is_login, is_delete, express_id, express_type_id) values (7,'tester',7007,0,0,0,101,1)");
-            X(@"delete from NonCore_Vendors; insert into NonCore_Vendors (Vendor_Id, Vendor_Name, Vendor_Address, Vendor_Mobile, City_Id, Booking_Type) values (1,'Sample Attestation Office','Civic Centre, Main Road','03000000003','1','ATTESTATION'), (3,'Sample Utility Company','Power House','03000000004','1','NONCORE')");
+            X(@"delete from NonCore_Vendors; insert into NonCore_Vendors (Vendor_Id, Vendor_Name, Vendor_Address, Vendor_Mobile, City_Id, Booking_Type) values (3,'Sample Utility Company','Power House','03000000004','1','NONCORE')");
             X(@"delete from NonCore_Products; insert into NonCore_Products (Product_Id, Product_Name, Vendor_Id, Booking_Type, Unit_Price, Is_Cheque_Allowed, Tax_Rate1, Leopard_Share_Type, Leopard_Share_Rate, NC_Type)
-                values (5,'Degree Attestation Forward',1,'ATTEST',1500,0,0,'FIXED',0,'ATTEST'), (8,'Prepaid Voucher',3,'NONCORE',500,1,16,'FIXED',20,'NONCORE')");
-            X(@"delete from NonCore_Rates; insert into NonCore_Rates (Nc_Rate_Id, Vendor_Id, Shipment_Type_Id, Weight_Range_Id, Min_Value, Max_Value, Local_Rate, Same_Zone_Rate, Diff_Zone_Rate, Calculation_Type, Is_Two_Way, Is_AddKg, Product_Id, City_Id) values (1,1,1,1,0,500,300,400,500,'FIXED',0,0,5,1)");
-            X("delete from NonCore_Docs; insert into NonCore_Docs (Doc_Id, Doc_Name, Is_Required) values (1,'DEGREE',1),(2,'TRANSCRIPT',0)");
-            X("delete from NonCore_Item_Docs; insert into NonCore_Item_Docs (Prod_Id, Doc_Id) values (5,1),(5,2)");
-            X("delete from booking_info where cn_number like 'KH55%'; delete from Service_Attest_Booking; delete from NonCore_Booking;");
-            X("insert into booking_info (CN_NUMBER, book_type_code, status, lut) values ('KH550000001','LOCAL CASH','CB',1)");
+                values (8,'Prepaid Voucher',3,'NONCORE',500,1,16,'FIXED',20,'NONCORE')");
+            X("delete from NonCore_Rates; delete from NonCore_Docs; delete from NonCore_Item_Docs; delete from booking_info where cn_number like 'KH55%'; delete from Service_Attest_Booking; delete from NonCore_Booking;");
             comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "A";
             comFunction.U_Id = "7"; comFunction.U_Name = "tester"; comFunction.user_employee_no = 7007; comFunction.Express_Id = 101; comFunction.ExpressName = "KHI Express Centre";
             comFunction.UseNewSlipFormat = true;
@@ -54,14 +50,17 @@ namespace DravoLio.Tests
             return main;
         }
 
+        static bool FirstDocUnticked;
+
         static void Pump(Func<bool> done) { var sw = Stopwatch.StartNew(); while (!done() && sw.ElapsedMilliseconds < 15000) Application.DoEvents(); }
 
         /// <summary>Runs open (a menu handler showing T modally), drives T once it shows, then hides it (Mono validates every control on close).
-        /// Message boxes are answered Yes/OK and collected; the documents dialog gets all documents ticked.</summary>
+        /// Message boxes are answered Yes/OK and collected; the documents dialog gets all documents ticked (the first left out while FirstDocUnticked: then cancelled).</summary>
         static List<string> Run<T>(Action<frmMain> open, Action<T> drive) where T : Form
         {
             var msgs = new List<string>();
             T shown = null;
+            bool inDocs = false;
             using (var closer = new Timer { Interval = 100 })
             using (var driver = new Timer { Interval = 300 })
             {
@@ -74,11 +73,12 @@ namespace DravoLio.Tests
                             var b = f.Controls.OfType<Button>();
                             (b.FirstOrDefault(x => x.DialogResult == DialogResult.Yes) ?? b.First()).PerformClick();
                         }
-                        else if (f is frmNonCoreDocs d)
+                        else if (f is frmNonCoreDocs d && !inDocs)
                         {
+                            inDocs = true;
                             var l = F<CheckedListBox>(d, "chkDocs");
-                            for (int i = 0; i < l.Items.Count; i++) l.SetItemChecked(i, true);
-                            F<Button>(d, "btnOk").PerformClick();
+                            for (int i = 0; i < l.Items.Count; i++) l.SetItemChecked(i, !(FirstDocUnticked && i == 0));
+                            d.BeginInvoke((Action)(() => { F<Button>(d, "btnOk").PerformClick(); if (d.Visible) F<Button>(d, "btnCancel").PerformClick(); inDocs = false; }));
                         }
                 };
                 driver.Tick += (s, e) =>
@@ -98,34 +98,43 @@ namespace DravoLio.Tests
         static string LastPrinted(string report) =>
             File.ReadAllText(new DirectoryInfo(CrystalDecisions.CrystalReports.Engine.ReportDocument.PrintFolder).GetFiles(report + "*").OrderBy(x => x.LastWriteTime).Last().FullName);
 
-        [Fact]
-        public void Attestation_booking_is_saved_printed_and_messaged()
+        static void Attest(frmNonCoreAttest f, string name, string roll)
         {
-            var msgs = Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+            F<ComboBox>(f, "cmb_vendor").SelectedValue = 1;
+            Call(f, "cmb_ship_type_Validating", F<ComboBox>(f, "cmb_ship_type"), new System.ComponentModel.CancelEventArgs());
+            F<ComboBox>(f, "cmb_attest_type").SelectedValue = "TWO WAY";
+            F<ComboBox>(f, "cmb_adms_type").SelectedValue = "ANNUAL";
+            F<ComboBox>(f, "cmb_attest_prod").SelectedValue = 1;
+            F<MaskedTextBox>(f, "txt_shp_mobile").Text = "03001234567";
+            F<TextBox>(f, "txt_shp_cnic").Text = "4210112345671";
+            F<TextBox>(f, "txt_roll_no").Text = roll;
+            F<TextBox>(f, "txt_reg_no").Text = "REG-55";
+            F<TextBox>(f, "txt_shp_name").Text = name;
+            F<TextBox>(f, "txt_shp_father_name").Text = "Raza Khan";
+            F<TextBox>(f, "txt_shp_adds").Text = "House 12 Street 4 Gulshan Block 7 Karachi";
+            var cn = F<TextBox>(f, "txt_cnno").Text;
+            F<Button>(f, "btn_add").PerformClick();
+            if (!FirstDocUnticked) Pump(() => F<Label>(f, "lblLastCN").Text == cn && Q("select Is_Sms_Send from Service_Attest_Booking where Customer_Name = '" + name + "'").Rows.Cast<DataRow>().Any(r => r[0].ToString() == "1"));
+        }
+
+        [Fact]
+        public void Attestation_bookings_are_saved_printed_and_messaged_only_with_their_required_documents()
+        {
+            using (var main = Main()) SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateNonCore" }) Call(main, job); });
+            X("insert into booking_info (CN_NUMBER, book_type_code, status, lut) values ('KH550000001','LOCAL CASH','CB',1), ('KH550000002','LOCAL CASH','CB',1)");   // a CN book: no job downloads them
+            var msgs = Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f => Attest(f, "Ali Raza", "R 1111"));
+            msgs.AddRange(Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f =>
             {
-                F<ComboBox>(f, "cmb_vendor").SelectedValue = 1;
-                Call(f, "cmb_ship_type_Validating", F<ComboBox>(f, "cmb_ship_type"), new System.ComponentModel.CancelEventArgs());
-                F<ComboBox>(f, "cmb_attest_type").SelectedValue = "ONE WAY";
-                F<ComboBox>(f, "cmb_adms_type").SelectedValue = "ANNUAL";
-                F<ComboBox>(f, "cmb_attest_prod").SelectedValue = 5;
-                Assert.Equal("300", F<TextBox>(f, "txt_payable_amount").Text);
-                F<MaskedTextBox>(f, "txt_shp_mobile").Text = "0300123456";
-                F<TextBox>(f, "txt_shp_cnic").Text = "4210112345671";
-                F<TextBox>(f, "txt_roll_no").Text = "R 1234";
-                F<TextBox>(f, "txt_reg_no").Text = "REG-55";
-                F<TextBox>(f, "txt_shp_name").Text = "Ali Raza";
-                F<TextBox>(f, "txt_shp_father_name").Text = "Raza Khan";
-                F<TextBox>(f, "txt_shp_adds").Text = "House 12 Street 4 Gulshan Block 7 Karachi";
-                F<Button>(f, "btn_add").PerformClick();
-                F<MaskedTextBox>(f, "txt_shp_mobile").Text = "03001234567";
-                F<Button>(f, "btn_add").PerformClick();
-                Pump(() => F<Label>(f, "lblLastCN").Text != "" && Q("select Is_Sms_Send from Service_Attest_Booking").Rows[0][0].ToString() == "1");
-            });
-            Assert.Contains(msgs, m => m.Contains("Please Enter valid mobile number"));
-            Assert.Contains(msgs, m => m.Contains("Save Successfully"));
-            var row = Q("select b.status, b.name_from, b.name_to, b.gross_amount, s.Vendor_Id, s.Product_Id, s.Addmission_Type from booking_info b join Service_Attest_Booking s on s.CN_NUMBER = b.CN_NUMBER where b.CN_NUMBER = 'KH550000001'").Rows[0];
-            Assert.Equal("RC Ali Raza Sample Attestation Office 300 1 5 ANNUAL", string.Join(" ", row.ItemArray.Select(v => v is decimal d ? d.ToString("0") : v.ToString())));
-            Assert.Contains("seatnumber = 'R 1234'", LastPrinted("ServiceAttestReport"));
+                FirstDocUnticked = true;
+                Attest(f, "Omar Farooq", "R 3333");
+                FirstDocUnticked = false;
+                Attest(f, "Sara Ahmed", "R 2222");
+            }));
+            Assert.Contains(msgs, m => m.Contains("Please select all required documents."));
+            var rows = Q(@"select b.CN_NUMBER, b.status, b.gross_amount, s.Customer_Name, s.Product_Id, s.Is_Two_Way, s.Is_Sms_Send, b.Is_Sms_Send from booking_info b join Service_Attest_Booking s on s.CN_NUMBER = b.CN_NUMBER order by b.CN_NUMBER").Rows;
+            Assert.Equal(new[] { "KH550000001 RC 300 Ali Raza 1 1 1 1", "KH550000002 RC 300 Sara Ahmed 1 1 1 1" },
+                rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => v is decimal d ? d.ToString("0") : v.ToString()))));
+            Assert.Contains("seatnumber = 'R 2222'", LastPrinted("ServiceAttestReport"));
         }
 
         [Fact]

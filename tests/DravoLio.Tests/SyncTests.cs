@@ -153,6 +153,22 @@ namespace DravoLio.Tests
         }
 
         [Fact]
+        public void Dollar_rate_is_updated_and_shown_by_its_form()
+        {
+            string shown = null;
+            using (var main = Main())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                Call(main, "UpdateDollarRate");
+                timer.Tick += (s, e) => { var f = Application.OpenForms.OfType<frmDollarRate>().FirstOrDefault(x => x.Visible); if (f != null) { shown = ((Label)Field(f, "lblRate")).Text; f.Close(); } };
+                timer.Start();
+                Call(main, "updateDollarRateToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("280.25", Scalar("select rate from Dollar_Rates where ratemonth = eomonth(getdate())"));
+            Assert.Equal("280.25", shown);
+        }
+
+        [Fact]
         public void Settings_are_saved_to_setting_json_and_applied_to_the_session_and_the_AWB_timer()
         {
             string dir = Directory.GetCurrentDirectory(), tmp = Path.Combine(Path.GetTempPath(), "dravolio-settings-" + Guid.NewGuid().ToString("N"));
