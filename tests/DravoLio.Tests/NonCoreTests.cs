@@ -120,8 +120,7 @@ namespace DravoLio.Tests
         [Fact]
         public void Attestation_bookings_are_saved_printed_and_messaged_only_with_their_required_documents()
         {
-            using (var main = Main()) SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateNonCore" }) Call(main, job); });
-            X("insert into booking_info (CN_NUMBER, book_type_code, status, lut) values ('KH550000001','LOCAL CASH','CB',1), ('KH550000002','LOCAL CASH','CB',1)");   // a CN book: no job downloads them
+            using (var main = Main()) { SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateNonCore" }) Call(main, job); }); SyncTests.Download(main); }
             var msgs = Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f => Attest(f, "Ali Raza", "R 1111"));
             msgs.AddRange(Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f =>
             {
@@ -132,8 +131,9 @@ namespace DravoLio.Tests
             }));
             Assert.Contains(msgs, m => m.Contains("Please select all required documents."));
             var rows = Q(@"select b.CN_NUMBER, b.status, b.gross_amount, s.Customer_Name, s.Product_Id, s.Is_Two_Way, s.Is_Sms_Send, b.Is_Sms_Send from booking_info b join Service_Attest_Booking s on s.CN_NUMBER = b.CN_NUMBER order by b.CN_NUMBER").Rows;
-            Assert.Equal(new[] { "KH550000001 RC 300 Ali Raza 1 1 1 1", "KH550000002 RC 300 Sara Ahmed 1 1 1 1" },
-                rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => v is decimal d ? d.ToString("0") : v.ToString()))));
+            Assert.Equal(new[] { "RC 300 Ali Raza 1 1 1 1", "RC 300 Sara Ahmed 1 1 1 1" },
+                rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Skip(1).Select(v => v is decimal d ? d.ToString("0") : v.ToString()))));
+            Assert.All(rows.Cast<DataRow>(), r => Assert.Matches("^KH2000000[0-9][0-9]$", r[0].ToString()));   // the downloaded LOCAL CASH book
             Assert.Contains("seatnumber = 'R 2222'", LastPrinted("ServiceAttestReport"));
         }
 
