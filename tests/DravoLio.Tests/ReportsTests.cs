@@ -84,7 +84,7 @@ namespace DravoLio.Tests
             return dir.GetFiles().Where(x => !before.Contains(x.Name)).OrderBy(x => x.Name, StringComparer.Ordinal).Select(x => x.Name.Split('_')[0] + "\n" + File.ReadAllText(x.FullName)).ToArray();
         }
 
-        static string Viewed(Action view)
+        internal static string Viewed(Action view)
         {
             view();
             using (var v = Application.OpenForms.OfType<frmView>().Last()) { v.Close(); return v.CrystalReportViewer1.ShownText; }

@@ -18,7 +18,7 @@ namespace DravoLio.Tests
         static void X(string sql) => SqlHelper.ExecuteNonQuery(GlobalVariables.connString, CommandType.Text, sql);
         static DataTable Q(string sql) => SqlHelper.ExecuteDataset(GlobalVariables.connString, CommandType.Text, sql).Tables[0];
         static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        static bool Valid(Form f, string handler, string control)
+        internal static bool Valid(Form f, string handler, string control)
         {
             var e = new CancelEventArgs();
             f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { F<Control>(f, control), e });
@@ -33,7 +33,7 @@ namespace DravoLio.Tests
         }
 
         /// <summary>Runs frmMain's Updates and the CN books' download, opens the sale point through frmMain's menu item, lets drive fill and press it (message boxes closed, slip dialog answered Yes), returns the message texts.</summary>
-        static List<string> Run(string menuItem, Action<frmSalesPoint> drive)
+        internal static List<string> Run(string menuItem, Action<frmSalesPoint> drive)
         {
             var main = SyncTests.Main();
             SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateRates", "UpdateVas", "updateOSARates" }) main.GetType().GetMethod(job).Invoke(main, null); });
@@ -69,7 +69,7 @@ namespace DravoLio.Tests
             return msgs;
         }
 
-        static void Fill(frmSalesPoint f, string consigneeAddress, int city = 2)
+        internal static void Fill(frmSalesPoint f, string consigneeAddress, int city = 2)
         {
             F<ComboBox>(f, "cmb_City").SelectedValue = city;
             Valid(f, "cmb_City_Validating1", "cmb_City");
@@ -87,7 +87,7 @@ namespace DravoLio.Tests
             Valid(f, "txt_DValue_Validating", "txt_DValue");
         }
 
-        static void Save(frmSalesPoint f)
+        internal static void Save(frmSalesPoint f)
         {
             F<Button>(f, "cmd_Save").PerformClick();
             for (int i = 0; i < 150 && F<TextBox>(f, "txt_Weight").Text != "0.25"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
@@ -154,6 +154,26 @@ namespace DravoLio.Tests
             });
             Assert.Equal(new[] { "13%       63.00", "550.00" }, values(booked));
             Assert.Equal(values(booked), values(reprint.Single()));
+        }
+
+        [Fact]
+        public void Tracking_shows_a_manual_booking_the_program_made_and_uploaded()   // J15
+        {
+            Run("manualBookingToolStripMenuItem_Click", f =>
+            {
+                F<TextBox>(f, "txt_cnno").Text = "400000011";
+                Valid(f, "txt_cnno_Validating_1", "txt_cnno");
+                Fill(f, "House 12, Street 4, Model Town Lahore");
+                Save(f);
+            });
+            SyncTests.Upload();
+            string shown = null;
+            ReportsTests.Menu<frmTracking>("onlineTrackingToolStripMenuItem", f =>
+            {
+                F<TextBox>(f, "txt_cnno").Text = "KH400000011";
+                shown = ReportsTests.Viewed(() => F<Button>(f, "cmd_Track").PerformClick());
+            });
+            Assert.Contains("Shipment booked for", shown);
         }
 
         [Fact]

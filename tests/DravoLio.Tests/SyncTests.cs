@@ -72,7 +72,7 @@ namespace DravoLio.Tests
                 'KHI Express Centre', {manual}, 0, 32, 218, 250, 1, 0)");
         }
 
-        static string Upload()
+        internal static string Upload()
         {
             using (var form = new frmUpload())
             {
