@@ -10,6 +10,8 @@ if [ ! -f "$RUN/ca.crt" ] || [ ! -f "$RUN/ca.key" ]; then
     -subj "/CN=CentralServer stand-in local CA $(od -An -N4 -tx4 /dev/urandom | tr -d ' ')" -addext "basicConstraints=critical,CA:TRUE" \
     -addext "keyUsage=critical,keyCertSign,cRLSign" 2>/dev/null
 fi
-# each CA has a name of its own, so an earlier run's CA in the store is never taken for this one
-cert-sync --quiet --user "$RUN/ca.crt"
+# each CA has a name of its own, so an earlier run's CA in the store is never taken for this one; it is put
+# beside the user's other trusted certificates under its subject hash (cert-sync would replace them all)
+mkdir -p ~/.config/.mono/new-certs/Trust
+cp "$RUN/ca.crt" ~/.config/.mono/new-certs/Trust/"$(openssl x509 -in "$RUN/ca.crt" -noout -hash)".0
 echo "Mono trusts $RUN/ca.crt"
