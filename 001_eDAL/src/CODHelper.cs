@@ -230,6 +230,7 @@ namespace eDAL
                     city.shipment_title = cities["shipment_type"].ToString();
                     city.is_origin_allowed = cities["is_origin_allowed"].ToString();
                     city.is_destination_allowed = cities["is_destination_allowed"].ToString();
+                    city.connote_code = city.is_destination_allowed == "1" ? "Y" : "N";
                     city.shipment_id= Convert.ToInt32(cities["shipment_id"].ToString());
                     cityList.Add(city);
                 }

@@ -205,7 +205,7 @@ namespace DravoLio
                 MessageBox.Show(ex.Message);
 
                 dtCodShipper = ch.FillCodShipper();
-                var row = dtCodShipper.AsEnumerable().Where(p => p.Field<string>("Shipper_Mob").ToString() == txt_FromMob.Text.ToString()).FirstOrDefault();
+                var row = dtCodShipper.AsEnumerable().Where(p => p.Field<string>("shipper_mobile").ToString() == txt_FromMob.Text.ToString()).FirstOrDefault();
 
                 if (row != null)
                 {

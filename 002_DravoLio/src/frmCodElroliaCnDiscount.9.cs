@@ -398,7 +398,7 @@ namespace DravoLio
                 {
                     // Matching against the local table is exact string equality on the masked
                     // mobile text.
-                    return s.Field<string>("shipment_phone") == shipper_mob;
+                    return s.Field<string>("shipper_mobile") == shipper_mob;
                 }).FirstOrDefault();
                 if (row != null)
                 {
