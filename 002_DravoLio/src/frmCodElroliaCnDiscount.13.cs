@@ -195,6 +195,7 @@ namespace DravoLio
                     booking.Discount_Title = cmbDiscount.Text;
                     booking.Discount_Value = cmbDiscount.SelectedValue.ToString();
                     booking.Discount_Calculation = cmbDiscount.SelectedValue.ToString();
+                    booking.Discount_Code = txt_Disc_Code.Text;
                     booking.Discount_Type = txt_Disc_Type.Text;
                     // A percentage is recorded only for RATE discounts. Convert.ToInt32 throws on
                     // a fractional rate.

@@ -71,6 +71,9 @@ namespace DravoLio
                             param.Weight = Convert.ToDecimal(this.txt_Disc_ChargeWeight.Text);
                         }
                         param.Extra = 0M;
+                        // The pieces, as the retail form rates its COD services: the distance tariff
+                        // prices them per piece.
+                        param.Pcs = Convert.ToInt32(this.txt_Disc_Pcs.Text);
                         param.Discount_Type = this.cmbDiscount.Text;
                         CityHelper helper = new CityHelper();
                         List<City> source = helper.getOverlandZone(comFunction.login_city_zone);
