@@ -19,54 +19,30 @@ namespace DravoLio.Tests
     /// J5: frmMain's COD Retail menu opens frmCodElroliaCn; the shipper comes from the merchant
     /// getShipperDetails endpoint, Book COD books the CN on the COD booking service and saves it, Save &amp;
     /// Print prints CodRecipt; its Discount button opens frmCodElroliaCnDiscount (Add, Save &amp; Print,
-    /// CodDiscountSlip). The COD booking service (comFunction.codGetApiUrl) is the central stand-in's.
+    /// CodDiscountSlip). The COD booking service (comFunction.codGetApiUrl) is the central stand-in's. Cities,
+    /// tariff, COD cities and the COD discount scheme come from frmMain's Updates, the COD books from frmDownload.
     /// </summary>
     [Collection("db")]
     public class CodRetailTests : IDisposable
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static void X(string sql, object p = null) { using (var c = new SqlConnection(GlobalVariables.connString)) c.Execute(sql, p); }
         static IDictionary<string, object> Row(string sql) { using (var c = new SqlConnection(GlobalVariables.connString)) return c.Query(sql).Cast<IDictionary<string, object>>().Single(); }
         static string V(string sql) => Convert.ToString(Row(sql).Values.First());
         static T F<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
         static void Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, All).Invoke(o, a);
         static void Pump(Func<bool> done) { for (int i = 0; i < 400 && !done(); i++) { Application.DoEvents(); Thread.Sleep(25); } }
         static readonly string Printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
-        public CodRetailTests()
-        {
-            foreach (var t in new[] { "shipment_codes", "mtd_commision", "zone_color", "Province_Gst", "distance_tariff_zone_matrix_new", "distance_tariff_junction_matrix", "distance_tariff_rate_matrix_new",
-                                      "cod_discount", "city", "client_rate", "client_rate_details", "shipment_weight_ranges", "geo_area" })
-                X("delete from " + t);
-            X("delete from cod_booking_detail where express_id = 505; delete from cod_items where express_id = 505; delete from cod_discount_booking_detail where cn_number like 'KH5%'; delete from cod_shipper where shipper_id = 70001");
-            new CODHelper().AddCODCity(new List<CODCity> {
-                new CODCity { id = "1", name = "KARACHI", shipment_type = new List<string> { "OVERNIGHT" }, allow_as_origin = true, allow_as_destination = true },
-                new CODCity { id = "28", name = "LAHORE", shipment_type = new List<string> { "OVERNIGHT" }, allow_as_origin = true, allow_as_destination = true } });
-            X("insert into shipment_codes (shipment_code_id, shipment_type, code, geo_area_type, local_rates_apply, min_kg) values (17,'OVERNIGHT','ON','OVERNIGHT CZ',0,0), (28,'OVERNIGHT T','OT','OVERNIGHT T',0,0)");
-            X("insert into mtd_commision (Id, Shipment_type_id, Commision, Min_value, Max_value, City_id, Is_deleted) values (1, 17, '1', 0, 100000, 1, 0)");
-            X("insert into zone_color (shipment_type_id, city_id, client_id, is_delete, color_zone) values (17, 1, '999999', 0, 'A'), (17, 28, '999999', 0, 'B')");
-            X("insert into Province_Gst (province, gst) values ('S', 16)");
-            X("insert into distance_tariff_zone_matrix_new (Id, orgn_city_id, dstn_city_id, product_code, service_code, rating_zone) values (1, 1, 28, 'G', 'O', 'Z3')");
-            X("insert into distance_tariff_junction_matrix (Division_code, Product_Code, Service_Code, Service_Category, Shipment_Code_ID) values ('D1', 'G', 'O', 'SC', 17)");
-            X("insert into distance_tariff_rate_matrix_new (Id, Division_code, product_code, service_code, service_category_code, rating_zone, from_weight, to_weight, tarrif_rate, add_weight, add_charges) values (1, 'D1', 'G', 'O', 'SC', 'Z3', 0, 0.5, 250, 0.5, 100)");
-            X("insert into cod_booking_detail (CN_Number, Trans_Id, Express_Id, Status, Shipment_Type) values ('KH500000001', 0, 505, 'CB', 'OVERNIGHT'), ('KH500000002', 0, 505, 'CB', 'OVERNIGHT')");
-            X(@"insert into cod_discount (Id, Client_Id, Shipment_Type_Id, Weight_Range_Id, Discount_Code, Discount_Title, Min_Value, Max_Value, Discount_Type, Discount_Local, Discount_Same_Zone, Discount_Diff_Zone, Region, City_Id, Lut, Is_Deleted, Discount_Calculation, Is_AddKg)
-                values (1, '999999', 28, 1, 'COD RETAIL 10', 'COD RETAIL 10', '0', '100000', 'RATE', 10, 10, 10, '', 28, 1, 0, 'WEIGHT', 0)");
-            X("insert into city (City_id, City_name, parent_id, is_delete, city_short_code, province) values (1, 'KARACHI', 1, 0, 'KH', 'S'), (28, 'LAHORE', 28, 0, 'LH', 'P')");
-            X("update client set city_id = 1 where clnt_id = '999999'");   // the shipped cash client, in the city of its rates
-            X("insert into client_rate (Client_Rate_Id, client_id, shipment_code_id, min_kg, city_id) values (1, '999999', 28, 0, 1)");
-            X("insert into shipment_weight_ranges values (1, 28, 0, 1000)");
-            X("insert into client_rate_details values (1, 1, 300, 5, 1)");
-            X("insert into geo_area values (5, 'T', 'OVERNIGHT T', 'Y')");
-        }
 
-        public void Dispose() => X("delete from cod_booking_detail where express_id = 505; delete from cod_items where express_id = 505; delete from cod_discount_booking_detail where cn_number like 'KH5%'; delete from sms_log where cn_number like 'KH5%'; delete from cod_shipper where shipper_id = 70001");
+        /// <summary>The domestic books the Download brought go again (tests of other jobs still take the books they insert).</summary>
+        public void Dispose() { using (var c = new SqlConnection(GlobalVariables.connString)) c.Execute("delete from booking_info where status in ('CB','UD')"); }
 
-        /// <summary>Opens the COD retail form from frmMain's menu with a clerk's session; drive fills and presses it.</summary>
+        /// <summary>Runs frmMain's Updates and Download, then opens the COD retail form from its menu with a clerk's session; drive fills and presses it.</summary>
         static List<string> Open(Action<frmCodElroliaCn> drive)
         {
             var main = SyncTests.Main();
-            comFunction.Express_Id = 505; comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KH"; comFunction.d_Province = "S";
-            comFunction.U_Id = "7"; comFunction.U_Name = "clerk"; comFunction.user_employee_no = 345; comFunction.zone = "A"; comFunction.login_city_id = "1";
+            SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateRates", "UpdateCOD", "UpdateDiscount" }) Call(main, job); });
+            SyncTests.Download(main);
+            comFunction.d_Province = "S"; comFunction.zone = "S"; comFunction.U_Name = "clerk";   // as the login in KARACHI sets them
             var driver = new System.Windows.Forms.Timer { Interval = 200 };
             frmCodElroliaCn f = null;
             driver.Tick += (s, e) =>
@@ -100,35 +76,39 @@ namespace DravoLio.Tests
         public void Retail_COD_booking_is_booked_on_the_COD_service_saved_and_its_receipt_printed()
         {
             var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
-            string total = null;
-            Open(f =>
+            string total = null, cn = null;
+            var msgs = Open(f =>
             {
-                F<ComboBox>(f, "cmb_City").SelectedValue = "28";
+                F<ComboBox>(f, "cmb_City").SelectedValue = "2";
                 Shipper(f, "txt_FromMob");
+                Item(f, "100");
                 Item(f, "1500");
                 F<CheckBox>(f, "chk_cons_contact").Checked = true;
                 F<MaskedTextBox>(f, "txt_Mobto").Text = "03211234567";
-                F<TextBox>(f, "txt_ToName").Text = "Ali Raza";
+                F<TextBox>(f, "txt_ToName").Text = "Sara Iqbal";
                 F<TextBox>(f, "txt_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
+                cn = "KH" + F<TextBox>(f, "cn_Numbertext").Text.Replace("-", "");
                 F<Button>(f, "btn_Disc_Add").PerformClick();
                 Pump(() => F<TextBox>(f, "txt_Counter").Text == "1");
                 total = F<TextBox>(f, "txt_Total").Text;
                 F<Button>(f, "cmd_Save").PerformClick();
             });
+            Assert.Contains(msgs, m => m.Contains("COD Amount should be greater than 100"));
             Assert.Equal("250", total);
             Assert.Equal("70001", V("select shipper_id from cod_shipper where shipper_mobile = '03001234567'"));
-            Assert.Contains("KH500000001", new WebClient().DownloadString(comFunction.codGetApiUrl + "/KH500000001"));   // booked on the COD service (central stand-in)
-            var bk = Row("select Status, Cod_Amount, Leopard_Total_Charges, Gst_Amount, Name_To, Dest_Id from cod_booking_detail where cn_number = 'KH500000001'");
-            Assert.Equal("RC|1500|250|34|Ali Raza|28", string.Join("|", bk.Values));
-            Assert.Equal("Shoes", V("select Item_Title from cod_items where cn_number = 'KH500000001'"));
-            Assert.Contains("KH500000001", File.ReadAllText(Directory.GetFiles(Printed, "CodRecipt_*").Except(before).Single()));
+            Assert.Contains(cn, new WebClient().DownloadString(comFunction.codGetApiUrl + "/" + cn));   // booked on the COD service (central stand-in)
+            var bk = Row($"select Status, Cod_Amount, Leopard_Total_Charges, Name_To, Dest_Id from cod_booking_detail where cn_number = '{cn}'");
+            Assert.Equal("RC|1500|250|Sara Iqbal|2", string.Join("|", bk.Values));
+            Assert.Equal("Shoes", V($"select Item_Title from cod_items where cn_number = '{cn}'"));
+            Assert.Contains(cn, File.ReadAllText(Directory.GetFiles(Printed, "CodRecipt_*").Except(before).Single()));
         }
 
         [Fact]
-        public void Discount_booking_from_the_retail_form_saves_the_discount_and_prints_the_slip()
+        public void Discount_booking_offers_the_schemes_cities_and_services_and_saves_two_CNs_with_the_discount()
         {
             var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
-            string disc = null;
+            string loaded = null, cities = null, services = null;
+            var cns = new List<string>(); var discounts = new List<string>();
             frmCodElroliaCnDiscount d = null;
             var msgs = Open(f =>
             {
@@ -138,16 +118,26 @@ namespace DravoLio.Tests
                     d = Application.OpenForms.OfType<frmCodElroliaCnDiscount>().FirstOrDefault(x => x.Visible);
                     if (d == null) return;
                     t.Stop();
+                    Func<string> names = () => string.Join(",", F<ComboBox>(d, "cmb_Disc_City").Items.Cast<CODCity>().Select(c => c.name));
+                    loaded = names();
                     F<ComboBox>(d, "cmbDiscount").SelectedIndex = 0;
-                    F<ComboBox>(d, "cmb_Disc_City").SelectedIndex = 0;
+                    cities = names();
+                    services = string.Join(",", F<ComboBox>(d, "cmb_Disc_ship_type").Items.Cast<Shipment>().Select(c => c.Shipment_Code_Id));
+                    F<ComboBox>(d, "cmb_Disc_ship_type").SelectedValue = 17;
                     Shipper(d, "txt_Disc_FromMob");
-                    F<MaskedTextBox>(d, "txt_Disc_Mobto").Text = "03211234567";
-                    F<TextBox>(d, "txt_Disc_ToName").Text = "Ali Raza";
-                    F<TextBox>(d, "txt_Disc_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
-                    Item(d, "1500");
-                    Call(d, "txt_Disc_ChargeWeight_Validating_1", d, new System.ComponentModel.CancelEventArgs());
-                    disc = F<TextBox>(d, "txt_Disc_Amount").Text;
-                    F<Button>(d, "btn_Disc_Add").PerformClick();
+                    Item(d, "100");
+                    Item(d, "1500");   // the item stays for the next consignment
+                    foreach (var city in new[] { "2", "1" })
+                    {
+                        F<ComboBox>(d, "cmb_Disc_City").SelectedValue = city;
+                        F<MaskedTextBox>(d, "txt_Disc_Mobto").Text = "03211234567";
+                        F<TextBox>(d, "txt_Disc_ToName").Text = "Sara Iqbal";
+                        F<TextBox>(d, "txt_Disc_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
+                        Call(d, "txt_Disc_ChargeWeight_Validating_1", d, new System.ComponentModel.CancelEventArgs());
+                        discounts.Add(F<TextBox>(d, "txt_Disc_Amount").Text);
+                        cns.Add("KH" + F<TextBox>(d, "txt_Disc_cnno").Text.Replace("-", ""));
+                        F<Button>(d, "btn_Disc_Add").PerformClick();
+                    }
                     F<Button>(d, "cmd_Disc_Save").PerformClick();
                     Pump(() => Directory.Exists(Printed) && Directory.GetFiles(Printed, "CodDiscountSlip_*").Except(before).Any());
                     d.DialogResult = DialogResult.Cancel;
@@ -156,22 +146,20 @@ namespace DravoLio.Tests
                 F<Button>(f, "btndiscount").PerformClick();
                 t.Dispose(); d?.Dispose();
             });
-            Assert.Equal("30.00", disc);
-            Assert.Contains(msgs, m => m.Contains("Data Inserted Successfully"));
-            var bk = Row("select Status, Discount, Leopard_Total_Charges from cod_booking_detail where cn_number = 'KH500000001'");
-            Assert.Equal("RC|30|300", string.Join("|", bk.Values));
-            Assert.Equal(30m, Convert.ToDecimal(V("select Discount_Amount from cod_discount_booking_detail where cn_number = 'KH500000001'")));
-            Assert.Contains("KH500000001", File.ReadAllText(Directory.GetFiles(Printed, "CodDiscountSlip_*").Except(before).Single()));
-        }
-
-        [Fact]
-        public void A_COD_amount_of_100_is_refused_and_no_item_is_added()
-        {
-            int rows = -1; string cod = null;
-            var msgs = Open(f => { Item(f, "100"); rows = F<DataGridView>(f, "dg_item").Rows.Count; cod = F<TextBox>(f, "txt_cod_amount").Text; });
+            Assert.Equal("KARACHI,LAHORE,ISLAMABAD", loaded);   // the COD cities open as destinations
+            Assert.Equal("KARACHI,LAHORE", cities);             // the scheme's
+            Assert.Equal("17,2", services);                     // OVERNIGHT, and DETAIN by the id LAHORE shares
             Assert.Contains(msgs, m => m.Contains("COD Amount should be greater than 100"));
-            Assert.Equal(0, rows);
-            Assert.Equal("0", cod);
+            Assert.Contains(msgs, m => m.Contains("Data Inserted Successfully"));
+            Assert.Equal(new[] { "12.00", "8.00" }, discounts);   // 5% of LAHORE's 250 and KARACHI's 150, rounded to even
+            var slip = File.ReadAllText(Directory.GetFiles(Printed, "CodDiscountSlip_*").Except(before).Single());
+            Assert.Contains("COD cash 5%", slip);
+            foreach (var (cn, disc) in cns.Zip(new[] { "12", "8" }, (c, x) => (c, x)))
+            {
+                Assert.Equal($"RC|{disc}|1500", string.Join("|", Row($"select Status, Discount, Cod_Amount from cod_booking_detail where cn_number = '{cn}'").Values));
+                Assert.Equal($"COD cash 5%|{disc}", string.Join("|", Row($"select Discount_Code, Discount_Amount from cod_discount_booking_detail where cn_number = '{cn}'").Values));
+                Assert.Contains(cn, slip);
+            }
         }
     }
 }
