@@ -27,7 +27,7 @@ namespace DravoLio.Tests
         static void Set(Form f, params string[] fieldValues) { for (int i = 0; i < fieldValues.Length; i += 2) F<Control>(f, fieldValues[i]).Text = fieldValues[i + 1]; }
 
         /// <summary>Opens the form T from frmMain's menu handler with a session (the COD data updated first); drive fills and presses it.</summary>
-        static List<string> Open<T>(string menu, Action<T> drive) where T : Form
+        internal static List<string> Open<T>(string menu, Action<T> drive) where T : Form
         {
             var main = SyncTests.Main();
             SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateCOD" }) main.GetType().GetMethod(job, All).Invoke(main, null); });
