@@ -186,6 +186,7 @@ namespace DravoLio
                 booking.Net_Amount = Math.Round(netAmount);
                 booking.Gross_Amount = Math.Round(double.Parse(txt_Amount.Text));
                 booking.Amount = double.Parse(txt_Amount.Text);
+                booking.shipment_type = cmb_Disc_ship_type.Text; booking.weight = booking.Charge_weight; booking.totalWeight = booking.Weight; booking.total = booking.Amount;
                 booking.Activity = booking.Book_Date + " " + booking.Book_Time;
                 booking.IsManual = Is_Manual_Form;
                 // On manual forms the shipment type text is derived from the combo id. For ids not

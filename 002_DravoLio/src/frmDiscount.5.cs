@@ -444,8 +444,8 @@ namespace DravoLio
                                 if (!string.IsNullOrEmpty(txt_Disc_Code.Text))
                                 {
                                     // GOLOOTLO coupons outside GLMTD mode resolve by the scheme's
-                                    // tariff id. Every other coupon resolves by Free_Shipment_Id,
-                                    // and non-numeric code text throws.
+                                    // tariff id. Every other coupon resolves by the code its number
+                                    // was found under (txt_Cupon_Code).
                                     if (GolootloDiscType != "GLMTD" && list_disc_type[0].Discount_Title.Contains("GOLOOTLO"))
                                     {
                                         discount = listDiscount.Where(d =>
@@ -455,7 +455,7 @@ namespace DravoLio
                                     else
                                     {
                                         discount = listDiscount.Where(d =>
-                                                        d.Free_Shipment_Id == Convert.ToInt32(txt_Disc_Code.Text)).FirstOrDefault();
+                                                        d.Discount_Code == txt_Cupon_Code.Text).FirstOrDefault();
                                         
                                     }
                                 }
@@ -483,7 +483,7 @@ namespace DravoLio
                                     if (!string.IsNullOrEmpty(txt_Disc_Code.Text) && chkMtd.Checked)
                                     {
                                         discount = listDiscount.Where(d =>
-                                                        d.Free_Shipment_Id == Convert.ToInt32(txt_Disc_Code.Text)).FirstOrDefault();
+                                                        d.Discount_Code == GolootloDiscType).FirstOrDefault();
                                         
                                     }
                                 }

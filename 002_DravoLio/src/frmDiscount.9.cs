@@ -47,9 +47,9 @@ namespace DravoLio
                 var gstHelper = new GstHelper();
                 var Provinces = gstHelper.GetGstByProvince(comFunction.d_Province);
                 Int32 gstPer = Provinces.Gst;
-                // Sums valuePrice over every row and rounds it; the Field<int> call throws if the
+                // Sums gst over every row and rounds it; the Field<int> call throws if the
                 // column is not an int or a value is null.
-                Double gstAmount = Math.Round(Convert.ToDouble(dt.AsEnumerable().Sum(x => x.Field<int>("valuePrice"))));
+                Double gstAmount = Math.Round(Convert.ToDouble(dt.AsEnumerable().Sum(x => x.Field<int>("gst"))));
                 Double gst = Math.Round(Convert.ToDouble(dt.Rows[0]["gst"]));
 
                 // Columns coming from the data layer can be read-only. They are unlocked so

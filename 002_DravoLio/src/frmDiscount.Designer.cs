@@ -402,6 +402,7 @@ namespace DravoLio
             this.txt_Disc_Clnt_id.Name = "txt_Disc_Clnt_id";
             this.txt_Disc_Clnt_id.Size = new System.Drawing.Size(120, 20);
             this.txt_Disc_Clnt_id.TabIndex = 8;
+            this.txt_Disc_Clnt_id.Text = "999999";
             this.txt_Disc_Clnt_id.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Control_KeyUp);
             // 
             // Label17
