@@ -198,10 +198,13 @@ CREATE TABLE IF NOT EXISTS discount (Id INT PRIMARY KEY, CN_Number VARCHAR(12) N
   Region VARCHAR(20) NOT NULL DEFAULT 'ALL', City_Id INT NOT NULL DEFAULT 0, Trans_Id INT NOT NULL DEFAULT 0, Sync INT NOT NULL DEFAULT 1, Lut BIGINT NOT NULL DEFAULT 1,
   Discount_Amount DOUBLE NOT NULL DEFAULT 0, Discounted_Net_Amount DOUBLE NOT NULL DEFAULT 0, Is_Deleted INT NOT NULL DEFAULT 0, Min_Kg INT NOT NULL DEFAULT 0, Is_AddKg INT NOT NULL DEFAULT 0,
   Activity VARCHAR(20) NOT NULL DEFAULT '', Express_Id INT NOT NULL DEFAULT 0, Is_Cod TINYINT NOT NULL DEFAULT 0);
+-- Cash discounts of the kinds frmDiscount handles (WEIGHT, CUPON) on OVERLAND 3, which the discount form prices by weight;
+-- CP1 is the code of the coupons Download Cupons brings (CP000001...), GOL10 that of the Golootlo coupon service.
 INSERT IGNORE INTO discount (Id, Discount_Id, Shipment_Type_Id, Weight_Range_Id, Min_Weight, Max_Weight, Discount_Code, Discount_Title, Discount_Type, Discount_Calculation,
   Discount_Local, Discount_Same_Zone, Discount_Diff_Zone, Effect_From, Effect_To, Expiry_Date, Express_Id, Is_Cod) VALUES
-  (1, 1, 17, 1, 0, 500, 'CASH10', 'Cash discount 10%', 'CASH', 'PERCENT', 10, 10, 10, '2024-01-01', '2030-12-31', '2030-12-31', 0, 0),
-  (2, 2, 17, 2, 501, 1000, 'KHI5', 'KHI centre 5%', 'CASH', 'PERCENT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 101, 0),
+  (1, 1, 3, 31, 0, 1000, 'WT50', 'WEIGHT SAVER', 'AMOUNT', 'WEIGHT', 50, 40, 30, '2024-01-01', '2030-12-31', '2030-12-31', 0, 0),
+  (2, 2, 3, 31, 0, 1000, 'CP1', 'CUPON', 'RATE', 'CUPON', 10, 10, 10, '2024-01-01', '2030-12-31', '2030-12-31', 101, 0),
+  (4, 4, 3, 31, 0, 1000, 'GOL10', 'GOLOOTLO DISCOUNT', 'RATE', 'CUPON', 10, 10, 10, '2024-01-01', '2030-12-31', '2030-12-31', 0, 0),
   (3, 3, 17, 1, 0, 500, 'COD5', 'COD cash 5%', 'COD', 'PERCENT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 0, 1);
 
 CREATE TABLE IF NOT EXISTS discount_credit (Id INT PRIMARY KEY, Country_Id VARCHAR(5) NOT NULL DEFAULT '1', Country_Name VARCHAR(30) NOT NULL DEFAULT 'PAKISTAN', City_Id VARCHAR(5) NOT NULL,
