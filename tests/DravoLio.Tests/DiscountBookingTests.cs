@@ -43,7 +43,7 @@ namespace DravoLio.Tests
             var closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmDiscount || f is frmSalesPoint)).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmDiscount || f is frmSalesPoint || f is frmDownload)).ToList())
                 {
                     msgs.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))).Trim());
                     f.Close();
@@ -139,6 +139,19 @@ namespace DravoLio.Tests
             });
             Assert.Equal("Cupon no not found", msgs.First());
             Assert.Equal("1,380.00 CP1 RATE 138.00 1,242.00", shown);   // CP000001 is a CP1 coupon: 10% off
+        }
+
+        [Fact]
+        public void The_forms_download_button_brings_a_consignment_number_again()
+        {
+            string cn = null;
+            Run(f =>
+            {
+                F<TextBox>(f, "txt_Disc_cnno").Text = "";
+                SyncTests.Download(() => Call(f, "btn_downCn_Click", null, EventArgs.Empty));
+                cn = F<TextBox>(f, "txt_Disc_cnno").Text;
+            });
+            Assert.Matches("^[0-9]{3}-[0-9]{3}-[0-9]{3}$", cn);
         }
 
         [Fact]

@@ -153,7 +153,10 @@ namespace DravoLio.Tests
         }
 
         /// <summary>frmMain's Update menu item opens frmDownload; its Download button brings the branch's consignment books (the messages shown are returned).</summary>
-        internal static List<string> Download(frmMain main)
+        internal static List<string> Download(frmMain main) => Download(() => Call(main, "UpdateToolStripMenuItem_Click_1", null, EventArgs.Empty));
+
+        /// <summary>Presses Download on the frmDownload that open shows.</summary>
+        internal static List<string> Download(Action open)
         {
             using (var timer = new Timer { Interval = 200 })
             {
@@ -164,7 +167,7 @@ namespace DravoLio.Tests
                     timer.Stop();
                     Call(f, "btnDownload_Click", null, EventArgs.Empty);
                 };
-                return Answering(() => { timer.Start(); Call(main, "UpdateToolStripMenuItem_Click_1", null, EventArgs.Empty); });
+                return Answering(() => { timer.Start(); open(); });
             }
         }
 
