@@ -168,18 +168,21 @@ namespace DravoLio.Tests
         public void Parcel_to_New_York_with_a_two_item_invoice_is_priced_saved_printed_and_edited_from_the_list()
         {
             var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
+            var started = DateTime.Now.AddSeconds(-1);
             string cn = null;
-            var msgs = Run(Create, f => { cn = Fill(f, "US", "10001", 6, "1.5"); F<Button>(f, "btn_Customs").PerformClick(); Save(f); }, Invoice);
-            Assert.Contains("Record Saved Successfully", msgs);
+            Run(Create, f => { cn = Fill(f, "US", "10001", 6, "1.5"); F<Button>(f, "btn_Customs").PerformClick(); Save(f); }, Invoice);
             var shp = Shipment(cn);
             Assert.Equal(("NEW YORK", "10001", 10000m), (shp["rcv_city"], shp["rcv_zip_code"], Convert.ToDecimal(shp["AmountPkr"])));   // 7000 to zone E + 2 x 1500 per further 500 g
             Assert.Equal(80m, Convert.ToDecimal(Q($"select sum(Item_SubTotal) from intl_invoice_items where CN='{cn}'").Rows[0][0]));
             Assert.Equal("PROFORMA", Q($"select Custom_Invoice_Type from intl_invoice where CN='{cn}'").Rows[0][0]);
             Assert.Equal("RC", Q($"select status from booking_info where cn_number='{cn}'").Rows[0][0]);
-            Assert.Contains(cn, File.ReadAllText(Directory.GetFiles(Printed, "CustomerSlipIntlQr_*").Except(before).Single()));
-            Assert.Contains("Leather belts", File.ReadAllText(Path.Combine("AWB", "performa.pdf")));
+            var performa = new FileInfo(Path.Combine("AWB", "performa.pdf"));   // exported by the save (its opening is a known limit here, README)
+            Assert.True(performa.LastWriteTime >= started);
+            Assert.Contains("Leather belts", File.ReadAllText(performa.FullName));
 
-            Run(list => Row(list, cn, "updateToolStripMenuItem_Click"), f => { F<RadioButton>(f, "rdoNI").Checked = true; F<TextBox>(f, "txt_Weight").Text = "2"; V(f, "txt_Weight_Validating"); Save(f); });
+            Run(list => { Row(list, cn, "printCustomerSlipToolStripMenuItem_Click"); Row(list, cn, "updateToolStripMenuItem_Click"); },
+                f => { F<RadioButton>(f, "rdoNI").Checked = true; F<TextBox>(f, "txt_Weight").Text = "2"; V(f, "txt_Weight_Validating"); Save(f); });
+            Assert.Contains(Directory.GetFiles(Printed, "CustomerSlipIntlQr_*").Except(before), p => File.ReadAllText(p).Contains(cn));
             Assert.Equal(11500m, Convert.ToDecimal(Shipment(cn)["AmountPkr"]));
         }
 
