@@ -97,6 +97,9 @@ INSERT IGNORE INTO geo_area VALUES (1, 1, 'L', 'LOCAL', 'Y', 1), (2, 2, 'A', 'OV
 CREATE TABLE IF NOT EXISTS client_rate (Client_Rate_Id INT PRIMARY KEY, Client_Id VARCHAR(10) NOT NULL, Shipment_Code_Id INT NOT NULL, Min_Kg INT NOT NULL DEFAULT 0,
   City_Id VARCHAR(5) NOT NULL, LUT BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO client_rate VALUES (31, '999999', 3, 0, '1', 1), (32, '999999', 3, 0, '2', 1);
+-- the cash client's rate cards of the services the distance tariff prices (no weight rates of their own), so Update Rates finds one for each
+INSERT IGNORE INTO client_rate VALUES (171, '999999', 17, 0, '1', 1), (201, '999999', 2, 0, '1', 1), (211, '999999', 21, 0, '1', 1), (221, '999999', 22, 0, '1', 1),
+  (231, '999999', 23, 0, '1', 1), (241, '999999', 24, 0, '1', 1), (251, '999999', 25, 0, '1', 1), (321, '999999', 32, 0, '1', 1);
 CREATE TABLE IF NOT EXISTS client_rate_details (Client_Rate_Details_Id BIGINT PRIMARY KEY, Client_Rate_Id BIGINT NOT NULL, Weight_Range_Id INT NOT NULL, Geo_Area_Id INT NOT NULL,
   Rate DECIMAL(10,2) NOT NULL, City_Id VARCHAR(5) NOT NULL, LUT BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO client_rate_details VALUES (1, 31, 31, 1, 200, '1', 1), (2, 31, 31, 2, 300, '1', 1), (3, 31, 31, 3, 340, '1', 1), (4, 32, 31, 1, 200, '2', 1);

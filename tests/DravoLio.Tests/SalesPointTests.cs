@@ -36,7 +36,8 @@ namespace DravoLio.Tests
         internal static List<string> Run(string menuItem, Action<frmSalesPoint> drive)
         {
             var main = SyncTests.Main();
-            SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateRates", "UpdateVas", "updateOSARates" }) main.GetType().GetMethod(job).Invoke(main, null); });
+            var updated = SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateRates", "UpdateVas", "updateOSARates" }) main.GetType().GetMethod(job).Invoke(main, null); });
+            Assert.DoesNotContain(updated, m => m.Contains("not found") || m.Contains("rror"));
             SyncTests.Download(main);
             comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "S"; comFunction.Origin_city_id = "1"; comFunction.U_Name = "clerk";
             var msgs = new List<string>();
