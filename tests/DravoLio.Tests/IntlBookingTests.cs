@@ -41,12 +41,12 @@ namespace DravoLio.Tests
                     {
                         using (var chooser = new Timer { Interval = 200 })
                         {
-                            chooser.Tick += (s, e) =>   // the open-file dialog: the file typed into its name box, then Open
+                            chooser.Tick += (s, e) =>   // the open-file dialog: the file typed into its name box, then Open (again on the next tick while it stays open)
                             {
                                 var d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.AcceptButton != null && x.GetType().Name == "DialogForm");
-                                if (d == null) return;
-                                chooser.Stop();
-                                d.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
+                                var name = d?.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                                if (name == null) return;
+                                name.Text = csv;
                                 ((Button)d.AcceptButton).PerformClick();
                             };
                             chooser.Start();
