@@ -9,23 +9,29 @@ bash stubs/services.sh start
 trap 'bash stubs/services.sh stop >/dev/null' EXIT
 . run/env.sh
 RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)/xunit.console.exe
-rm -f run/tests.xml run/tests.log
+rm -f run/tests.log
+# Mono's open-file dialog starts in the folder its ~/.mono/mwf_config remembers; one left by a deleted clone
+# makes it answer the typed file with a message box (the J7 test's CSV import)
+rm -f ~/.mono/mwf_config
 set +e
-# -verbose: a [FINISHED] line a test and [FAIL]/[SKIP] lines, so the count stands even when Mono fails
-# to unload the tests' domain after they have all finished (a WinForms finalizer) and writes no XML.
-xvfb-run -a mono "$RUNNER" tests/DravoLio.Tests/bin/Debug/net48/DravoLio.Tests.dll -parallel none -noshadow -verbose -xml run/tests.xml 2>&1 | tee run/tests.log
+# One runner process a test class: the forms a class leaves (frmSalesPoint's never-stopped one-minute timer)
+# die with it. -verbose: a [FINISHED] line a test and [FAIL]/[SKIP] lines, counted below, since Mono may fail
+# to unload the tests' domain after they have all finished (a WinForms finalizer) and so write no XML.
+CLASSES=$(ls tests/DravoLio.Tests/*Tests.cs | xargs -n1 basename | sed 's/\.cs$//')
+for c in $CLASSES; do
+  xvfb-run -a timeout 600 mono "$RUNNER" tests/DravoLio.Tests/bin/Debug/net48/DravoLio.Tests.dll -parallel none -noshadow -verbose \
+    -class "DravoLio.Tests.$c" 2>&1 | tee -a run/tests.log
+done
 set -e
-python3 - <<'PY'
+CLASSES="$CLASSES" python3 - <<'PY'
 import os, re, sys
-if os.path.exists("run/tests.xml"):
-    import xml.etree.ElementTree as E
-    a = E.parse("run/tests.xml").getroot().find("assembly")
-    p, f, s = int(a.get("passed")), int(a.get("failed")) + int(a.get("errors", 0)), int(a.get("skipped"))
-else:
-    log = open("run/tests.log", encoding="utf-8", errors="replace").read()
-    n, f, s = (len(re.findall(r"\[%s\]" % k, log)) for k in ("FINISHED", "FAIL", "SKIP"))
-    p = n - f
-    if not re.search(r"^\s*Finished:\s+DravoLio.Tests", log, re.M): f += 1
+log = open("run/tests.log", encoding="utf-8", errors="replace").read()
+n, f, s = (len(re.findall(r"\[%s\]" % k, log)) for k in ("FINISHED", "FAIL", "SKIP"))
+p = n - f
+runs = len(os.environ["CLASSES"].split())
+ended = len(re.findall(r"^\s*Finished:\s+DravoLio.Tests", log, re.M))
+for name in re.findall(r"^\s*(\S+) \[FAIL\]", log, re.M): print("FAILED:", name)
+if ended < runs: print(f"{runs - ended} class run(s) did not finish"); f += runs - ended
 print(f"{p} passed, {f} failed, {s} skipped")
 sys.exit(1 if f or not p else 0)
 PY
