@@ -19,7 +19,7 @@ set +e
 # to unload the tests' domain after they have all finished (a WinForms finalizer) and so write no XML.
 CLASSES=$(ls tests/DravoLio.Tests/*Tests.cs | xargs -n1 basename | sed 's/\.cs$//')
 for c in $CLASSES; do
-  xvfb-run -a timeout 600 mono "$RUNNER" tests/DravoLio.Tests/bin/Debug/net48/DravoLio.Tests.dll -parallel none -noshadow -verbose \
+  xvfb-run -a timeout 300 mono "$RUNNER" tests/DravoLio.Tests/bin/Debug/net48/DravoLio.Tests.dll -parallel none -noshadow -verbose \
     -class "DravoLio.Tests.$c" 2>&1 | tee -a run/tests.log
 done
 set -e
