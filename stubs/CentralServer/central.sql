@@ -148,12 +148,13 @@ INSERT IGNORE INTO norrobex_sms VALUES (1, 'BIRTHDAY', 'Happy birthday! A gift i
 
 -- Domestic consignment books (frmDownload, applied by BookingHelper.InsertBooking): a series of 20 numbers
 -- per book type GetCn asks for, city code + 9 digits, status CB (DL/CL rows withdraw or cancel one), a LUT each.
-CREATE TABLE IF NOT EXISTS cn_book (CN_NUMBER VARCHAR(11) PRIMARY KEY, Book_Type_Code VARCHAR(10) NOT NULL, Status VARCHAR(2) NOT NULL, LUT BIGINT NOT NULL,
+CREATE TABLE IF NOT EXISTS cn_book (CN_NUMBER VARCHAR(11) PRIMARY KEY, Book_Type_Code VARCHAR(20) NOT NULL, Status VARCHAR(2) NOT NULL, LUT BIGINT NOT NULL,
   User_Id VARCHAR(5) NOT NULL DEFAULT '1', Station_Id VARCHAR(5) NOT NULL, Express_Id INT NOT NULL, Express_Name VARCHAR(60) NOT NULL);
 INSERT IGNORE INTO cn_book SELECT CONCAT(b.prefix, b.first + s.seq), b.type, 'CB', b.lut + s.seq, '1', b.station, b.express, b.express_name
   FROM (SELECT 'KH' prefix, 100000000 first, 'CASH' type, 0 lut, '1' station, 101 express, 'KHI Express Centre' express_name
     UNION ALL SELECT 'KH', 200000000, 'LOCAL CASH', 100, '1', 101, 'KHI Express Centre' UNION ALL SELECT 'KH', 300000000, 'ECONOMY', 200, '1', 101, 'KHI Express Centre'
     UNION ALL SELECT 'KH', 700000000, 'OVERLAND', 300, '1', 101, 'KHI Express Centre' UNION ALL SELECT 'KH', 800000000, 'DETAIN', 400, '1', 101, 'KHI Express Centre'
+    UNION ALL SELECT 'KH', 500000000, 'INTERNATIONAL', 600, '1', 101, 'KHI Express Centre'
     UNION ALL SELECT 'LH', 100000000, 'CASH', 500, '2', 102, 'LHE Express Centre') b CROSS JOIN seq_1_to_20 s;
 
 CREATE TABLE IF NOT EXISTS cod_cn_range (Start_Cn VARCHAR(12) NOT NULL, End_Cn VARCHAR(12) NOT NULL, Station_Id VARCHAR(5) NOT NULL, Lut BIGINT NOT NULL DEFAULT 1, Is_Daraz VARCHAR(1) NOT NULL DEFAULT '0', PRIMARY KEY (Start_Cn));
@@ -301,7 +302,8 @@ INSERT IGNORE INTO noncore_doc VALUES (1, 0, 'DEGREE', 1, 1), (2, 0, 'TRANSCRIPT
 CREATE TABLE IF NOT EXISTS noncore_rate (NC_Rate_Id INT PRIMARY KEY, Vendor_Id INT NOT NULL, Vendor_Name INT NOT NULL DEFAULT 0, Product_Id INT NOT NULL, Product_Name VARCHAR(60) NOT NULL,
   Local_Rate INT NOT NULL, Same_Zone_Rate INT NOT NULL, Diff_Zone_Rate INT NOT NULL, Calculation_Type VARCHAR(20) NOT NULL, Is_Two_Way INT NOT NULL DEFAULT 0, Shipment_Type_Id INT NOT NULL,
   Weight_Range_Id INT NOT NULL, Min_Value INT NOT NULL, Max_Value DOUBLE NOT NULL, Is_AddKg INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1, City_Id INT NOT NULL);
-INSERT IGNORE INTO noncore_rate VALUES (1, 1, 0, 1, 'Degree Attestation Forward', 300, 400, 500, 'FIXED', 1, 1, 1, 0, 500, 0, 1, 1);
+-- Shipment_Type_Id: OVERLAND 3, a service central shipment_type holds, the cash client has a rate card for and the attestation form offers (codes 1-5, 8)
+REPLACE INTO noncore_rate VALUES (1, 1, 0, 1, 'Degree Attestation Forward', 300, 400, 500, 'FIXED', 1, 3, 1, 0, 500, 0, 1, 1);
 
 CREATE TABLE IF NOT EXISTS cod_bank (bank_id VARCHAR(5) PRIMARY KEY, bank_name_eng VARCHAR(60) NOT NULL);
 INSERT IGNORE INTO cod_bank VALUES ('1', 'First Sample Bank'), ('2', 'Second Sample Bank');
@@ -384,5 +386,6 @@ CREATE TABLE IF NOT EXISTS onelink_bill (company_code VARCHAR(20) NOT NULL, cons
 REPLACE INTO onelink_bill VALUES ('SEC', '0400012345678', 'SAMPLE CONSUMER ONE', 'U', '202612', '20301231', '2450', '2695'),
   ('SEC', '0400099999999', 'SAMPLE CONSUMER TWO', 'P', '202612', '20301231', '1800', '1980'),
   ('SGC', '7700012345', 'SAMPLE GAS CONSUMER', 'U', '202612', '20250115', '900', '990'),
-  ('HKNET', '5550001111', 'SAMPLE INTERNET USER', 'U', '202612', '20301231', '3000', '3200');
+  ('HKNET', '5550001111', 'SAMPLE INTERNET USER', 'U', '202612', '20301231', '3000', '3200'),
+  ('HKNET', '5550002222', 'SECOND INTERNET USER', 'U', '202612', '20301231', '1500', '1650');
 INSERT IGNORE INTO series VALUES ('onelink', 100000);

@@ -130,10 +130,10 @@ namespace DravoLio.Tests
             Call(list, item, null, EventArgs.Empty);
         }
 
-        /// <summary>Fills a booking as the clerk types it: the next CASH book CN (Ctrl+Shift+R), shipper, consignee, product and weight.</summary>
+        /// <summary>Fills a booking as the clerk types it on the CN the form offers (the downloaded INTERNATIONAL book's next): shipper, consignee, product and weight.</summary>
         static string Fill(FrmIntl f, string country, string zip, int product, string weight)
         {
-            Call(f, "ProcessCmdKey", new Message(), Keys.Control | Keys.Shift | Keys.R);
+            Assert.Matches("^KH5000000[0-9][0-9]$", F<TextBox>(f, "txt_Reference").Text);
             F<TextBox>(f, "txtShipperTele").Text = "0213456789";
             F<TextBox>(f, "txtShipperCompany").Text = "Sample Traders"; F<TextBox>(f, "txtShipperName").Text = "Ali Raza";
             F<TextBox>(f, "txtShipperAddress1").Text = "Shop 5, Saddar Market Road"; F<MaskedTextBox>(f, "txtCnic").Text = "4210112345671";

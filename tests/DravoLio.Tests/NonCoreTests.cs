@@ -25,15 +25,7 @@ namespace DravoLio.Tests
 
         public NonCoreTests()
         {
-            X(@"delete from city; insert into city (City_id, City_name, country_id, parent_id, province_id, date_created, date_modified, user_id, olZone_id, codzone_id, lzone_id, is_delete, city_short_code, mcity_id, zone, overland_zone, province, zone_name)
-                values (1,'KARACHI',1,1,1,getdate(),getdate(),1,1,1,1,0,'KH',1,'A','A','S','SOUTH'), (2,'LAHORE',1,2,2,getdate(),getdate(),1,1,1,1,0,'LH',2,'B','B','P','NORTH')");
-            X(@"delete from shipment_codes; insert into shipment_codes (shipment_code_id, shipment_type, code, geo_area_type, local_rates_apply, min_kg) values (1,'OVERNIGHT','ON','OVERNIGHT',1,0)");
-            X("delete from Province_Gst; insert into Province_Gst (province, gst) values ('S', 13)");
-            X("delete from users; insert into users (user_id, user_name, user_employee_no, inactive, is_login, is_delete, express_id, express_type_id) values (7,'tester',7007,0,0,0,101,1)");
-            X(@"delete from NonCore_Vendors; insert into NonCore_Vendors (Vendor_Id, Vendor_Name, Vendor_Address, Vendor_Mobile, City_Id, Booking_Type) values (3,'Sample Utility Company','Power House','03000000004','1','NONCORE')");
-            X(@"delete from NonCore_Products; insert into NonCore_Products (Product_Id, Product_Name, Vendor_Id, Booking_Type, Unit_Price, Is_Cheque_Allowed, Tax_Rate1, Leopard_Share_Type, Leopard_Share_Rate, NC_Type)
-                values (8,'Prepaid Voucher',3,'NONCORE',500,1,16,'FIXED',20,'NONCORE')");
-            X("delete from NonCore_Rates; delete from NonCore_Docs; delete from NonCore_Item_Docs; delete from booking_info where cn_number like 'KH55%'; delete from Service_Attest_Booking; delete from NonCore_Booking;");
+            X("delete from booking_info where cn_number like 'KH55%'; delete from Service_Attest_Booking; delete from NonCore_Booking;");
             comFunction.d_city_id = "1"; comFunction.d_city = "KARACHI"; comFunction.d_City_code = "KH"; comFunction.d_Province = "S"; comFunction.zone = "A";
             comFunction.U_Id = "7"; comFunction.U_Name = "tester"; comFunction.user_employee_no = 7007; comFunction.Express_Id = 101; comFunction.ExpressName = "KHI Express Centre";
             comFunction.UseNewSlipFormat = true;
@@ -120,7 +112,8 @@ namespace DravoLio.Tests
         [Fact]
         public void Attestation_bookings_are_saved_printed_and_messaged_only_with_their_required_documents()
         {
-            using (var main = Main()) { SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "UpdateNonCore" }) Call(main, job); }); SyncTests.Download(main); }
+            using (var main = SyncTests.Main()) { SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "RefreshUsers", "UpdateNonCore" }) Call(main, job); }); SyncTests.Download(main); }
+            comFunction.d_Province = "S"; comFunction.zone = "S"; comFunction.U_Name = "tester";   // as the city KARACHI and the login set them
             var msgs = Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f => Attest(f, "Ali Raza", "R 1111"));
             msgs.AddRange(Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f =>
             {
@@ -133,13 +126,16 @@ namespace DravoLio.Tests
             var rows = Q(@"select b.CN_NUMBER, b.status, b.gross_amount, s.Customer_Name, s.Product_Id, s.Is_Two_Way, s.Is_Sms_Send, b.Is_Sms_Send from booking_info b join Service_Attest_Booking s on s.CN_NUMBER = b.CN_NUMBER order by b.CN_NUMBER").Rows;
             Assert.Equal(new[] { "RC 300 Ali Raza 1 1 1 1", "RC 300 Sara Ahmed 1 1 1 1" },
                 rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Skip(1).Select(v => v is decimal d ? d.ToString("0") : v.ToString()))));
-            Assert.All(rows.Cast<DataRow>(), r => Assert.Matches("^KH2000000[0-9][0-9]$", r[0].ToString()));   // the downloaded LOCAL CASH book
+            Assert.All(rows.Cast<DataRow>(), r => Assert.Matches("^KH7000000[0-9][0-9]$", r[0].ToString()));   // the downloaded OVERLAND book, for the rate's OVERLAND service
             Assert.Contains("seatnumber = 'R 2222'", LastPrinted("ServiceAttestReport"));
         }
 
         [Fact]
         public void NonCore_sale_is_saved_as_one_transaction()
         {
+            X(@"delete from NonCore_Vendors where Vendor_Id = 3; insert into NonCore_Vendors (Vendor_Id, Vendor_Name, Vendor_Address, Vendor_Mobile, City_Id, Booking_Type) values (3,'Sample Utility Company','Power House','03000000004','1','NONCORE')");
+            X(@"delete from NonCore_Products where Product_Id = 8; insert into NonCore_Products (Product_Id, Product_Name, Vendor_Id, Booking_Type, Unit_Price, Is_Cheque_Allowed, Tax_Rate1, Leopard_Share_Type, Leopard_Share_Rate, NC_Type)
+                values (8,'Prepaid Voucher',3,'NONCORE',500,1,16,'FIXED',20,'NONCORE')");
             var msgs = Run<frmNonCoreBooking>(m => Call(m, "nonCourBookingToolStripMenuItem_Click", null, EventArgs.Empty), f =>
             {
                 F<Button>(f, "btn_save").PerformClick();
@@ -219,19 +215,20 @@ namespace DravoLio.Tests
                 F<Button>(f, "btn_pay").PerformClick();
             });
 
-        /// <summary>J14: a 1Link and an HBL Konnect bill paid at their counters (after an unknown consumer number) are logged under the
+        /// <summary>J14: a 1Link and two HBL Konnect bills paid at their counters (after an unknown consumer number) are logged under the
         /// transaction's id and listed, with their amounts, in the 1Link report of the days.</summary>
         [Fact]
         public void Bills_paid_at_1Link_and_HBL_Konnect_are_listed_in_the_1Link_report()
         {
             X("delete from bb_transaction");
-            Central("update central.onelink_bill set bill_status = 'U' where consumer_no in ('0400012345678', '5550001111')");
+            Central("update central.onelink_bill set bill_status = 'U' where consumer_no in ('0400012345678', '5550001111', '5550002222')");
             var msgs = PayBill<frm1Link>("linkToolStripMenuItem_Click", "Sample Electric Bill", "0400012345678");
             msgs.AddRange(PayBill<frmHBL>("hBLKonnectToolStripMenuItem_Click", "Sample Internet Bill", "5550001111"));
+            msgs.AddRange(PayBill<frmHBL>("hBLKonnectToolStripMenuItem_Click", "Sample Internet Bill", "5550002222"));
             Assert.Contains(msgs, m => m.Contains("Consumer number not found"));
-            Assert.Equal(2, msgs.Count(m => m.Contains("Bill paid.")));
+            Assert.Equal(3, msgs.Count(m => m.Contains("Bill paid.")));
             var paid = Q("select lpd_ref_id, fsp_id, company_code, ReceivedAmount, PaymentStatus, PartnerAmount, ELROLIA_Charges, Response_Code from bb_transaction where lpd_ref_id = trans_id order by trans_id").Rows.Cast<DataRow>().ToList();
-            Assert.Equal(new[] { "100 SEC 2450 Paid 2440 10 00", "200 HKNET 3000 Paid 2985 15 00" }, paid.Select(r => string.Join(" ", r.ItemArray.Skip(1))));
+            Assert.Equal(new[] { "100 SEC 2450 Paid 2440 10 00", "200 HKNET 3000 Paid 2985 15 00", "200 HKNET 1500 Paid 1485 15 00" }, paid.Select(r => string.Join(" ", r.ItemArray.Skip(1))));
             var listed = new List<string>();
             msgs = Run<frmOneLinkReport>(m => Call(m, "toolStripMenuItem1_Click", null, EventArgs.Empty), f =>
             {
