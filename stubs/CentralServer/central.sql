@@ -146,7 +146,7 @@ INSERT IGNORE INTO reason VALUES (1, 'WRONG ENTRY', 'VOID'), (2, 'CUSTOMER CANCE
 CREATE TABLE IF NOT EXISTS norrobex_sms (Message_Id INT PRIMARY KEY, Message_Name VARCHAR(40) NOT NULL, Message_Text VARCHAR(200) NOT NULL, Message_ID_Temp VARCHAR(10) NOT NULL);
 INSERT IGNORE INTO norrobex_sms VALUES (1, 'BIRTHDAY', 'Happy birthday! A gift is on its way to you.', 'T1'), (2, 'ANNIVERSARY', 'Happy anniversary from your loved ones.', 'T2');
 
--- Domestic consignment books (frmDownload, applied by BookingHelper.InsertBooking): a series of 20 numbers
+-- Consignment books (frmDownload, applied by BookingHelper.InsertBooking): a series of 20 numbers
 -- per book type GetCn asks for, city code + 9 digits, status CB (DL/CL rows withdraw or cancel one), a LUT each.
 CREATE TABLE IF NOT EXISTS cn_book (CN_NUMBER VARCHAR(11) PRIMARY KEY, Book_Type_Code VARCHAR(20) NOT NULL, Status VARCHAR(2) NOT NULL, LUT BIGINT NOT NULL,
   User_Id VARCHAR(5) NOT NULL DEFAULT '1', Station_Id VARCHAR(5) NOT NULL, Express_Id INT NOT NULL, Express_Name VARCHAR(60) NOT NULL);
@@ -303,7 +303,7 @@ CREATE TABLE IF NOT EXISTS noncore_rate (NC_Rate_Id INT PRIMARY KEY, Vendor_Id I
   Local_Rate INT NOT NULL, Same_Zone_Rate INT NOT NULL, Diff_Zone_Rate INT NOT NULL, Calculation_Type VARCHAR(20) NOT NULL, Is_Two_Way INT NOT NULL DEFAULT 0, Shipment_Type_Id INT NOT NULL,
   Weight_Range_Id INT NOT NULL, Min_Value INT NOT NULL, Max_Value DOUBLE NOT NULL, Is_AddKg INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1, City_Id INT NOT NULL);
 -- Shipment_Type_Id: OVERLAND 3, a service central shipment_type holds, the cash client has a rate card for and the attestation form offers (codes 1-5, 8)
-REPLACE INTO noncore_rate VALUES (1, 1, 0, 1, 'Degree Attestation Forward', 300, 400, 500, 'FIXED', 1, 3, 1, 0, 500, 0, 1, 1);
+INSERT IGNORE INTO noncore_rate VALUES (1, 1, 0, 1, 'Degree Attestation Forward', 300, 400, 500, 'FIXED', 1, 3, 1, 0, 500, 0, 1, 1);
 
 CREATE TABLE IF NOT EXISTS cod_bank (bank_id VARCHAR(5) PRIMARY KEY, bank_name_eng VARCHAR(60) NOT NULL);
 INSERT IGNORE INTO cod_bank VALUES ('1', 'First Sample Bank'), ('2', 'Second Sample Bank');

@@ -113,7 +113,7 @@ namespace DravoLio.Tests
         public void Attestation_bookings_are_saved_printed_and_messaged_only_with_their_required_documents()
         {
             using (var main = SyncTests.Main()) { SyncTests.Answering(() => { foreach (var job in new[] { "UpdateCity", "UpdateSystem", "RefreshUsers", "UpdateNonCore" }) Call(main, job); }); SyncTests.Download(main); }
-            comFunction.d_Province = "S"; comFunction.zone = "S"; comFunction.U_Name = "tester";   // as the city KARACHI and the login set them
+            comFunction.zone = "S";   // KARACHI's zone, as the city choice sets it
             var msgs = Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f => Attest(f, "Ali Raza", "R 1111"));
             msgs.AddRange(Run<frmNonCoreAttest>(m => Call(m, "attestationBookingToolStripMenuItem_Click", null, EventArgs.Empty), f =>
             {
