@@ -116,6 +116,7 @@ namespace eDAL
             SqlDataReader dr = comm.ExecuteReader();
             DataTable dt = new DataTable();
             dt.Load(dr);
+            conn.Close();
             return dt;
            
         }
@@ -135,6 +136,7 @@ namespace eDAL
                 // The aggregate gives exactly one row, so the loop runs once.
                 lutMax = Convert.ToInt64(dr[0]);
             }
+            conn.Close();
             return lutMax;
         }
         public bool UpdateSyncStatus(string cnlist)
@@ -159,6 +161,7 @@ namespace eDAL
             // as a syntax error, so ExecuteNonQuery throws.
             comm.CommandText = "update booking_info set Sync=1 where cn_number in (" + string.Join(",", paramNames) + ")";
             int n = comm.ExecuteNonQuery();
+            conn.Close();
             // Returns true whenever the statement runs, even when no row matched. The affected
             // count n is not checked.
             return true;
@@ -418,10 +421,12 @@ namespace eDAL
                 CN = dr[0] != DBNull.Value ? dr[0].ToString().Substring(2, 9) : "000000000";
                 // Only the first row is read. The loop returns on its first pass, so later lut
                 // groups are never looked at.
+                conn.Close();
                 return CN;
             }
             // Reached only when the query returns no rows, so the caller gets an empty string
             // rather than "000000000".
+            conn.Close();
             return CN;
         }
 
@@ -440,9 +445,11 @@ namespace eDAL
                 // Same slicing as getMaxCN: nine characters from index 2, or "000000000" when the
                 // minimum is null.
                 CN = dr[0] != DBNull.Value ? dr[0].ToString().Substring(2, 9) : "000000000";
+                conn.Close();
                 return CN;
             }
             // An empty string means no free consignment number exists for this book type.
+            conn.Close();
             return CN;
         }
 
@@ -462,6 +469,7 @@ namespace eDAL
                 // match returns an empty string.
                 break;
             }
+            conn.Close();
             return ExpressName;
         }
         public DataTable Report(string from, string to, string userId)
