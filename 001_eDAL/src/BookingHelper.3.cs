@@ -237,12 +237,12 @@ namespace eDAL
                                         from booking_info bi
                                         left join Mtd_Booking_Detail mbd on bi.CN_NUMBER=mbd.CN_Number
                                         left join Mtd_Times mt on mbd.Mtd_Time_Id=mt.Id
-                                        where (status='CL' or bi.Mtd_Amount > 0 or Insurance_Amount > 0 or (flyer_no is not null and flyer_no != ''))and Book_Date=@to
+                                        where (status='CL' or bi.Mtd_Amount > 0 or Insurance_Amount > 0 or (flyer_no is not null and flyer_no != ''))and Book_Date=@to and bi.Express_Id=@exp_id
                                         )
                                         union
-                                        (select CN_Number,'RETAIL COD' as product,'' as Remark,''as content from Cod_Booking_Detail where Status ='RC' AND Book_Date=@to)
+                                        (select CN_Number,'RETAIL COD' as product,'' as Remark,''as content from Cod_Booking_Detail where Status ='RC' AND Book_Date=@to AND Express_Id=@exp_id)
                                         UNION 
-                                        (SELECT booked_packet_cn, 'E-Commerce' AS product, '' AS Remark,''AS content FROM cod_booking_dropship WHERE created_date=@to)
+                                        (SELECT booked_packet_cn, 'E-Commerce' AS product, '' AS Remark,''AS content FROM cod_booking_dropship WHERE created_date=@to AND ec_number=@exp_id)
                                         order by product,remark ";
 
                 command.Parameters.AddWithValue("@to", date);
@@ -315,7 +315,7 @@ namespace eDAL
                                         from NonCore_Booking nb
                                         inner join NonCore_Vendors nv on nb.Vendor_Id=nv.Vendor_Id
                                         inner join NonCore_Products np on nb.Product_Id=np.Product_Id
-                                        where nb.Sale_Date=@to and nb.Express_Id=@exp_id and (nb.Cheque_No<>'' or nb.Cheque_No is not null) and (nb.Cheque_Bank<>'' or nb.Cheque_Bank is not null) and nb.status <> 'CL'
+                                        where nb.Sale_Date=@to and nb.Express_Id=@exp_id and (nb.Cheque_No<>'' and nb.Cheque_No is not null) and (nb.Cheque_Bank<>'' and nb.Cheque_Bank is not null) and nb.status <> 'CL'
                                         ;
                                         ";
 
