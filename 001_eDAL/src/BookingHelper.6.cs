@@ -193,7 +193,8 @@ public partial class BookingHelper
 		}
 		public bool UpdateManualBookingSyncStatus(string cn_lst)
 		{
-			SqlConnection con = new SqlConnection(GlobalVariables.connString);
+			using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+			{
 
 
 			SqlCommand cmd = con.CreateCommand();
@@ -205,6 +206,7 @@ public partial class BookingHelper
 			int causedRows = cmd.ExecuteNonQuery();
 
 			return true;
+			}
 		}
 
 		
@@ -212,7 +214,8 @@ public partial class BookingHelper
 		{
 			try
 			{
-				SqlConnection con = new SqlConnection(GlobalVariables.connString);
+				using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+				{
 				SqlCommand cmd = con.CreateCommand();
 				SqlTransaction transaction;
 				int causedRows = 0;
@@ -304,6 +307,7 @@ Rate,discount,gst,Extras,Amount,Area_Id,dec_value,insurance_value,Sync,client_id
 
 				con.Close();
 				return true;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -467,7 +471,8 @@ Order by book_date";
 		{
 			try
 			{
-				SqlConnection con = new SqlConnection(GlobalVariables.connString);
+				using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+				{
 
 				SqlCommand cmd = con.CreateCommand();
 
@@ -476,6 +481,7 @@ Order by book_date";
 				int causedRows = cmd.ExecuteNonQuery();
 
 				return true;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -487,7 +493,8 @@ Order by book_date";
 		{
 			try
 			{
-				SqlConnection con = new SqlConnection(GlobalVariables.connString);
+				using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+				{
 
 				SqlCommand cmd = con.CreateCommand();
 
@@ -514,6 +521,7 @@ Order by book_date";
 				cmd.Parameters.AddWithValue("@sms_sent", sms_sent);
 				int causedRows1 = cmd.ExecuteNonQuery();
 				return true;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -525,7 +533,8 @@ Order by book_date";
 		{
 			try
 			{
-				SqlConnection con = new SqlConnection(GlobalVariables.connString);
+				using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+				{
 
 				SqlCommand cmd = con.CreateCommand();
 
@@ -562,6 +571,7 @@ Order by book_date";
 				cmd.Parameters.AddWithValue("@Resp_msg", ToSqlValue(resp_msg));
 				int causedRows1 = cmd.ExecuteNonQuery();
 				return true;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -573,7 +583,8 @@ Order by book_date";
 		{
 			try
 			{
-				SqlConnection con = new SqlConnection(GlobalVariables.connString);
+				using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+				{
 
 				SqlCommand cmd = con.CreateCommand();
 
@@ -596,6 +607,7 @@ Order by book_date";
 				cmd.Parameters.AddWithValue("@sms_sent", sms_sent);
 				int causedRows1 = cmd.ExecuteNonQuery();
 				return true;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -675,6 +687,12 @@ Order by book_date";
                 cmd.Parameters.AddWithValue("@Gst_Per", ToSqlValue(bk.Gst_Per));
                 cmd.Parameters.AddWithValue("@cn_number", ToSqlValue(bk.CN_NUMBER));
                 causedRows = cmd.ExecuteNonQuery();
+				if (causedRows <= 0)
+				{
+					transaction.Rollback();
+					con.Close();
+					return false;
+				}
 				cmd.Parameters.Clear();
 
 				if (lstProduct != null)
@@ -724,8 +742,8 @@ Order by book_date";
 							cmd.Parameters.AddWithValue("@ServiceNetAmount", ToSqlValue(prod.ProductServiceNetAmount));
 							cmd.Parameters.AddWithValue("@ServiceGstAmount", ToSqlValue(prod.ProductServiceGstAmount));
 							// Each statement overwrites causedRows, so the commit decision below
-							// depends only on the last statement run, not on the booking update
-							// above.
+							// depends only on the last statement run; the booking update is
+							// checked above.
 							causedRows = cmd.ExecuteNonQuery();
 							cmd.Parameters.Clear();
 						}
@@ -790,6 +808,7 @@ Order by book_date";
 			}
 			catch (Exception ex)
 			{
+				con.Close();
 				throw ex;
 			}
 
@@ -852,7 +871,8 @@ Order by book_date";
 		{
 			try
 			{
-				SqlConnection con = new SqlConnection(GlobalVariables.connString);
+				using (SqlConnection con = new SqlConnection(GlobalVariables.connString))
+				{
 
 				SqlCommand cmd = con.CreateCommand();
 
@@ -862,6 +882,7 @@ Order by book_date";
 				int causedRows = cmd.ExecuteNonQuery();
 
 				return true;
+				}
 			}
 			catch (Exception ex)
 			{
