@@ -85,7 +85,7 @@ namespace eDAL
                     // Read inside the transaction so the new Trans_Id is taken before any discount
                     // rows from this batch are written. ISNULL makes an empty table give 0, so the
                     // first batch gets 1.
-                    com.CommandText = "SELECT ISNULL(max(trans_id),0) as trn_id from DISCOUNT_BOOKING_DETAIL";
+                    com.CommandText = "SELECT ISNULL(max(trans_id),0) as trn_id from DISCOUNT_BOOKING_DETAIL WITH (UPDLOCK, HOLDLOCK)";
                     trn_id1 = Convert.ToInt32(com.ExecuteScalar());
                     trn_id1++;
                     PralHelper ph = new PralHelper();
@@ -93,9 +93,8 @@ namespace eDAL
                     foreach (Booking b in lst)                                                
                     {
                         com.Parameters.Clear();
-                        // The status!='DL' filter leaves those bookings unchanged. The VAS, MTD,
-                        // discount and volumetric merges below still run for them, because nothing
-                        // checks the row count of this update.
+                        // The status!='DL' filter leaves those bookings unchanged. When this update
+                        // matches no row, the whole batch is rolled back and false is returned.
                         com.CommandText = "update booking_info set Book_date=@Book_Date" +
                                 ", Book_Time=@Book_Time" +
                                 ",Cour_id=@Cour_Id" +
@@ -201,6 +200,12 @@ namespace eDAL
                         com.Parameters.AddWithValue("@CN_NUMBER", ToDbValue(b.CN_NUMBER));
 
                         Res = com.ExecuteNonQuery();
+                        if (Res <= 0)
+                        {
+                            tran.Rollback();
+                            con.Close();
+                            return false;
+                        }
 
                         if (b.ListVasBooking != null)
                         {
@@ -271,9 +276,8 @@ namespace eDAL
                             com.Parameters.Clear();
                             // The Sno inserted is i and 1 concatenated as text, so entry 0 gets
                             // 01, entry 1 gets 11, entry 9 gets 91 and entry 10 gets 101. The
-                            // match is on CN alone, so once a row exists for this CN every later
-                            // entry only overwrites its sizes and no second row is inserted.
-                            com.CommandText = "MERGE INTO VolWeight a USING (select @CN as CN) b ON (a.CN=b.CN)  WHEN MATCHED THEN  UPDATE SET Length = NULLIF(@Length,0), Width = NULLIF(@Width,0), Height =NULLIF(@Height,0), VolWeight =NULLIF(@VolWeight,0)  WHEN NOT MATCHED THEN  INSERT (CN,Sno, Length, Width,Height,VolWeight,Sync)  VALUES  (@CN," + i + "" + 1 + ",@Length,@Width,@Height,@VolWeight,0);";
+                            // match is on CN and Sno, so each entry keeps its own row for this CN.
+                            com.CommandText = "MERGE INTO VolWeight a USING (select @CN as CN, " + i + "" + 1 + " as Sno) b ON (a.CN=b.CN and a.Sno=b.Sno)  WHEN MATCHED THEN  UPDATE SET Length = NULLIF(@Length,0), Width = NULLIF(@Width,0), Height =NULLIF(@Height,0), VolWeight =NULLIF(@VolWeight,0)  WHEN NOT MATCHED THEN  INSERT (CN,Sno, Length, Width,Height,VolWeight,Sync)  VALUES  (@CN," + i + "" + 1 + ",@Length,@Width,@Height,@VolWeight,0);";
                             com.Parameters.AddWithValue("@CN", ToDbValue(b.CN_NUMBER));
                             com.Parameters.AddWithValue("@Length", ToDbValue(b.VolumetricWeight[i].Length));
                             com.Parameters.AddWithValue("@Width", ToDbValue(b.VolumetricWeight[i].Width));
@@ -295,9 +299,7 @@ namespace eDAL
                     }
 
                     // Res only holds the row count of the last statement run, which is the final
-                    // VolWeight merge or else the discount merge. An update to booking_info that
-                    // matched no row, for example because its status is DL, does not make this
-                    // return false.
+                    // VolWeight merge or else the discount merge.
                     if (Res > 0)
                     {
                         con.Close();
@@ -375,8 +377,8 @@ namespace eDAL
 
                             }
                         }
-                        client.Dispose();
                     }
+                    client.Dispose();
                     return cr;
                 }
                 catch (Exception ex)
@@ -384,6 +386,10 @@ namespace eDAL
                     // Any failure, local or remote, gives back an empty name instead of throwing.
                     client.Dispose();
                     return "";
+                }
+                finally
+                {
+                    con.Close();
                 }
 
 
@@ -517,6 +523,11 @@ namespace eDAL
                 catch (Exception ex)
                 {
                     throw ex;
+                }
+                finally
+                {
+                    con.Close();
+                    client.Dispose();
                 }
             }
             catch (Exception ex)
