@@ -86,6 +86,10 @@ namespace eDAL
                 client.Dispose();
                 return -5;
             }
+            finally
+            {
+                connection.Dispose();
+            }
         }
 
         /// <summary>
@@ -141,7 +145,7 @@ namespace eDAL
                 command.Transaction = transaction;
                 // The next trans id is read inside the transaction, and all bookings in this call
                 // share the same value. An empty table gives 1.
-                command.CommandText = "SELECT ISNULL(max(trans_id),0) as trn_id from DISCOUNT_BOOKING_DETAIL";
+                command.CommandText = "SELECT ISNULL(max(trans_id),0) as trn_id from DISCOUNT_BOOKING_DETAIL WITH (UPDLOCK, HOLDLOCK)";
                 max_Trans_Id = Convert.ToInt32(command.ExecuteScalar());
                 max_Trans_Id++;
                 PralHelper pralHelper = new PralHelper();
@@ -378,7 +382,7 @@ namespace eDAL
                         // On update, zero dimensions are stored as NULL. On insert, they are
                         // written as passed.
                         command.CommandText = "MERGE INTO VolWeight a USING (select @CN as CN) b " +
-                        " ON (a.CN=b.CN)" +
+                        " ON (a.CN=b.CN and a.Sno=@Sno)" +
                         " WHEN MATCHED THEN " +
                         " UPDATE SET Length = NULLIF(@Length,0), Width = NULLIF(@Width,0), Height =NULLIF(@Height,0), VolWeight =NULLIF(@VolWeight,0)  WHEN NOT MATCHED THEN " +
                         " INSERT (CN,Sno, Length, Width,Height,VolWeight,Sync) " +
@@ -411,7 +415,7 @@ namespace eDAL
                 }
                 else
                 {
-                    transaction.Rollback();
+                    if (transaction.Connection != null) transaction.Rollback();
                     connection.Close();
                     return false;
                 }
@@ -420,7 +424,7 @@ namespace eDAL
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                if (transaction.Connection != null) transaction.Rollback();
                 connection.Close();
                 throw ex;
             }

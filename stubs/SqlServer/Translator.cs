@@ -320,7 +320,7 @@ class Translator
                 if (!Aliased(l, i + 1)) { r.Add(Sql.W("AS")); r.Add(Sql.W(what)); }
                 continue;
             }
-            if (t.Is("WITH") && next?.Kind == K.Group && next.Kids.Count > 0 && next.Kids[0].Is("NOLOCK")) { i++; continue; }
+            if (t.Is("WITH") && next?.Kind == K.Group && next.Kids.Count > 0 && (next.Kids[0].Is("NOLOCK") || next.Kids[0].Is("UPDLOCK"))) { i++; continue; }
             if (t.Is("COLLATE") && next != null) { i++; continue; }
             if (t.Is("@@IDENTITY")) { r.AddRange(Sql.P("LAST_INSERT_ID()")); continue; }
             if (t.Is("GETDATE") || t.Is("SYSDATETIME") || t.Is("CURRENT_TIMESTAMP"))
