@@ -218,6 +218,12 @@ namespace eDAL
                 }
                 
                 res = cmd.ExecuteNonQuery();
+                if (res <= 0)
+                {
+                    transaction.Rollback();
+                    conn.Close();
+                    return false;
+                }
                 // Parameters are cleared after each statement because the same command object is
                 // reused with different parameter sets inside one transaction.
                 cmd.Parameters.Clear();
@@ -277,11 +283,11 @@ namespace eDAL
                 }
                 
 
-                // VolumetricWeight must not be null here. The merge matches on CN alone, so the
-                // first entry inserts with Sno 1 and every later entry updates that same row.
+                // VolumetricWeight must not be null here. The merge matches on CN and Sno, so
+                // each entry is stored in its own row, numbered from Sno 1.
                 for (int i = 0; i < bk.VolumetricWeight.Count; i++)
                 {
-                    cmd.CommandText = "MERGE INTO VolWeight a USING (select @cn as CN) b ON (a.CN=b.CN)  WHEN MATCHED THEN  UPDATE SET Length = NULLIF(@length,0), Width = NULLIF(@width,0), Height =NULLIF(@height,0), VolWeight =NULLIF(@volWeight,0)  WHEN NOT MATCHED THEN  INSERT (CN,Sno, Length, Width,Height,VolWeight,Sync)  VALUES  (@cn,@sno,@length,@width,@height,@volWeight,0);";
+                    cmd.CommandText = "MERGE INTO VolWeight a USING (select @cn as CN) b ON (a.CN=b.CN and a.Sno=@sno)  WHEN MATCHED THEN  UPDATE SET Length = NULLIF(@length,0), Width = NULLIF(@width,0), Height =NULLIF(@height,0), VolWeight =NULLIF(@volWeight,0)  WHEN NOT MATCHED THEN  INSERT (CN,Sno, Length, Width,Height,VolWeight,Sync)  VALUES  (@cn,@sno,@length,@width,@height,@volWeight,0);";
                     cmd.Parameters.AddWithValue("@cn", ParamValue(bk.CN_NUMBER));
                     cmd.Parameters.AddWithValue("@sno", i + 1);
                     cmd.Parameters.AddWithValue("@length", ParamValue(bk.VolumetricWeight[i].Length));
@@ -309,6 +315,7 @@ namespace eDAL
             }
             catch (Exception ex)
             {
+                conn.Close();
                 throw ex;
             }
         }
@@ -427,7 +434,7 @@ namespace eDAL
                         {
                             Volumetric vol = new Volumetric();
                             vol.CN = item.CN_NUMBER;
-                            vol.Count = counter;
+                            vol.Count = i + 1;
                             vol.Length = item.VolumetricWeight[i].Length;
                             vol.Width = item.VolumetricWeight[i].Width;
                             vol.Height = item.VolumetricWeight[i].Height;
@@ -439,10 +446,8 @@ namespace eDAL
                         // transaction. Whatever it reads runs outside that transaction.
                         var books = await dh.GetVolumetricBooking(item.CN_NUMBER, item.Status);
                         
-                        // This overwrites Booked_Parcels on every entry collected so far in the
-                        // batch, not just this item's. After the loop, each entry holds the count
-                        // from the last item that had dimensions.
-                        for (int j = 0; j < volWeights.Count; j++)
+                        // This sets Booked_Parcels on this item's entries only.
+                        for (int j = volWeights.Count - item.VolumetricWeight.Count; j < volWeights.Count; j++)
                         {
                             volWeights[j].Booked_Parcels = books.Count();
                         }
@@ -456,10 +461,9 @@ namespace eDAL
                 {
                     for(int v = 0; v < volWeights.Count; v++)
                     {
-                        // An existing row is matched on CN and Sno = Booked_Parcels + 1. New rows
-                        // take Sno from Count, which is the item's position in the batch, not the
-                        // parcel index.
-                        cmd.CommandText = "MERGE INTO VolWeight a USING (select @cn as CN) b ON (a.CN=b.CN and a.Sno=@bookedParcels+1) WHEN MATCHED THEN  UPDATE SET Length = NULLIF(@length,0), Width = NULLIF(@width,0), Height =NULLIF(@height,0), VolWeight =NULLIF(@volWeight,0)  WHEN NOT MATCHED THEN  INSERT (CN,Sno,Length, Width,Height,VolWeight,Sync)  VALUES  (@cn,@count,@length,@width,@height,@volWeight,0);";
+                        // An existing row is matched on CN and Sno = Count. New rows take Sno
+                        // from Count, which is the parcel index within the item.
+                        cmd.CommandText = "MERGE INTO VolWeight a USING (select @cn as CN) b ON (a.CN=b.CN and a.Sno=@count) WHEN MATCHED THEN  UPDATE SET Length = NULLIF(@length,0), Width = NULLIF(@width,0), Height =NULLIF(@height,0), VolWeight =NULLIF(@volWeight,0)  WHEN NOT MATCHED THEN  INSERT (CN,Sno,Length, Width,Height,VolWeight,Sync)  VALUES  (@cn,@count,@length,@width,@height,@volWeight,0);";
                         cmd.Parameters.AddWithValue("@cn", ParamValue(volWeights[v].CN));
                         cmd.Parameters.AddWithValue("@bookedParcels", ParamValue(volWeights[v].Booked_Parcels));
                         cmd.Parameters.AddWithValue("@count", ParamValue(volWeights[v].Count));
