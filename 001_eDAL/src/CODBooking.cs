@@ -6,6 +6,7 @@ using System.Text;
 using System.Net;
 using Newtonsoft.Json;
 using System.IO;
+using System.Globalization;
 using Dapper;
 
 namespace eDAL
@@ -184,6 +185,7 @@ namespace eDAL
             SqlDataReader datareader = command.ExecuteReader();
             DataTable datatable = new DataTable();
             datatable.Load(datareader);
+            conn.Close();
             return datatable;
         }
         /// <summary>
@@ -212,8 +214,10 @@ namespace eDAL
                     // that case yields "000000000". A stored number shorter than 11 characters
                     // makes Substring throw.
                     CN = datareader[0] != DBNull.Value ? datareader[0].ToString().Substring(2, 9) : "000000000"; 
+                    conn.Close();
                     return CN;
                 }
+                conn.Close();
                 return CN;
                 
                 
@@ -237,9 +241,9 @@ namespace eDAL
             try
             {
                 conn.Open();
-                // The date and time are written as text in the current culture's format, so SQL
-                // Server must be able to parse that format for the insert to succeed.
-                command.CommandText = "INSERT into cod_booking ([cn_number]  ,    [client_id] ,     [pcs] , [city_id],[book_date],[book_time],[express_id],[express_name], [weight],[sync])  values(@cn,'000000'," + bk.Pcs + "," + bk.City_Id + ",'" + DateTime.Now.Date + "','" + DateTime.Now.ToLongTimeString() + "'," + bk.Express_Id + ",@express_name,0,0);";
+                // The date and time are written as text in a fixed, culture-independent format, so
+                // SQL Server parses them the same way whatever the local culture.
+                command.CommandText = "INSERT into cod_booking ([cn_number]  ,    [client_id] ,     [pcs] , [city_id],[book_date],[book_time],[express_id],[express_name], [weight],[sync])  values(@cn,'000000'," + bk.Pcs + "," + bk.City_Id + ",'" + DateTime.Now.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "','" + DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture) + "'," + bk.Express_Id + ",@express_name,0,0);";
                 command.Parameters.AddWithValue("@cn", bk.CN_Number ?? "");
                 command.Parameters.AddWithValue("@express_name", bk.Express_Name ?? "");
                 x = command.ExecuteNonQuery();
@@ -323,6 +327,7 @@ namespace eDAL
             command.CommandText = "update cod_booking set Sync=1 where cn_number in (" + string.Join(",", paramNames) + ")";
 
             int x = command.ExecuteNonQuery();
+            conn.Close();
             // Returns true whatever the row count, so numbers with no matching row pass silently.
             return true;
         }
