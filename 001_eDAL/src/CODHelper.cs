@@ -1168,8 +1168,7 @@ namespace eDAL
             }
         }
         /// <summary>
-        /// Marks the given CNs as uploaded. The connection is not closed here, and the method
-        /// returns true whatever the row count is.
+        /// Marks the given CNs as uploaded. The method returns true whatever the row count is.
         /// </summary>
         public bool UpdateCodDiscountBookingSyncStatus(string cn_lst)
         {
@@ -1178,6 +1177,7 @@ namespace eDAL
             conn.Open();
             cmd.CommandText = "update cod_discount_booking_detail set Sync=1 where cn_number in (" + AddListParameters(cmd, "@cn", cn_lst) + ");";
             int res = cmd.ExecuteNonQuery();
+            conn.Close();
             return true;
         }
         /// <summary>
@@ -1197,6 +1197,8 @@ namespace eDAL
             {
                 getLUT = Convert.ToInt64(getbooking[0]);
             }
+            getbooking.Close();
+            conn.Close();
             return getLUT;
         }
         /// <summary>
@@ -1235,6 +1237,8 @@ namespace eDAL
                     // lets other UI events run in the middle of this loop.
                     Application.DoEvents();
                 }
+                DL_lst.Close();
+                conn.Close();
                 return bk_lst;
             }
             catch (Exception ex)
@@ -1388,8 +1392,7 @@ namespace eDAL
             }
         }
         /// <summary>
-        /// Marks the listed shipper ids as uploaded. The method always returns true and leaves the
-        /// connection open.
+        /// Marks the listed shipper ids as uploaded. The method always returns true.
         /// </summary>
         public bool UpdateCodShippersSyncStatus(string shp_lst)
         {
@@ -1400,6 +1403,7 @@ namespace eDAL
                 conn.Open();
                 cmd.CommandText = "update cod_shipper set Sync=1 where shipper_id in (" + AddListParameters(cmd, "@shp", shp_lst) + ");";
                 int res = cmd.ExecuteNonQuery();
+                conn.Close();
                 return true;
             }
             catch (Exception ex)
@@ -1453,6 +1457,7 @@ namespace eDAL
                 conn.Open();
                 cmd.CommandText = "update cod_booking_detail set Sync=1 where cn_number in (" + AddListParameters(cmd, "@cn", cn_lst) + ");";
                 int res = cmd.ExecuteNonQuery();
+                conn.Close();
                 return true;
             }
             catch (Exception ex)
@@ -1472,6 +1477,7 @@ namespace eDAL
                 conn.Open();
                 cmd.CommandText = "update cod_items set Sync=1 where cn_number in (" + AddListParameters(cmd, "@cn", cn_lst) + ");";
                 int res = cmd.ExecuteNonQuery();
+                conn.Close();
                 return true;
             }
             catch (Exception ex)
