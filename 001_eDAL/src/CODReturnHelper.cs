@@ -127,9 +127,9 @@ namespace eDAL
         public List<DropCNDetailsResponseData> GetRePrintData(String cn)
         {
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(GlobalVariables.connString);
-            // The outer query does not filter on screen_type, so any row sharing the load sheet id
-            // is returned.
-            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select * from cod_booking_dropship where loadsheet_id in (select loadsheet_id from cod_booking_dropship where booked_packet_cn = @cn and screen_type ='RETURN');", conn);
+            // Both the outer query and the subquery filter on screen_type, so only RETURN rows
+            // sharing the load sheet id are returned.
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select * from cod_booking_dropship where screen_type ='RETURN' and loadsheet_id in (select loadsheet_id from cod_booking_dropship where booked_packet_cn = @cn and screen_type ='RETURN');", conn);
             cmd.Parameters.AddWithValue("@cn", SqlValue(cn));
             List<DropCNDetailsResponseData> li = new List<DropCNDetailsResponseData>();
 
@@ -192,10 +192,11 @@ namespace eDAL
         public List<string> GetCns(String cns)
         {
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(GlobalVariables.connString);
-            // The whole input is matched as one CN, so a comma-separated list matches nothing
-            // unless it equals a stored CN exactly.
-            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select booked_packet_cn from cod_booking_dropship where booked_packet_cn =@cn;", conn);
-            cmd.Parameters.AddWithValue("@cn", SqlValue(cns));
+            // The input is split as a comma-separated list and each CN is matched on its own.
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
+            cmd.Connection = conn;
+            string cnParams = AddCnParameters(cmd, SplitCnList(cns));
+            cmd.CommandText = "select booked_packet_cn from cod_booking_dropship where booked_packet_cn in (" + cnParams + ");";
             List<String> li = new List<string>();
             conn.Open();
             System.Data.SqlClient.SqlDataReader dr = cmd.ExecuteReader();
