@@ -38,11 +38,14 @@ namespace eDAL
             SqlConnection cn = new SqlConnection(GlobalVariables.connString);
             SqlCommand cmd = cn.CreateCommand();
             int result = 0;
+            SqlTransaction tx = null;
             try
             {
                 cn.Open();
+                tx = cn.BeginTransaction();
+                cmd.Transaction = tx;
                 // The table is emptied before the loop, so the MERGE below never finds a match and
-                // always inserts; if a later insert fails, the table is left partly filled.
+                // always inserts; if a later insert fails, the whole save is rolled back.
                 cmd.CommandText = "truncate table category ";
                 result = cmd.ExecuteNonQuery();
                 foreach (var li in list)
@@ -63,6 +66,7 @@ namespace eDAL
                     cmd.Parameters.AddWithValue("@Name", li.Name);
                     result = cmd.ExecuteNonQuery();
                 }
+                tx.Commit();
                 cn.Close();
                 if (result > 0)
                 {
@@ -75,6 +79,10 @@ namespace eDAL
             }
             catch (Exception ex)
             {
+                if (tx != null && tx.Connection != null)
+                {
+                    tx.Rollback();
+                }
                 throw ex;
             }
         }
