@@ -108,6 +108,10 @@ namespace eDAL
             {
                 throw ex;
             }
+            finally
+            {
+                conn.Close();
+            }
 
         }
         /// <summary>
@@ -162,7 +166,7 @@ namespace eDAL
   where cr.client_rate_id = crd.client_rate_id and cr.shipment_code_id=s.shipment_code_id and s.shipment_code_id=w.shipment_code_id 
    and g.area_code=crc.province 
    and g.geo_area_id=crd.geo_area_id AND W.SHIP_WEIGHT_RANGE_ID=CRD.WEIGHT_RANGE_ID 
-   and cr.client_id=cl.clnt_id AND C.CITY_ID =@City_id and cr.client_id = '999999' 
+   and cr.client_id=cl.clnt_id AND C.CITY_ID =@City_id and cr.client_id = '999999' and cr.city_id=crc.city_id 
   and s.shipment_code_id = " + ship_code_id + @" and  cl.city_id=cr.city_id and cr.city_id=crd.city_id and Cr.CITY_ID =@Station order by 1";
                 }
                 // All three parameters are bound for every branch. Each query text above
@@ -181,6 +185,10 @@ namespace eDAL
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                conn.Close();
             }
 
         }
@@ -247,6 +255,10 @@ AND C.CITY_ID =@City_id and cr.client_id = @client_id and s.shipment_code_id =" 
             {
                 throw ex;
             }
+            finally
+            {
+                conn.Close();
+            }
 
         }
         /// <summary>
@@ -290,7 +302,7 @@ AND C.CITY_ID =@City_id and cr.client_id = @client_id and s.shipment_code_id =" 
   where cr.client_rate_id = crd.client_rate_id and cr.shipment_code_id=s.shipment_code_id and s.shipment_code_id=w.shipment_code_id 
    and g.area_code=crc.province 
    and g.geo_area_id=crd.geo_area_id AND W.SHIP_WEIGHT_RANGE_ID=CRD.WEIGHT_RANGE_ID 
-   and cr.client_id=cl.clnt_id AND C.CITY_ID =@Station and cr.client_id = '999999' 
+   and cr.client_id=cl.clnt_id AND C.CITY_ID =@Station and cr.client_id = '999999' and cr.city_id=crc.city_id 
   and s.shipment_code_id = " + ship_code_id + @" and  cl.city_id=cr.city_id and cr.city_id=crd.city_id and Cr.CITY_ID =@Station order by 1";
                 }
                 cmd.Parameters.AddWithValue("@City_id", City_id ?? "");
@@ -435,6 +447,10 @@ WHERE shipment_code_id="+ ship_code_id +" and ('"+ wgt+ "' between from_weight a
             {
                 throw ex;
             }
+            finally
+            {
+                conn.Close();
+            }
 
         }
         public DataTable get_local_add_kg_rates(string client_id, string City_id, int ship_code_id, string Station)
@@ -525,6 +541,10 @@ WHERE shipment_code_id="+ ship_code_id +" and ('"+ wgt+ "' between from_weight a
             {
                 throw ex;
             }
+            finally
+            {
+                conn.Close();
+            }
 
         }
         public DataTable get_Overland_addkgrates(string client_id, string City_id, int ship_code_id, string Station)
@@ -614,6 +634,10 @@ WHERE shipment_code_id="+ ship_code_id +" and ('"+ wgt+ "' between from_weight a
             {
                 throw ex;
             }
+            finally
+            {
+                conn.Close();
+            }
 
         }
         /// <summary>
@@ -646,6 +670,10 @@ WHERE shipment_code_id="+ ship_code_id +" and ('"+ wgt+ "' between from_weight a
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                conn.Close();
             }
 
         }
