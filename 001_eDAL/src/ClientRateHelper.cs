@@ -209,6 +209,10 @@ namespace eDAL
             {
                 throw ex;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
         /// <summary>
         /// Returns the rate whose ratemonth falls in the server's current calendar month, or 0 when
@@ -238,6 +242,10 @@ namespace eDAL
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                conn.Close();
             }
         }
         
