@@ -120,11 +120,16 @@ namespace DAL
                 {
                     result = Convert.ToInt64(reader[0]);
                 }
+                reader.Close();
                 return result;
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                cn.Close();
             }
         }
     }
