@@ -79,9 +79,9 @@ namespace DAL
                     obj.Card_No = reader["Card_No"].ToString();
                     obj.Card_Type = reader["Card_Type"].ToString();
                     // The expiry date is parsed and rewritten as yyyy-MM-dd. A NULL column reads
-                    // as "", and Convert.ToDateTime("") throws, which ends the whole read.
-                    DateTime dt = Convert.ToDateTime(reader["Card_Expiry_Date"].ToString());
-                    obj.Card_Expiry_Date = dt.ToString("yyyy-MM-dd");
+                    // as "" and is kept as an empty string.
+                    string expiry = reader["Card_Expiry_Date"].ToString();
+                    obj.Card_Expiry_Date = expiry == "" ? "" : Convert.ToDateTime(expiry).ToString("yyyy-MM-dd");
                     obj.Entry_Type = reader["Entry_Type"].ToString();
                     obj.Approval_Id = reader["Approval_Id"].ToString();
                     obj.Payment_Processor = reader["Payment_Processor"].ToString();
@@ -196,6 +196,8 @@ namespace DAL
                     lut = Convert.ToInt64(reader[0]);
                 }
 
+                reader.Close();
+                conn.Close();
                 return lut;
             }
             catch (Exception e)
@@ -394,6 +396,7 @@ namespace DAL
             }
             cmd.CommandText = "update Intl_Discount_Booking set Sync=1 where cn_number in (" + string.Join(",", paramNames) + ")";
             int result = cmd.ExecuteNonQuery();
+            conn.Close();
             return true;
         }
     }
