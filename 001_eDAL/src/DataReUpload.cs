@@ -35,15 +35,15 @@ namespace eDAL
                 rowsaffected = command.ExecuteNonQuery();
 
                 // Setting sync = 0 marks a row for re-sync. Every update below uses the same
-                // fixed, inclusive BETWEEN range, and this one is further limited to bookings with
+                // fixed date range, and this one is further limited to bookings with
                 // status RC or CL.
                 command.CommandText = @"update booking_info set sync=0 where book_date between '2021-12-14' and '2021-12-17' and status in ('RC','CL');";
                 rowsaffected = command.ExecuteNonQuery();
 
-                command.CommandText = @"update Discount_Booking_Detail set sync=0 where Activity between '2021-12-14' and '2021-12-17';";
+                command.CommandText = @"update Discount_Booking_Detail set sync=0 where Activity >= '2021-12-14' and Activity < '2021-12-18';";
                 rowsaffected = command.ExecuteNonQuery();
 
-                command.CommandText = @"update Mtd_Booking_Detail set sync=0 where Activity between '2021-12-14' and '2021-12-17';";
+                command.CommandText = @"update Mtd_Booking_Detail set sync=0 where Activity >= '2021-12-14' and Activity < '2021-12-18';";
                 rowsaffected = command.ExecuteNonQuery();
 
                 command.CommandText = @"update Service_Attest_Booking set sync=0 where book_date between '2021-12-14' and '2021-12-17';";
@@ -52,7 +52,7 @@ namespace eDAL
                 command.CommandText = @"update NonCore_Booking set sync=0 where sale_date between '2021-12-14' and '2021-12-17';";
                 rowsaffected = command.ExecuteNonQuery();
 
-                command.CommandText = @"update VAS_Booking_Detail set sync=0 where Activity between '2021-12-14' and '2021-12-17';";
+                command.CommandText = @"update VAS_Booking_Detail set sync=0 where Activity >= '2021-12-14' and Activity < '2021-12-18';";
                 rowsaffected = command.ExecuteNonQuery();
 
                 command.CommandText = @"update intl_shipmentdetail set sync=0 where shipment_date between '2021-12-14' and '2021-12-17';";
@@ -63,7 +63,7 @@ namespace eDAL
 
                 // Invoice items are selected by the date of the invoice they share a cn with. The
                 // WHERE on invoice_date means items with no matching invoice are never flagged.
-                command.CommandText = @"update intl_invoice_items set intl_invoice_items.sync = 0 
+                command.CommandText = @"update t set t.sync = 0 
                                         from intl_invoice_items t
                                         left join intl_invoice i on i.cn = t.cn
                                         where i.invoice_date between '2021-12-14' and '2021-12-17';";
