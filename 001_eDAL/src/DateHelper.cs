@@ -119,6 +119,7 @@ namespace eDAL
             catch (SqlException)
             {
                 con.Close();
+                throw;
             }
             catch (Exception ex)
             {
