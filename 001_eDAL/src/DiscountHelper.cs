@@ -1565,8 +1565,8 @@ WHERE   status  in ('RC') AND Book_date between @from and @to";
                 while (reader.Read())
                 {
                     discount = new DistanceDiscount();
-                    // Id is filled from the Origin_Id column, not from an Id column.
-                    discount.Id = Convert.ToInt32(reader["Origin_Id"].ToString());
+                    // Id is filled from the Id column.
+                    discount.Id = Convert.ToInt32(reader["Id"].ToString());
                     discount.Shipment_Type_Id = Convert.ToInt32(reader["Shipment_Type_Id"].ToString());
                     discount.Weight_Range_Id = Convert.ToInt32(reader["Weight_Range_Id"].ToString());
                     discount.Origin_Zone = reader["Origin_Zone"].ToString();
