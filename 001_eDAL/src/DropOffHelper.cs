@@ -191,36 +191,38 @@ namespace eDAL
         {
             try
             {
-                SqlConnection conn = new SqlConnection(GlobalVariables.connString);
-                SqlCommand cmd = conn.CreateCommand();
-                string[] ids = (cn_lst ?? "").Split(',');
-                List<string> names = new List<string>();
-                for (int i = 0; i < ids.Length; i++)
+                using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
                 {
-                    // Surrounding spaces and single quotes are stripped, so both quoted and plain
-                    // id lists are accepted.
-                    string id = ids[i].Trim().Trim('\'').Trim();
-                    if (id.Length == 0)
+                    SqlCommand cmd = conn.CreateCommand();
+                    string[] ids = (cn_lst ?? "").Split(',');
+                    List<string> names = new List<string>();
+                    for (int i = 0; i < ids.Length; i++)
                     {
-                        continue;
+                        // Surrounding spaces and single quotes are stripped, so both quoted and plain
+                        // id lists are accepted.
+                        string id = ids[i].Trim().Trim('\'').Trim();
+                        if (id.Length == 0)
+                        {
+                            continue;
+                        }
+                        // Each parameter name carries the original index i, so skipped empty entries
+                        // leave gaps but no names repeat.
+                        string name = "@id" + i;
+                        cmd.Parameters.AddWithValue(name, id);
+                        names.Add(name);
                     }
-                    // Each parameter name carries the original index i, so skipped empty entries
-                    // leave gaps but no names repeat.
-                    string name = "@id" + i;
-                    cmd.Parameters.AddWithValue(name, id);
-                    names.Add(name);
-                }
-                if (names.Count == 0)
-                {
-                    return false;
-                }
-                conn.Open();
-                // Only the generated parameter names are put into the SQL text; the id values
-                // themselves stay bound as parameters.
-                cmd.CommandText = "update cod_booking_dropship set isLive='Y' where Id in (" + string.Join(",", names) + ");";
-                cmd.ExecuteNonQuery();
+                    if (names.Count == 0)
+                    {
+                        return false;
+                    }
+                    conn.Open();
+                    // Only the generated parameter names are put into the SQL text; the id values
+                    // themselves stay bound as parameters.
+                    cmd.CommandText = "update cod_booking_dropship set isLive='Y' where Id in (" + string.Join(",", names) + ");";
+                    cmd.ExecuteNonQuery();
 
-                return true;
+                    return true;
+                }
             }
             catch (Exception)
             {
@@ -340,25 +342,29 @@ namespace eDAL
         {
             try
             {
-                SqlConnection conn = new SqlConnection(GlobalVariables.connString);
-                SqlCommand cmd;
-                cmd = new SqlCommand("select * from cod_return_clients;", conn);
-                List<CODReturnClient> lst = new List<CODReturnClient>();
-
-                conn.Open();
-
-                SqlDataReader rdr;
-                rdr = cmd.ExecuteReader();
-
-                while (rdr.Read())
+                using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
                 {
-                    CODReturnClient c = new CODReturnClient();
-                    c.Client_Id = long.Parse(rdr["client_Id"].ToString());
-                    c.Client_Name = rdr["client_Name"].ToString();
-                    lst.Add(c);
-                }
+                    SqlCommand cmd;
+                    cmd = new SqlCommand("select * from cod_return_clients;", conn);
+                    List<CODReturnClient> lst = new List<CODReturnClient>();
 
-                return lst;
+                    conn.Open();
+
+                    SqlDataReader rdr;
+                    rdr = cmd.ExecuteReader();
+
+                    while (rdr.Read())
+                    {
+                        CODReturnClient c = new CODReturnClient();
+                        c.Client_Id = long.Parse(rdr["client_Id"].ToString());
+                        c.Client_Name = rdr["client_Name"].ToString();
+                        lst.Add(c);
+                    }
+
+                    rdr.Close();
+
+                    return lst;
+                }
             }
             catch (Exception ex)
             {
@@ -373,25 +379,27 @@ namespace eDAL
         {
             try
             {
-                SqlConnection conn = new SqlConnection(GlobalVariables.connString);
-                SqlCommand cmd;
-                cmd = new SqlCommand("select * from cod_Dropoff_Noncore_clients;", conn);
-                List<CODReturnClient> lst = new List<CODReturnClient>();
-
-                conn.Open();
-
-                SqlDataReader rdr;
-                rdr = cmd.ExecuteReader();
-
-                while (rdr.Read())
+                using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
                 {
-                    CODReturnClient c = new CODReturnClient();
-                    c.Client_Id = long.Parse(rdr["client_Id"].ToString());
-                    c.Client_Name = rdr["client_Name"].ToString();
-                    lst.Add(c);
-                }
+                    SqlCommand cmd;
+                    cmd = new SqlCommand("select * from cod_Dropoff_Noncore_clients;", conn);
+                    List<CODReturnClient> lst = new List<CODReturnClient>();
 
-                return lst;
+                    conn.Open();
+
+                    SqlDataReader rdr;
+                    rdr = cmd.ExecuteReader();
+
+                    while (rdr.Read())
+                    {
+                        CODReturnClient c = new CODReturnClient();
+                        c.Client_Id = long.Parse(rdr["client_Id"].ToString());
+                        c.Client_Name = rdr["client_Name"].ToString();
+                        lst.Add(c);
+                    }
+
+                    return lst;
+                }
             }
             catch (Exception ex)
             {
@@ -403,24 +411,26 @@ namespace eDAL
         {
             try
             {
-                MySqlConnection conn = new MySqlConnection(GlobalVariables.TeldefenServerconnString);
-                MySqlCommand cmd = new MySqlCommand("select * from elrolia.rms_dropoff_noncore_vendors;", conn);
-                List<CODReturnClient> lst = new List<CODReturnClient>();
-
-                conn.Open();
-
-                MySqlDataReader rdr;
-                rdr = cmd.ExecuteReader();
-
-                while (rdr.Read())
+                using (MySqlConnection conn = new MySqlConnection(GlobalVariables.TeldefenServerconnString))
                 {
-                    CODReturnClient c = new CODReturnClient();
-                    c.Client_Id = long.Parse(rdr["client_Id"].ToString());
-                    c.Client_Name = rdr["client_Name"].ToString();
-                    lst.Add(c);
-                }
+                    MySqlCommand cmd = new MySqlCommand("select * from elrolia.rms_dropoff_noncore_vendors;", conn);
+                    List<CODReturnClient> lst = new List<CODReturnClient>();
 
-                return lst;
+                    conn.Open();
+
+                    MySqlDataReader rdr;
+                    rdr = cmd.ExecuteReader();
+
+                    while (rdr.Read())
+                    {
+                        CODReturnClient c = new CODReturnClient();
+                        c.Client_Id = long.Parse(rdr["client_Id"].ToString());
+                        c.Client_Name = rdr["client_Name"].ToString();
+                        lst.Add(c);
+                    }
+
+                    return lst;
+                }
             }
             catch (Exception ex)
             {
@@ -523,26 +533,28 @@ namespace eDAL
         {
             try
             {
-                SqlConnection conn = new SqlConnection(GlobalVariables.connString);
-                SqlCommand cmd;
-                cmd = new SqlCommand("select * from dropoff_cn_ranges;", conn);
-                List<DropOffCnRanges> lst = new List<DropOffCnRanges>();
-
-                conn.Open();
-
-                SqlDataReader rdr;
-                rdr = cmd.ExecuteReader();
-
-                while (rdr.Read())
+                using (SqlConnection conn = new SqlConnection(GlobalVariables.connString))
                 {
-                    DropOffCnRanges dropoff_ranges = new DropOffCnRanges();
-                    dropoff_ranges.App = rdr["app"].ToString();
-                    dropoff_ranges.Start_CN = rdr["Start_Cn"].ToString();
-                    dropoff_ranges.End_CN = rdr["End_Cn"].ToString();
-                    lst.Add(dropoff_ranges);
-                }
+                    SqlCommand cmd;
+                    cmd = new SqlCommand("select * from dropoff_cn_ranges;", conn);
+                    List<DropOffCnRanges> lst = new List<DropOffCnRanges>();
 
-                return lst;
+                    conn.Open();
+
+                    SqlDataReader rdr;
+                    rdr = cmd.ExecuteReader();
+
+                    while (rdr.Read())
+                    {
+                        DropOffCnRanges dropoff_ranges = new DropOffCnRanges();
+                        dropoff_ranges.App = rdr["app"].ToString();
+                        dropoff_ranges.Start_CN = rdr["Start_Cn"].ToString();
+                        dropoff_ranges.End_CN = rdr["End_Cn"].ToString();
+                        lst.Add(dropoff_ranges);
+                    }
+
+                    return lst;
+                }
             }
             catch (Exception ex)
             {
