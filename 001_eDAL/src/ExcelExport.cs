@@ -54,7 +54,7 @@ namespace eDAL
                 FileInfo excelFile = new FileInfo(filePath);
                 // Creates the target folder first so SaveAs does not fail on a missing directory.
                 string directoryPath = Path.GetDirectoryName(filePath);
-                if (!Directory.Exists(directoryPath))
+                if (!String.IsNullOrEmpty(directoryPath) && !Directory.Exists(directoryPath))
                 {
                     Directory.CreateDirectory(directoryPath);
                 }
