@@ -45,6 +45,7 @@ namespace eDAL
                 if (result > 0)
                 {
                     trans.Commit();
+                    conn.Close();
                 }
                 else
                 {
