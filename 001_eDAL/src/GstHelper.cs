@@ -30,8 +30,8 @@ namespace eDAL
                     command.CommandText = "truncate table Province_Gst";
                     result = command.ExecuteNonQuery();
 
-                    // With an empty list the table is left empty, result keeps the truncate's
-                    // count, and the method returns false.
+                    // With an empty list result keeps the truncate's count, the truncate is
+                    // rolled back, and the method returns false.
                     foreach (var gridrow in grids)
                     {
                         command.CommandText =
@@ -51,11 +51,9 @@ namespace eDAL
                         command.Parameters.Clear();
 
                     }
-                    transaction.Commit();
-                    connection.Close();
                     // result holds only the last statement's row count, not the total inserted.
                     if (result > 0)
-                    { return true; }
+                    { transaction.Commit(); connection.Close(); return true; }
                     else { transaction.Rollback(); connection.Close(); return false; }
                 }
                 catch (Exception ex)
