@@ -61,10 +61,11 @@ namespace eDAL
             Int64 lut = 0;
             while (reader.Read())
             {
-                // Converts to Int32, so a maximum above the int range throws even though the
-                // result is Int64.
-                lut = Convert.ToInt32(reader[0]);
+                // Converts to Int64 to match the result type.
+                lut = Convert.ToInt64(reader[0]);
             }
+            reader.Close();
+            conn.Close();
             return lut;
         }
 
@@ -89,6 +90,7 @@ namespace eDAL
                     c.Complete_Insurance = Convert.ToInt16(reader["Complete_Insurance"]);
                     c.Min_Declared_Value = Convert.ToInt32(reader["Min_Declared_Value"]);
                 }
+                reader.Close();
                 return c;
             }
             catch (Exception ex)
@@ -100,6 +102,10 @@ namespace eDAL
                     CreateTable("Insurance");
                 }
                 return null;
+            }
+            finally
+            {
+                conn.Close();
             }
         }
         /// <summary>
@@ -122,6 +128,8 @@ namespace eDAL
                                             "([min_declared_value] BIGINT NOT NULL," +
 
                                             "[insurance_per]  INT NOT NULL, " +
+                                            "[Partial_Insurance]  INT NOT NULL, " +
+                                            "[Complete_Insurance]  INT NOT NULL, " +
                                             "[start_effect_date]  DATE   NOT NULL, " +
                                             "[end_effect_date]    DATE   NOT NULL, " +
                                             "[lut] BIGINT NOT NULL,  " +
