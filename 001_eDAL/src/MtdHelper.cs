@@ -561,6 +561,12 @@ namespace eDAL
                         command.Parameters.AddWithValue("@Is_Paid", i.Is_Paid);
                         command.Parameters.AddWithValue("@Lut", i.Lut);
                     }
+                    else
+                    {
+                        command.Parameters.Clear();
+                        command.CommandText = "delete from Mtd_Refund where cn_number = @CN_Number;";
+                        command.Parameters.AddWithValue("@CN_Number", (object)i.CN_Number ?? "");
+                    }
                     result = command.ExecuteNonQuery();
                 }
 
