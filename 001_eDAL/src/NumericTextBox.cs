@@ -139,9 +139,9 @@ namespace eDAL
 
 
                 // Once the text already holds a point followed by Precesion digits, further keys
-                // other than backspace (8) are blocked; with Precesion 2, "3.14" takes no more
-                // digits.
-                if (Regex.IsMatch(this.Text, _regexPattern) && e.KeyChar != 8)
+                // other than backspace (8) typed after the point with nothing selected are blocked;
+                // with Precesion 2, "3.14" takes no more decimal digits.
+                if (Regex.IsMatch(this.Text, _regexPattern) && e.KeyChar != 8 && this.SelectionLength == 0 && this.SelectionStart > this.Text.IndexOf('.'))
                 {
                     e.Handled = true;
                 }
@@ -159,11 +159,13 @@ namespace eDAL
 
         protected override void OnGotFocus(EventArgs e)
         {
+            base.OnGotFocus(e);
             if (!string.IsNullOrEmpty(this.Text))
             {
+                double current;
                 // Clears a value equal to the default so the user can type straight away; for
                 // "0.00" and default "0.0" both parse to 0 and the box empties.
-                if (double.Parse(this.Text) == double.Parse(_defaultStringWhenEmpty))
+                if (double.TryParse(this.Text, out current) && current == double.Parse(_defaultStringWhenEmpty))
                 {
                     this.Clear();
                 }
@@ -177,6 +179,7 @@ namespace eDAL
 
         protected override void OnLeave(EventArgs e)
         {
+            base.OnLeave(e);
             if (Type == TextBoxType.Decimal)
             {
                 if (string.IsNullOrEmpty(this.Text))
@@ -187,7 +190,9 @@ namespace eDAL
                 }
                 else
                 {
-                    this.Text = decimal.Parse(this.Text).ToString(Extensions.Append("0.", Precesion, "0"));
+                    decimal value;
+                    decimal.TryParse(this.Text, out value);
+                    this.Text = value.ToString(Extensions.Append("0.", Precesion, "0"));
                 }
             }
 
@@ -195,6 +200,7 @@ namespace eDAL
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            base.OnKeyDown(e);
             if (FocusNextControlOnEner)
             {
                 if (e.KeyCode == Keys.Return)
