@@ -16,12 +16,14 @@ namespace eDAL
         {
             SqlConnection cnn = new SqlConnection(GlobalVariables.connString);
             SqlCommand cmd = cnn.CreateCommand();
+            SqlTransaction tran = null;
             int returnValue = 0;
             try
             {
                 cnn.Open();
-                // The table is emptied before any insert, so a failure partway leaves it partial
-                // or empty.
+                tran = cnn.BeginTransaction();
+                cmd.Transaction = tran;
+                // The table is emptied before any insert, inside one transaction with the inserts.
                 cmd.CommandText = "Truncate table osa_rate_detail;";
                 returnValue = cmd.ExecuteNonQuery();
                 int? geoArea;
@@ -35,9 +37,19 @@ namespace eDAL
                     addRate = ppr.osa_add_rate ?? 0;
                     addWeight = ppr.osa_add_weight ?? 0;
 
-                    cmd.CommandText = "insert into osa_rate_detail(osa_rate_id,payment_id,geo_area_id,low_weight,heigh_weight,osa_rate,osa_add_rate,osa_add_weight) values(" + ppr.osa_rate_id + "," + ppr.payment_id + "," + geoArea + "," + ppr.low_weight + "," + ppr.heigh_weight + "," + ppr.osa_rate + "," + addRate + "," + addWeight + ")";
+                    cmd.CommandText = "insert into osa_rate_detail(osa_rate_id,payment_id,geo_area_id,low_weight,heigh_weight,osa_rate,osa_add_rate,osa_add_weight) values(@osa_rate_id,@payment_id,@geo_area_id,@low_weight,@heigh_weight,@osa_rate,@osa_add_rate,@osa_add_weight)";
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue("@osa_rate_id", (object)ppr.osa_rate_id ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@payment_id", (object)ppr.payment_id ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@geo_area_id", (object)geoArea ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@low_weight", (object)ppr.low_weight ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@heigh_weight", (object)ppr.heigh_weight ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@osa_rate", (object)ppr.osa_rate ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@osa_add_rate", (object)addRate ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@osa_add_weight", (object)addWeight ?? DBNull.Value);
                     returnValue = cmd.ExecuteNonQuery();
                 }
+                tran.Commit();
                 cnn.Close();
                 // Reflects only the last statement run; an empty list returns false even though
                 // the table was truncated.
@@ -45,6 +57,11 @@ namespace eDAL
             }
             catch (Exception ex)
             {
+                if (tran != null && tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
+                cnn.Close();
                 throw ex;
             }
         }
