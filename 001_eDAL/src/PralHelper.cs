@@ -248,7 +248,7 @@ namespace eDAL
                                 "InvoiceNumber, Code, Response, Errors, sync, Activity)  " +
 
                                 "values (@Trans_Id,@CN_Number,@Express_Id,@Book_Date,@POSID,@USIN," +
-                                "@Book_Date,@BuyerPNTN,@BuyerCNIC,@BuyerName," +
+                                "@DateTime,@BuyerPNTN,@BuyerCNIC,@BuyerName," +
                                 "@BuyerPhoneNumber,@TotalBillAmount,@TotalQuantity,@TotalSaleValue," +
                                 "@TotalTaxCharged,@Discount,@FurtherTax,@PaymentMode,@RefUSIN," +
                                 "@InvoiceType,@InvoiceNumber,@Code,@Response,@Errors,0,@Activity);";
