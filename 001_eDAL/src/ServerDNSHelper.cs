@@ -84,10 +84,9 @@ namespace eDAL
             try
             {
                     connection.Open();
-                    // The match uses both city and address, so a new address for a city that
-                    // already has a row goes to the INSERT branch and breaks the CITY_ID primary
-                    // key.
-                    command.CommandText = @"MERGE INTO server_dns a USING (select @city as City_Id,@dns_local_live AS dns_local_live) b ON (a.CITY_ID=b.City_Id and a.DNS_Local_Live=b.dns_local_live)  WHEN MATCHED THEN  UPDATE SET dns_local_live= @dns_local_live WHEN NOT MATCHED THEN  insert (City_id,dns_local_live) VALUES(@city,@dns_local_live);";
+                    // The match uses the city alone, so a new address for a city that already
+                    // has a row goes to the UPDATE branch and replaces the stored address.
+                    command.CommandText = @"MERGE INTO server_dns a USING (select @city as City_Id,@dns_local_live AS dns_local_live) b ON (a.CITY_ID=b.City_Id)  WHEN MATCHED THEN  UPDATE SET dns_local_live= @dns_local_live WHEN NOT MATCHED THEN  insert (City_id,dns_local_live) VALUES(@city,@dns_local_live);";
                     // Station_Id is a string, so SQL Server converts it to int for CITY_ID; a
                     // non-numeric value fails there.
                     command.Parameters.AddWithValue("@city", dns.Station_Id);
