@@ -35,6 +35,11 @@ namespace eDAL
             {
                 throw ex;
             }
+            finally
+            {
+                command.Dispose();
+                connection.Dispose();
+            }
         }
         /// <summary>
         /// The st argument is ignored: every row's loadUsers is set to 0 and load_gst is left
