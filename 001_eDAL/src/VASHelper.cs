@@ -115,16 +115,14 @@ namespace eDAL
                     vas.Shipment_Type_Id = Convert.ToInt32(dr["Shipment_Type_Id"].ToString());
                     vas.Title = dr["Title"].ToString();
                     vas.Vas_Code = dr["Vas_Code"].ToString();
-                    // Throws on a null expiry date, since an empty string does not convert to a
-                    // date.
-                    DateTime dt = Convert.ToDateTime(dr["expiry_date"].ToString());
-                    vas.ExpiryDate = dt.ToString("yyyy-MM-dd");
+                    // A null expiry date reads as an empty string.
+                    vas.ExpiryDate = dr["expiry_date"] != DBNull.Value ? Convert.ToDateTime(dr["expiry_date"]).ToString("yyyy-MM-dd") : "";
                     vas.isEditable = dr["is_editable"].ToString();
-                    // Throws on a null amount or limit column, because an empty string is not a
-                    // valid number.
-                    vas.LocalVas = Convert.ToInt32(dr["local_vas"].ToString());
-                    vas.SameZoneVas = Convert.ToInt32(dr["same_zone_vas"].ToString());
-                    vas.DifferentZoneVas = Convert.ToInt32(dr["diff_zone_vas"].ToString());
+                    // A null amount reads as 0; a null limit column throws, because an empty
+                    // string is not a valid number.
+                    vas.LocalVas = dr["local_vas"] != DBNull.Value ? Convert.ToInt32(dr["local_vas"]) : 0;
+                    vas.SameZoneVas = dr["same_zone_vas"] != DBNull.Value ? Convert.ToInt32(dr["same_zone_vas"]) : 0;
+                    vas.DifferentZoneVas = dr["diff_zone_vas"] != DBNull.Value ? Convert.ToInt32(dr["diff_zone_vas"]) : 0;
                     vas.IsNorroBex = Convert.ToInt32(dr["IsNorroBex"].ToString());
                     vas.Min_Value = Convert.ToInt32(dr["Min_Value"].ToString());
                     vas.Max_Value = Convert.ToInt32(dr["Max_Value"].ToString());
