@@ -88,10 +88,10 @@ where CN_NUMBER = @cn and status in ('RC','CL');";
                     obj.Express_Name = reader["Express_Name"].ToString();
                     obj.Discount_Amount = Convert.ToDouble(reader["discount"].ToString());
                     obj.Gst_Amount = Convert.ToDouble(reader["gst"].ToString());
-                    // A NULL is_manual is read as false here. IsManual on the next line converts
-                    // the same column with no NULL check.
+                    // A NULL is_manual is read as false here. IsManual on the next line reads
+                    // the same column as 0 when it is NULL.
                     obj.Is_Manual = (reader["is_manual"] == DBNull.Value ? false : Convert.ToBoolean(reader["is_manual"]));
-                    obj.IsManual = Convert.ToInt16(reader["is_manual"]);
+                    obj.IsManual = (reader["is_manual"] == DBNull.Value ? (short)0 : Convert.ToInt16(reader["is_manual"]));
                     obj.Remarks = reader["Remarks"].ToString();
                     obj.Net_Amount = Convert.ToDouble(reader["Net_Amount"].ToString());
                     obj.Gross_Amount = Convert.ToDouble(reader["Gross_Amount"].ToString());
@@ -100,13 +100,14 @@ where CN_NUMBER = @cn and status in ('RC','CL');";
                     obj.Destination = reader["Destination"].ToString();
                     returnVal.Add(obj);
                 }
-                // The connection is closed only on success. When any conversion throws, the reader
-                // and connection are left for the garbage collector.
+                // The connection is closed on success, and also in the catch block when any
+                // conversion throws, which closes the reader with it.
                 connection.Close();
                 return returnVal;
             }
             catch (Exception ex)
             {
+                connection.Close();
                 throw ex;
             }
         }
@@ -228,6 +229,7 @@ where CN_NUMBER = @cn and status in ('RC','CL');";
             }
             catch (Exception ex)
             {
+                connection.Close();
                 throw ex;
             }
         }
