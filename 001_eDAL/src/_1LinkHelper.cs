@@ -652,9 +652,9 @@ namespace eDAL {
                     log.City_Id = reader["City_Id"].ToString();
                     log.express_id = reader["express_id"].ToString();
                     log.booking_staff_code = reader["booking_staff_code"].ToString();
-                    // "hh" is the 12-hour clock with no AM/PM marker, so 13:05 and 01:05 both
-                    // appear as "01:05".
-                    log.CreatedDate = string.Format("{0:yyyy-MM-dd hh:mm:ss}", reader["CreatedDate"]);
+                    // "HH" is the 24-hour clock, so 13:05 and 01:05 appear as "13:05" and
+                    // "01:05".
+                    log.CreatedDate = string.Format("{0:yyyy-MM-dd HH:mm:ss}", reader["CreatedDate"]);
                     log.customer_cnic = reader["customer_cnic"].ToString();
                     log.customer_address = reader["customer_address"].ToString();
                     log.api_response = reader["api_resp"].ToString();
@@ -663,7 +663,7 @@ namespace eDAL {
                     // batch fails.
                     log.Trans_Id = int.Parse(reader["Trans_Id"].ToString());
                     log.remarks = reader["Remarks"].ToString();
-                    log.Activity = string.Format("{0:yyyy-MM-dd hh:mm:ss}", reader["Activity"]);
+                    log.Activity = string.Format("{0:yyyy-MM-dd HH:mm:ss}", reader["Activity"]);
                     lstLogs.Add(log);
                 }
                 conn.Close();
@@ -713,15 +713,15 @@ namespace eDAL {
                     log.City_Id = reader["City_Id"].ToString();
                     log.express_id = reader["express_id"].ToString();
                     log.booking_staff_code = reader["booking_staff_code"].ToString();
-                    // Same 12-hour "hh" format as the payment upload.
-                    log.CreatedDate = string.Format("{0:yyyy-MM-dd hh:mm:ss}", reader["CreatedDate"]);
+                    // Same 24-hour "HH" format as the payment upload.
+                    log.CreatedDate = string.Format("{0:yyyy-MM-dd HH:mm:ss}", reader["CreatedDate"]);
                     log.customer_cnic = reader["customer_cnic"].ToString();
                     log.customer_address = reader["customer_address"].ToString();
                     log.api_response = reader["api_resp"].ToString();
                     log.Trans_Id = int.Parse(reader["Trans_Id"].ToString());
                     log.api_req = reader["API_Req"].ToString();
                     log.remarks = reader["Remarks"].ToString();
-                    log.Activity = string.Format("{0:yyyy-MM-dd hh:mm:ss}", reader["Activity"]);
+                    log.Activity = string.Format("{0:yyyy-MM-dd HH:mm:ss}", reader["Activity"]);
 
                     lstlogs.Add(log);
                 }
