@@ -703,6 +703,8 @@ namespace eDAL {
                 while (reader.Read()) {
                     d = Convert.ToInt64(reader[0]);
                 }
+                reader.Close();
+                sqlcon.Close();
                 return d;
             } catch (Exception ex) {
                 throw ex;
@@ -917,6 +919,8 @@ namespace eDAL {
                 {
                     d = Convert.ToInt64(reader[0]);
                 }
+                reader.Close();
+                sqlcon.Close();
                 return d;
             }
             catch (Exception ex)
