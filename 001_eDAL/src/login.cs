@@ -77,6 +77,10 @@ namespace eDAL
             {
                 throw;
             }
+            finally
+            {
+                Connection.Dispose();
+            }
         }
 
         public async Task<bool> API_UpdateCourier(int station_ID)
@@ -98,6 +102,8 @@ namespace eDAL
                         string result = await response.Content.ReadAsStringAsync();
                         var couriers = JsonConvert.DeserializeObject<List<Couriers>>(result);
                         Connection.Open();
+                        SqlTransaction transaction = Connection.BeginTransaction();
+                        Command.Transaction = transaction;
                         Command.CommandText = " TRUNCATE TABLE COURIER  ";
                         Command.ExecuteNonQuery();
                         string Query = " INSERT INTO COURIER(COUR_ID,COUR_NAME,LAST_UPDATED,STATION_ID) VALUES";
@@ -111,6 +117,7 @@ namespace eDAL
                         Query = Query.TrimEnd(',');
                         Command.CommandText = Query;
                         Command.ExecuteNonQuery();
+                        transaction.Commit();
                         client.Dispose();
                         return true;
                     }
@@ -130,6 +137,10 @@ namespace eDAL
             {
                 client.Dispose();
                 return false;
+            }
+            finally
+            {
+                Connection.Dispose();
             }
         }
  
