@@ -137,8 +137,9 @@ namespace DravoLio
                                         {
                                             // For cash on slabs above 1 kg the slab rate becomes a
                                             // per-kilogram rate, e.g. rate 900 over a 3000 g slab
-                                            // gives 300. Amount is not set on this path.
+                                            // gives 300.
                                             clsRate.Rate = Convert.ToDecimal(dr["rate"].ToString()) / high_weight * 1000;
+                                            clsRate.Amount = clsRate.Rate + param.Extra;
                                         }
                                         else
                                         {
@@ -210,7 +211,8 @@ namespace DravoLio
                                         // distance slab and weight band replaces the tariff base
                                         // rate. The IsAddKg = 1 entry in the next lookup replaces
                                         // the add charge.
-                                        clsRate.Rate = Convert.ToDecimal(dynamicDiscount.DiscountedRate);
+                                        if (dynamicDiscount != null)
+                                            clsRate.Rate = Convert.ToDecimal(dynamicDiscount.DiscountedRate);
 
                                         var dynamicDiscAddKg = param.lst_dyn_disc.Where(x =>
                                         x.DiscountTitle == param.Discount_Type
@@ -222,7 +224,8 @@ namespace DravoLio
                                         && param.Weight <= Convert.ToInt64(x.WeightTo)
                                         && x.IsAddKg == 1).FirstOrDefault();
 
-                                        add_rate = Convert.ToDecimal(dynamicDiscAddKg.DiscountedRate);
+                                        if (dynamicDiscAddKg != null)
+                                            add_rate = Convert.ToDecimal(dynamicDiscAddKg.DiscountedRate);
                                     }
                                     // These discounts charge per whole kilogram, e.g. 3000 g
                                     // against a 1000 g slab gives 2 units.
