@@ -109,7 +109,7 @@ namespace DravoLio
 				// The box holds seconds but the setting is stored in milliseconds, so 30 becomes
 				// 30000; load divides by 1000 to reverse it. A non-numeric or empty box throws
 				// here and the catch shows the message, leaving nothing saved.
-				_Settings.AtuoFetchAWBDuration = int.Parse(txtSeconds.Text) * 1000;
+				_Settings.AtuoFetchAWBDuration = Math.Min(int.Parse(txtSeconds.Text), 3600) * 1000;
 
 				AppSetting.SaveSettings(_Settings);
 
