@@ -273,7 +273,7 @@ namespace DravoLio
 
         private void txtShipperTele_Leave(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(this.txtReceiverMobileNo.Text))
+            if (string.IsNullOrEmpty(this.txtShipperMobileNo.Text))
             {
                 this.txtShipperMobileNo.Text = this.txtShipperTele.Text;
             }
