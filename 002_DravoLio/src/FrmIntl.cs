@@ -632,6 +632,9 @@ namespace DravoLio
                                 // rows.
                                 if (drs != null && drs.Length == 1)
                                 {
+                                    ddlReceiverCityCode.Text = drs[0]["city_code"].ToString();
+                                    txtReceiverZipCode.Text = drs[0]["short_zip"].ToString();
+                                    ddlReceiverState.Text = drs[0]["state"].ToString();
                                     if (string.IsNullOrEmpty(drs[0]["state"].ToString()))
                                     {
                                         ddlReceiverState.Enabled = true;
