@@ -343,7 +343,7 @@ namespace DravoLio {
                     if (vsobj == "Y")
                     {
                         cn = dg_vas.Rows.Count;
-                        if (Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
+                        if (((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 486) && (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202)) || Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                         {
                             // The amount must be a whole number. Decimal or non-numeric text
                             // throws, and the error is shown by the catch block.
