@@ -105,6 +105,7 @@ namespace DravoLio
                         {
                             MessageBox.Show("Kindly Uncheck the MTD");
                             chkMtd.Focus();
+                            return;
                         }
                     }
                     // The totals come from the same detail lists that are saved, so the header
