@@ -64,9 +64,9 @@ namespace DravoLio
         {
             try
             {
-                // Here the divisor is built from LeopardsServiceAmount, not gst_per, so the result
-                // depends on whatever value that field holds.
-                double dblgst = (LeopardsServiceAmount / 100) + 1;
+                // Here the divisor is built from gst_per, so the result depends on the
+                // province rate held in that field.
+                double dblgst = (gst_per / 100) + 1;
                 double productamountwithoutgst = Math.Round(Convert.ToDouble(txtProductsAmount.Text) / dblgst);
                 double productnettax = (Math.Round(Convert.ToDouble(txtProductsAmount.Text))) - productamountwithoutgst;
                 txtProductNetAmount.Text = productamountwithoutgst.ToString("N2");
@@ -650,10 +650,11 @@ namespace DravoLio
                 }
                 obj.DataDefinition.FormulaFields["picUrl"].Text = "'" + tempFilePath + "'";
                 obj.SetDataSource(dt);
-                // The printer settings object is filled in but never passed to the report, so
-                // PrintToPrinter uses the report's own printer.
+                // The printer name from the settings object is applied to the report before
+                // PrintToPrinter runs.
                 PrinterSettings Printer = new PrinterSettings();
                 Printer.PrinterName = comFunction.DefaultPrinterName;
+                obj.PrintOptions.PrinterName = Printer.PrinterName;
                 obj.PrintToPrinter(1, true, 0, 0);
             }
             catch (SqlException ex)
