@@ -28,6 +28,7 @@ namespace DravoLio
         {
             Timer1.Stop();
             var URI = "";
+            bool uploadFailed = false;
             lblCount.Text = "0";
             pbDown.Minimum = 0;
             pbDown.Maximum = 100;
@@ -61,6 +62,7 @@ namespace DravoLio
                     {
                         lblCount.Text = shipments.Count.ToString();
                         lblStatus.Text = "Failed uploading international shipments.";
+                        uploadFailed = true;
 
                     }
                 }
@@ -78,6 +80,7 @@ namespace DravoLio
                     else
                     {
                         lblStatus.Text = "Failed uploading DRAVARIO response.";
+                        uploadFailed = true;
                     }
                 }
                 URI = "http://www.shiphub.example:8082/api/CreditDiscount/";
@@ -99,6 +102,7 @@ namespace DravoLio
                     else
                     {
                         lblStatus.Text = "Failed uploading international discount booking.";
+                        uploadFailed = true;
                     }
                 }
                 URI = "http://www.shiphub.example:8080/api/IntlInvoice/";
@@ -114,17 +118,17 @@ namespace DravoLio
                     else
                     {
                         lblStatus.Text = "Failed uploading invoice data.";
+                        uploadFailed = true;
                     }
                 }
-                // The all-empty check uses the lists as fetched, so any section with records leads
-                // to the success text, even if its own upload failed and set a failure message
-                // earlier.
+                // The all-empty check uses the lists as fetched; the success text is shown only
+                // when no section's upload failed, so an earlier failure message is kept.
                 if (shipments.Count == 0 && responses.Count == 0 && discountBookings.Count == 0 && intInvoices.Count == 0)
                 {
                     lblStatus.Text = "Data is already uploaded.";
                     gr_data_upload.Visible = false;
                 }
-                else
+                else if (!uploadFailed)
                 {
                     lblStatus.Text = "Data uploaded successfully.";
                     pbDown.Value = 100;
