@@ -360,13 +360,14 @@ namespace DravoLio
 
                 tbox.BackColor = col;
 
+                double num;
                 if (tbox.Name.Equals("txt_DValue") || tbox.Name.Equals("txt_Extra"))
                 {
-                    tbox.Text = (!string.IsNullOrEmpty(tbox.Text)) ? Convert.ToDouble(tbox.Text).ToString("N2") : "";
+                    tbox.Text = (!string.IsNullOrEmpty(tbox.Text)) ? (double.TryParse(tbox.Text, out num) ? num.ToString("N2") : tbox.Text) : "";
                 }
                 if (tbox.Name.Equals("txt_Weight"))
                 {
-                    tbox.Text = (!string.IsNullOrEmpty(tbox.Text)) ? Convert.ToDouble(tbox.Text).ToString("N2") : "";
+                    tbox.Text = (!string.IsNullOrEmpty(tbox.Text)) ? (double.TryParse(tbox.Text, out num) ? num.ToString("N2") : tbox.Text) : "";
                 }
             }
             else if (sender is MaskedTextBox)
@@ -388,7 +389,14 @@ namespace DravoLio
 
         private void txt_InsuranceValue_TextChanged(object sender, EventArgs e)
         {
-            double amt = Math.Round(Convert.ToDouble(txt_decl_val.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100) + Convert.ToDouble(txt_Rate.Text) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_fuel_impact.Text);
+            double decl, ins, rate, extra, fuel;
+            if (!double.TryParse(txt_decl_val.Text, out decl) || !double.TryParse(txt_InsuranceValue.Text, out ins)
+                || !double.TryParse(txt_Rate.Text, out rate) || !double.TryParse(txt_Extra.Text, out extra)
+                || !double.TryParse(txt_fuel_impact.Text, out fuel))
+            {
+                return;
+            }
+            double amt = Math.Round(decl * ins / 100) + rate + extra + fuel;
             txt_Amount.Text = amt.ToString();
         }
 
