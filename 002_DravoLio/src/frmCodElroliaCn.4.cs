@@ -307,9 +307,8 @@ namespace DravoLio
         }
 
         /// <summary>
-        /// Prints the booking receipt for the given transaction and employee. SqlException is
-        /// swallowed; other exceptions, including the empty-result ArgumentException, reach the
-        /// caller.
+        /// Prints the booking receipt for the given transaction and employee. Exceptions,
+        /// including SqlException and the empty-result ArgumentException, reach the caller.
         /// </summary>
         public void PrintCODReceipt(string trns_id, string emp_id)
         {
@@ -337,6 +336,10 @@ namespace DravoLio
                 writer.Format = ZXing.BarcodeFormat.QR_CODE;
                 writer.Options = new EncodingOptions { Height = 300, Width = 300, Margin = 0 };
                 var qr = writer;
+                using (var result = qr.Write(QRCodeString))
+                {
+                    result.Save(url);
+                }
 
                 // Crystal formula fields take a string literal, so the path is wrapped in single
                 // quotes.
@@ -344,11 +347,13 @@ namespace DravoLio
                 objRpt.SetDataSource(dt);
                 PrinterSettings settings = new PrinterSettings();
                 settings.PrinterName = comFunction.DefaultPrinterName;
+                objRpt.PrintOptions.PrinterName = settings.PrinterName;
                 // One copy with collation, from page 0 to page 0, which means all pages.
                 objRpt.PrintToPrinter(1, true, 0, 0);
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
             finally
             {
@@ -528,7 +533,7 @@ namespace DravoLio
                             CodAWBRecipt objRpt = new CodAWBRecipt();
                             CODHelper c = new CODHelper();
                             // An empty result for any CN throws, which stops the remaining labels.
-                            // ArgumentException is not caught in this method.
+                            // The ArgumentException message is shown to the user.
                             if (dt.Rows.Count == 0)
                                 throw new ArgumentException("No CN found.CN has not been booked.");
                             dt.AcceptChanges();
@@ -613,6 +618,7 @@ namespace DravoLio
                             objRpt.SetDataSource(dt);
                             PrinterSettings settings = new PrinterSettings();
                             settings.PrinterName = comFunction.DefaultPrinterName;
+                            objRpt.PrintOptions.PrinterName = settings.PrinterName;
                             objRpt.PrintToPrinter(1, true, 0, 0);
                             // The box is cleared after each label, so a failure partway through
                             // still leaves it empty.
@@ -641,6 +647,10 @@ namespace DravoLio
             }
             catch (System.Data.SqlClient.SqlException)
             {
+            }
+            catch (ArgumentException ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 
