@@ -21,7 +21,8 @@ namespace DravoLio
         /// </summary>
         private void txt_Pcs_Validating(object sender, CancelEventArgs e)
         {
-            if (!Information.IsNumeric(txt_Pcs.Text))
+            int pcs;
+            if (!int.TryParse(txt_Pcs.Text, out pcs))
             {
                 MessageBox.Show("Please Enter Number only");
                 e.Cancel = true;
@@ -44,14 +45,14 @@ namespace DravoLio
 
         private void txt_ChargeWeight_Validating(object sender, CancelEventArgs e)
         {
-            if (!Information.IsNumeric(txt_Pcs.Text))
+            if (!Information.IsNumeric(txt_ChargeWeight.Text))
             {
                 MessageBox.Show("Please Enter Number only");
                 e.Cancel = true;
                 return;
             }
 
-            if (Convert.ToInt32(txt_Pcs.Text) <= 0)
+            if (Convert.ToDecimal(txt_ChargeWeight.Text) <= 0)
             {
                 MessageBox.Show("Value should be greater than zero");
                 e.Cancel = true;
@@ -70,7 +71,7 @@ namespace DravoLio
                 return;
             }
 
-            if (Convert.ToInt32(txt_Extra.Text) <= 0)
+            if (Convert.ToDouble(txt_Extra.Text) <= 0)
             {
                 MessageBox.Show("Value should be greater than zero");
                 e.Cancel = true;
