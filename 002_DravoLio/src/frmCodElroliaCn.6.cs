@@ -21,6 +21,7 @@ namespace DravoLio
             var http = (HttpWebRequest)WebRequest.Create(new Uri(endpointUrl));
             SmsHelper smsApiHelper = new SmsHelper();
             StatusResponse resposnse = null;
+            bool success = false;
             try
             {
 
@@ -33,7 +34,7 @@ namespace DravoLio
                 List<COD_Items> items = AddItems(booking.booked_packet_cn);
                 // Items and services are saved in one call with the booking. Nothing after this
                 // runs unless it reports success.
-                bool success = helper.SaveCodElroliaCnBooking(trans_id, booking, comFunction.U_Name, items, vas);
+                success = helper.SaveCodElroliaCnBooking(trans_id, booking, comFunction.U_Name, items, vas);
                 if (success)
                 {
 
@@ -45,7 +46,6 @@ namespace DravoLio
                     // throws here and is reported by the catch below.
                     lblLastCN.Text = booking.booked_packet_cn.Substring(2, 9).Insert(3, "-").Insert(7, "-");
 
-                    this.cmd_Save.Enabled = true;
                     string message = string.Format("Dear Customer, your COD shipment via CN {0} has been booked. COD Amount Rs. {1} Amount Received: Rs. {2} Booking Date: {3} Sample Courier UAN: 000-000-000", booking.booked_packet_cn, booking.Cod_Amount, booking.Leopard_Total_Charges, booking.Book_Date);
 
                     var smsLog = new SmsLogModel
@@ -67,7 +67,9 @@ namespace DravoLio
 
                     // Awaiting here returns control to the form while the text is sent. The sender
                     // fields are locked and the form cleared only after the send finishes.
+                    btn_Disc_Add.Enabled = false;
                     bool postSuccess = await smsApiHelper.SendSmsWithLogging(smsLog, "COD", comFunction.Express_Id);
+                    btn_Disc_Add.Enabled = true;
 
                     // The sender stays fixed for the following bookings in this session.
                     txt_shipperId.Enabled = false;
@@ -87,6 +89,7 @@ namespace DravoLio
                     // is refilled with it.
                     GetCn();
                     cn_Numbertext.Focus();
+                    this.cmd_Save.Enabled = true;
                 }
                 else
                 {
@@ -95,8 +98,17 @@ namespace DravoLio
             }
             catch (Exception er)
             {
-                MessageBox.Show("Booking Failed!\n\nError:\n" + er.Message);
                 ErrorLogger.LogError(er);
+                if (success)
+                {
+                    MessageBox.Show("Shipment booked, but a later step did not complete.\n\nError:\n" + er.Message);
+                    FormClear();
+                    btn_Disc_Add.Enabled = true;
+                    GetCn();
+                    this.cmd_Save.Enabled = true;
+                }
+                else
+                    MessageBox.Show("Booking Failed!\n\nError:\n" + er.Message);
             }
         }
         private void frmCodElroliaCn_FormClosed(object sender, FormClosedEventArgs e1)
