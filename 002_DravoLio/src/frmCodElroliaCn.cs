@@ -368,10 +368,11 @@ namespace DravoLio
             {
                 TextBox txt = sender as TextBox;
                 txt.BackColor = color;
+                double val;
                 if (txt.Name.Equals("txt_DValue") || txt.Name.Equals("txt_Extra"))
-                    txt.Text = string.IsNullOrEmpty(txt.Text) ? "" : Convert.ToDouble(txt.Text).ToString("N2");
+                    txt.Text = string.IsNullOrEmpty(txt.Text) || !double.TryParse(txt.Text, out val) ? "" : val.ToString("N2");
                 if (txt.Name.Equals("txt_Weight"))
-                    txt.Text = string.IsNullOrEmpty(txt.Text) ? "" : Convert.ToDouble(txt.Text).ToString("N2");
+                    txt.Text = string.IsNullOrEmpty(txt.Text) || !double.TryParse(txt.Text, out val) ? "" : val.ToString("N2");
             }
             else if (sender is MaskedTextBox)
                 (sender as MaskedTextBox).BackColor = color;
