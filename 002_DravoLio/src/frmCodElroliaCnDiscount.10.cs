@@ -24,9 +24,10 @@ namespace DravoLio
         private void PrintDiscountAwb(string cn_lst)
         {
             string barcodePath = "";
+            eDAL.Reports.NewCustomerSlipGst reportDocument = null;
             try
             {
-                var reportDocument = new eDAL.Reports.NewCustomerSlipGst();
+                reportDocument = new eDAL.Reports.NewCustomerSlipGst();
                 var dtprint = new DataTable();
                 var donlineBI = new DiscountHelper();
                 dtprint = donlineBI.PrintCodDiscountBooking(cn_lst);
@@ -85,6 +86,11 @@ namespace DravoLio
                     }
                 };
 
+                using (var bmp = writer.Write(barcodeData))
+                {
+                    bmp.Save(barcodePath);
+                }
+
                 // The path is wrapped in single quotes so the formula field holds it as a string
                 // literal.
                 reportDocument.DataDefinition.FormulaFields["picUrl"].Text = string.Concat("'", barcodePath, "'");
@@ -92,6 +98,7 @@ namespace DravoLio
                 reportDocument.SetDataSource(dtprint);
                 PrinterSettings printerSettings = new PrinterSettings();
                 printerSettings.PrinterName = comFunction.DefaultPrinterName;
+                reportDocument.PrintOptions.PrinterName = printerSettings.PrinterName;
                 // Arguments are one copy, collated, and start and end page 0, which means all
                 // pages.
                 reportDocument.PrintToPrinter(1, true, 0, 0);
@@ -111,6 +118,11 @@ namespace DravoLio
             }
             finally
             {
+                if (reportDocument != null)
+                {
+                    reportDocument.Close();
+                    reportDocument.Dispose();
+                }
                 // Runs even when printing fails, so the temp file is removed. Delete errors are
                 // swallowed so they do not replace the original outcome.
                 if (File.Exists(barcodePath))
@@ -283,7 +295,10 @@ namespace DravoLio
 
                         PrinterSettings printerSettings = new PrinterSettings();
                         printerSettings.PrinterName = comFunction.DefaultPrinterName;
+                        codAwbRecipt.PrintOptions.PrinterName = printerSettings.PrinterName;
                         codAwbRecipt.PrintToPrinter(1, true, 0, 0);
+                        codAwbRecipt.Close();
+                        codAwbRecipt.Dispose();
 
                         // Clears the field after each CN is printed, so a later exception leaves
                         // it empty.
@@ -416,7 +431,10 @@ namespace DravoLio
 
                             PrinterSettings printerSettings = new PrinterSettings();
                             printerSettings.PrinterName = comFunction.DefaultPrinterName;
+                            codAwbRecipt.PrintOptions.PrinterName = printerSettings.PrinterName;
                             codAwbRecipt.PrintToPrinter(1, true, 0, 0);
+                            codAwbRecipt.Close();
+                            codAwbRecipt.Dispose();
 
                             txt_Reprint.Text = "";
                         }
@@ -441,9 +459,9 @@ namespace DravoLio
                     }
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
-              //do nothing
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -562,8 +580,9 @@ namespace DravoLio
             {
                 TextBox txt = sender as TextBox;
                 txt.BackColor = normal;
+                decimal dValue;
                 if (txt.Name.Equals("txt_Disc_DValue"))
-                    txt.Text = !string.IsNullOrEmpty(txt.Text) ? Convert.ToInt32(txt.Text).ToString() : "0";
+                    txt.Text = decimal.TryParse(txt.Text, out dValue) ? Math.Round(dValue).ToString() : "0";
                 if (txt.Name.Equals("txt_Extra"))
                     txt.Text = !string.IsNullOrEmpty(txt.Text) ? Convert.ToDouble(txt.Text).ToString("N0") : "0";
                 if (txt.Name.Equals("txt_Disc_Weight"))
