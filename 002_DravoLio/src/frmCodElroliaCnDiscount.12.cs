@@ -579,16 +579,16 @@ namespace DravoLio
       }
       public bool InWeightRange(Discount x)
       {
-        // Min_Value is truncated to an int but Max_Value is read as a long, so a fractional lower
+        // Min_Value is truncated to an int but Max_Value is read as a double, so a fractional lower
         // bound such as 0.5 becomes 0 and a weight of 0.2 kg still matches; the bounds are
         // inclusive at both ends.
-        return x.Discount_Title.ToLower() == disc_text.ToLower() && x.Shipment_Type_Id == shp_type && shp_wgt >= Convert.ToInt32(x.Min_Value) && shp_wgt <= Convert.ToInt64(x.Max_Value) && x.Is_AddKg == 0;
+        return x.Discount_Title.ToLower() == disc_text.ToLower() && x.Shipment_Type_Id == shp_type && shp_wgt >= Convert.ToInt32(x.Min_Value) && shp_wgt <= Convert.ToDouble(x.Max_Value) && x.Is_AddKg == 0;
       }
       public bool InWeightRangeAddKg(Discount x)
       {
         // Only rules flagged Is_AddKg == 1 match here, which keeps additional-kilogram rules apart
         // from the base-weight rules that InWeightRange picks.
-        return x.Discount_Title.ToLower() == disc_text.ToLower() && x.Shipment_Type_Id == shp_type && shp_wgt >= Convert.ToInt32(x.Min_Value) && shp_wgt <= Convert.ToInt64(x.Max_Value) && x.Is_AddKg == 1;
+        return x.Discount_Title.ToLower() == disc_text.ToLower() && x.Shipment_Type_Id == shp_type && shp_wgt >= Convert.ToInt32(x.Min_Value) && shp_wgt <= Convert.ToDouble(x.Max_Value) && x.Is_AddKg == 1;
       }
       public bool InShipmentCountNoRegion(Discount x)
       {
