@@ -17,8 +17,12 @@ namespace DravoLio
 {
     public partial class frmCodElroliaCnDiscount : Form
     {
+        private bool isSaving;
+
         private async void cmd_save_Click(object sender, EventArgs e)
         {
+            if (isSaving)
+                return;
             try
             {
                 // Save goes ahead only when a discount is picked, the list exists and the counter
@@ -60,6 +64,7 @@ namespace DravoLio
                     CodDiscountBooking cont = new CodDiscountBooking();
                     bool flag = false;
 
+                    isSaving = true;
                     flag = await eDAL.SaveCodDiscountBooking(lst, pos_id);
                     if (flag == true)
                     {
@@ -101,10 +106,16 @@ namespace DravoLio
             {
                 MessageBox.Show(ex.Message);
             }
+            finally
+            {
+                isSaving = false;
+            }
         }
 
         private async void btn_Disc_Add_Click(System.Object sender, System.EventArgs e)
         {
+            if (isSaving)
+                return;
             try
             {
                 SmsHelper smscode = new SmsHelper();
