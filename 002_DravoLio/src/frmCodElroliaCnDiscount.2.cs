@@ -398,9 +398,8 @@ namespace DravoLio
                     string weightZone = listZones.Where(q => Convert.ToInt32(q.CityID) == (Convert.ToInt32(comFunction.d_city_id))).Select(w => w.Colour).FirstOrDefault();
 
                     // Cities 1202 and 486 are priced as local to each other. If the destination is
-                    // one of them but the origin is not, no branch runs and the previous amount is
-                    // kept.
-                    if (Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()) == 486)
+                    // one of them but the origin is not, the zone rates below apply.
+                    if ((Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()) == 486) && (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202))
                     {
                         if (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202)
                         {
