@@ -62,7 +62,7 @@ namespace DravoLio
                         param.Station = comFunction.d_city_id;
                         // Special bulk discounts under 5 in the weight box are priced at a fixed
                         // 5000, the same unit as the charge weight.
-                        if (((this.cmbDiscount.Text.Contains("MANGO OLE SPL KHI") || this.cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB")) || (this.cmbDiscount.Text == "MANGO BULK")) && (Convert.ToInt32(this.txt_Disc_Weight.Text) < 5))
+                        if (((this.cmbDiscount.Text.Contains("MANGO OLE SPL KHI") || this.cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB")) || (this.cmbDiscount.Text == "MANGO BULK")) && (Convert.ToDouble(this.txt_Disc_Weight.Text) < 5))
                         {
                             param.Weight = Convert.ToDecimal(5000);
                         }
@@ -94,7 +94,7 @@ namespace DravoLio
                             // This inverts the bulk-discount test above, so the per-piece
                             // multiplication applies only when the special discount was forced to
                             // the 5000 minimum weight.
-                            if (((!this.cmbDiscount.Text.Contains("MANGO OLE SPL KHI") && !this.cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB")) && (this.cmbDiscount.Text != "MANGO BULK")) || (Convert.ToInt32(this.txt_Disc_Weight.Text) >= 5))
+                            if (((!this.cmbDiscount.Text.Contains("MANGO OLE SPL KHI") && !this.cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB")) && (this.cmbDiscount.Text != "MANGO BULK")) || (Convert.ToDouble(this.txt_Disc_Weight.Text) >= 5))
                             {
                                 this.txt_Rate.Text = this.elroliaRate.Amount.ToString("N2");
                             }
