@@ -174,7 +174,7 @@ namespace DravoLio
                         // Min_Value is stored as text and compared as an integer. Non-numeric text
                         // throws and lands in the catch.
                         var min_va = Convert.ToInt32(listdis.OrderBy(x => Convert.ToInt32(x.Min_Value)).FirstOrDefault().Min_Value);
-                        var bulk_dk = listDiscount.Where(m => m.Discount_Code == "COURT EC" && m.Weight_Range_Id == 1).FirstOrDefault();
+                        var bulk_dk = listDiscount.Where(m => m.Discount_Code == "COURT EC" && m.Weight_Range_Id == 1).FirstOrDefault() ?? listDiscount.Where(m => m.Discount_Code == "COURT EC").FirstOrDefault();
 
                         // Weight_Range_Id 1 makes the threshold a weight, compared with shp_wgt.
                         // Otherwise it is a piece count, compared with total_shp. If no "COURT EC"
@@ -248,7 +248,7 @@ namespace DravoLio
                     else if (listdis[0].Discount_Calculation == "ITEM")
                     {
                         var min_val = Convert.ToInt32(listdis.OrderBy(x => Convert.ToInt32(x.Min_Value)).FirstOrDefault().Min_Value);
-                        var bulk_dk = listDiscount.Where(m => m.Discount_Code == cmbDiscount.Text && m.Weight_Range_Id == 1).FirstOrDefault();
+                        var bulk_dk = listDiscount.Where(m => m.Discount_Code == cmbDiscount.Text && m.Weight_Range_Id == 1).FirstOrDefault() ?? listDiscount.Where(m => m.Discount_Code == cmbDiscount.Text).FirstOrDefault();
 
                         if (bulk_dk.Weight_Range_Id == 1)
                         {
