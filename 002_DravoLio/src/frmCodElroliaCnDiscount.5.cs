@@ -16,10 +16,12 @@ namespace DravoLio
                 var shp_wgt = 0;
                 eDAL.Discount discount = null;
                 eDAL.Discount ovldiscount = null;
-                // discount and ovldiscount are declared outside this loop, so a scheme found for
-                // one booking stays in place for later bookings unless a branch reassigns it.
+                // discount and ovldiscount are declared outside this loop and cleared at the start
+                // of each booking, so every booking uses only the scheme found for it.
                 foreach (eDAL.CodDiscountBooking b in lst)
                 {
+                    discount = null;
+                    ovldiscount = null;
 
                     var disc_text = b.Discount_Title;
                     var discVal = b.Discount_Value;
@@ -48,8 +50,8 @@ namespace DravoLio
                     var zone = listZones.Where(x => x.Sector_Code == b.Dest_Zone_Code).Select(z => z.Zone_Sap).FirstOrDefault();
                     List<eDAL.Discount> discountList = null;
 
-                    // Bookings without a discount title skip the scheme lookup, but they are still
-                    // priced below if discount carries over from an earlier booking.
+                    // Bookings without a discount title skip the scheme lookup and are not
+                    // priced below.
                     if (!string.IsNullOrEmpty(b.Discount_Title))
                     {
                         discountList = listDiscount.Where(x => x.Discount_Title == disc_text && x.Payment_Type_Id == b.PaymentTypeID).ToList();
@@ -58,7 +60,7 @@ namespace DravoLio
                         {
                             zone = listZones.Where(x => x.Sector_Code == b.Dest_Zone_Code).Select(z => z.Zone_Sap).FirstOrDefault();
                             // MANGO DISCOUNT applies only when the destination is the counter's
-                            // own city or zone. Otherwise the earlier discount value is kept.
+                            // own city or zone. Otherwise discount stays null.
                             if (Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(b.Dest_City_Id) || comFunction.zone == zone)
                             {
                                 discount = listDiscount.Where(x => x.Discount_Title == disc_text).FirstOrDefault();
@@ -83,11 +85,11 @@ namespace DravoLio
                                 }
                             }
                         }
-                        else
+                        else if (discountList.Count > 0)
                         {
                             // The scheme is read from the first matching entry, so discountList
                             // must hold at least one entry for the title and payment type. An
-                            // empty list throws, and the catch reports it.
+                            // empty list skips the lookup and leaves discount null.
                             if (discountList[0].Discount_Title == "MANGO OLE SPL KHI"
                                   || discountList[0].Discount_Title == "MANGO OLE SPL KHI HUB"
                                   || discountList[0].Discount_Title == "MANGO BULK")
