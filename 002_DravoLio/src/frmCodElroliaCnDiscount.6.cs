@@ -123,7 +123,14 @@ namespace DravoLio
                                 double wght = wghtt * 1000;
                                 double val = 0;
 
-                                val = wght / 500;
+                                if (comFunction.Express_Id == 880)
+                                {
+                                    val = wght / 500;
+                                }
+                                else
+                                {
+                                    val = wght / 1000;
+                                }
 
                                 add_kg = Convert.ToInt32(Math.Ceiling(val));
                             }
@@ -147,7 +154,7 @@ namespace DravoLio
                             }
 
 
-                            if (cmbDiscount.Text.Contains("MANGO OLE SPL KHI") || cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB") || cmbDiscount.Text.Contains("MANGO BULK") && pcs_count >= 1)
+                            if ((cmbDiscount.Text.Contains("MANGO OLE SPL KHI") || cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB") || cmbDiscount.Text.Contains("MANGO BULK")) && pcs_count >= 1)
                             {
                                 // The flat amount plus any add-on is charged once per piece. For
                                 // example, (100 + 0) × 4 pieces gives 400.
