@@ -353,11 +353,16 @@ namespace DravoLio
                 // hyphens, taken from the first row.
                 getDegit += string.Format("{0}-{1}-{2}", comFunction.Express_Id, comFunction.user_employee_no, dr1["Trans_Id"].ToString());
                 var barcodeWriter = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Height = 300, Width = 300, Margin = 0 } };
+                using (Bitmap qrImage = barcodeWriter.Write(getDegit))
+                {
+                    qrImage.Save(img, System.Drawing.Imaging.ImageFormat.Png);
+                }
 
                 rpt.DataDefinition.FormulaFields["picUrl"].Text = "'" + img + "'";
                 rpt.SetDataSource(dt_prn);
                 PrinterSettings xprint = new PrinterSettings();
                 xprint.PrinterName = comFunction.DefaultPrinterName;
+                rpt.PrintOptions.PrinterName = xprint.PrinterName;
                 rpt.PrintToPrinter(1, true, 0, 0);
             }
             catch (System.Data.SqlClient.SqlException ex)
@@ -375,6 +380,8 @@ namespace DravoLio
             }
             finally
             {
+                rpt.Close();
+                rpt.Dispose();
                 if (File.Exists(img))
                 {
                     try
