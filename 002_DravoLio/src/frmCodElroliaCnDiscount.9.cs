@@ -83,9 +83,9 @@ namespace DravoLio
                 textbox.BackColor = whiteColor;
                 if (textbox.Name.Equals("txt_Disc_DValue"))
                 {
-                    // Declared value is normalised to a whole number on leave. Decimal or
-                    // non-numeric text makes Convert.ToInt32 throw here.
-                    textbox.Text = !string.IsNullOrEmpty(textbox.Text) ? Convert.ToInt32(textbox.Text).ToString() : "0";
+                    // Declared value is normalised to a whole number on leave. Non-numeric text
+                    // makes the conversion throw here.
+                    textbox.Text = !string.IsNullOrEmpty(textbox.Text) ? Convert.ToInt32(Convert.ToDouble(textbox.Text)).ToString() : "0";
                 }
                 if (textbox.Name.Equals("txt_Extra"))
                 {
@@ -120,10 +120,10 @@ namespace DravoLio
             }
             else
             {
-                if (Convert.ToDouble(txt_Disc_VWeight.Text) > Convert.ToDouble(txt_Disc_Weight.Text))
+                if (((txt_Disc_VWeight.Text != "") ? Convert.ToDouble(txt_Disc_VWeight.Text) : 0.0) > ((txt_Disc_Weight.Text != "") ? Convert.ToDouble(txt_Disc_Weight.Text) : 0.0))
                 {
-                    // The empty checks only guard the scaling. The comparison above has already
-                    // converted both fields.
+                    // The comparison above treats empty fields as zero, and the empty checks
+                    // below guard the scaling.
                     Counter_Weight = ((txt_Disc_VWeight.Text != "") ? (Convert.ToDouble(txt_Disc_VWeight.Text) * 1000.0) : 0.0);
                     txt_Disc_ChargeWeight.Text = ((txt_Disc_VWeight.Text != "") ? Counter_Weight.ToString("N0") : "0");
                 }
@@ -152,8 +152,9 @@ namespace DravoLio
         private void txt_Disc_Pcs_Validating(object sender, CancelEventArgs e)
         {
             // Information.IsNumeric accepts forms such as decimals that Convert.ToInt32 then
-            // rejects. Input like "1.5" passes here and throws on the range checks below.
-            if (!Information.IsNumeric(txt_Disc_Pcs.Text))
+            // rejects, so the text must also parse as a whole number.
+            int pcsParsed;
+            if (!Information.IsNumeric(txt_Disc_Pcs.Text) || !int.TryParse(txt_Disc_Pcs.Text, out pcsParsed))
             {
                 MessageBox.Show("Please Enter Number only");
                 e.Cancel = true;
