@@ -237,9 +237,8 @@ namespace DravoLio
                 DataRow dr = dt2.Rows[0];
                 // generate a barcode
                 string s = "";
-                // The QR payload is built as Express_Id-employee-Trans_Id, but this writer is
-                // never used to render it, so the file at tempFileName stays as created by
-                // GetTempFileName and the report's picUrl formula points at that file.
+                // The QR payload is built as Express_Id-employee-Trans_Id and rendered into the
+                // file at tempFileName, which the report's picUrl formula points at.
                 s += string.Format("{0}-{1}-{2}", comFunction.Express_Id, comFunction.user_employee_no, dr["Trans_Id"].ToString());
 
                 var barcodeWriter = new BarcodeWriter
@@ -253,16 +252,21 @@ namespace DravoLio
                     }
                 };
 
+                using (var bitmap = barcodeWriter.Write(s))
+                    bitmap.Save(tempFileName);
+
                 // Crystal formula text must be a string literal, so the path is wrapped in single
                 // quotes; a path containing a single quote would end the literal early.
                 cpt.DataDefinition.FormulaFields["picUrl"].Text = "'" + tempFileName + "'";
                 cpt.SetDataSource(dt2);
                 PrinterSettings PS = new PrinterSettings();
                 PS.PrinterName = comFunction.DefaultPrinterName;
+                cpt.PrintOptions.PrinterName = PS.PrinterName;
                 cpt.PrintToPrinter(1, true, 0, 0);
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
             finally
             {
@@ -525,6 +529,7 @@ namespace DravoLio
                             cpt.SetDataSource(dt);
                             PrinterSettings PS = new PrinterSettings();
                             PS.PrinterName = comFunction.DefaultPrinterName;
+                            cpt.PrintOptions.PrinterName = PS.PrinterName;
                             cpt.PrintToPrinter(1, true, 0, 0);
 
                             this.txt_reprint_awb.Text = "";
@@ -557,6 +562,10 @@ namespace DravoLio
             }
             catch (System.Data.SqlClient.SqlException)
             {
+            }
+            catch (ArgumentException ex)
+            {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -737,13 +746,10 @@ namespace DravoLio
             }
         }
 
-        /// <summary>
-        /// IsNumeric accepts decimals, but Convert.ToInt32 then throws for text such as "1.5"; this
-        /// handler does not catch that exception.
-        /// </summary>
         private void txt_Pcs_Validating(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!Microsoft.VisualBasic.Information.IsNumeric(txt_Pcs.Text))
+            int pcs;
+            if (!int.TryParse(txt_Pcs.Text, out pcs))
             {
                 MessageBox.Show("Please Enter Number only");
                 e.Cancel = true;
@@ -755,18 +761,14 @@ namespace DravoLio
             }
         }
 
-        /// <summary>
-        /// This validates txt_Pcs, not a charge weight, and applies the same numeric and
-        /// greater-than-zero rules.
-        /// </summary>
         private void txt_ChargeWeight_Validating(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!Microsoft.VisualBasic.Information.IsNumeric(txt_Pcs.Text))
+            if (!Microsoft.VisualBasic.Information.IsNumeric(txt_ChargeWeight.Text))
             {
                 MessageBox.Show("Please Enter Number only");
                 e.Cancel = true;
             }
-            else if (Convert.ToInt32(txt_Pcs.Text) <= 0)
+            else if (Convert.ToDecimal(txt_ChargeWeight.Text) <= 0)
             {
                 MessageBox.Show("Value should be greater than zero");
                 e.Cancel = true;
@@ -783,7 +785,7 @@ namespace DravoLio
                 MessageBox.Show("Please Enter Number only");
                 e.Cancel = true;
             }
-            else if (Convert.ToInt32(txt_Extra.Text) <= 0)
+            else if (Convert.ToDouble(txt_Extra.Text) <= 0)
             {
                 MessageBox.Show("Value should be greater than zero");
                 e.Cancel = true;
