@@ -67,6 +67,7 @@ namespace DravoLio
 				dayEndReportAccounts.DataDefinition.FormulaFields["city"].Text = "'" + comFunction.d_city + "'";
 				PrinterSettings printerSettings = new PrinterSettings();
 				printerSettings.PrinterName = comFunction.DefaultPrinterName;
+				dayEndReportAccounts.PrintOptions.PrinterName = printerSettings.PrinterName;
 				// Prints one collated copy; pages 0 to 0 means every page.
 				dayEndReportAccounts.PrintToPrinter(1, true, 0, 0);
 				dataTable5 = bookingHelper.NonCoreDayEndCash(Strings.Format(dtTo.Value, "MM/dd/yyyy"), comFunction.U_Id, comFunction.Express_Id.ToString());
@@ -77,7 +78,8 @@ namespace DravoLio
 				// The printed date drops leading zeros, so day 5 of month 3 becomes "3/5/yyyy".
 				dayendNoncoreCash.DataDefinition.FormulaFields["sale_date"].Text = "'" + Strings.Format(dtTo.Value, "M/d/yyyy") + "'";
 				PrinterSettings printerSettings2 = new PrinterSettings();
-				printerSettings.PrinterName = comFunction.DefaultPrinterName;
+				printerSettings2.PrinterName = comFunction.DefaultPrinterName;
+				dayendNoncoreCash.PrintOptions.PrinterName = printerSettings2.PrinterName;
 				dayendNoncoreCash.PrintToPrinter(1, true, 0, 0);
 				dataTable6 = bookingHelper.NonCoreDayEndCheque(Strings.Format(dtTo.Value, "MM/dd/yyyy"), comFunction.U_Id, comFunction.Express_Id.ToString());
 				dayendNoncoreCheque.SetDataSource(dataTable6);
@@ -87,12 +89,14 @@ namespace DravoLio
 				dayendNoncoreCheque.DataDefinition.FormulaFields["sale_date"].Text = "'" + Strings.Format(dtTo.Value, "M/d/yyyy") + "'";
 				PrinterSettings printerSettings3 = new PrinterSettings();
 				printerSettings3.PrinterName = comFunction.DefaultPrinterName;
+				dayendNoncoreCheque.PrintOptions.PrinterName = printerSettings3.PrinterName;
 				dayendNoncoreCheque.PrintToPrinter(1, true, 0, 0);
 				dataTable2 = bookingHelper.VoidShipmentReport(Strings.Format(dtTo.Value, "MM/dd/yyyy"), comFunction.U_Id, comFunction.Express_Id.ToString());
 				rpt.SetDataSource(dataTable2);
 				rpt.DataDefinition.FormulaFields["user"].Text = "'" + comFunction.U_Name + "'";
 				PrinterSettings printerSettings4 = new PrinterSettings();
 				printerSettings4.PrinterName = comFunction.DefaultPrinterName;
+				rpt.PrintOptions.PrinterName = printerSettings4.PrinterName;
 				rpt.PrintToPrinter(1, true, 0, 0);
 			}
 			catch (Exception ex)
