@@ -87,6 +87,7 @@ namespace DravoLio
 				dayEndMenifestReport.DataDefinition.FormulaFields["Book_date"].Text = "'" + Strings.Format(dtTo.Value, "M/d/yyyy") + "'";
 				PrinterSettings printerSettings = new PrinterSettings();
 				printerSettings.PrinterName = comFunction.DefaultPrinterName;
+				dayEndMenifestReport.PrintOptions.PrinterName = printerSettings.PrinterName;
 				dayEndMenifestReport.PrintToPrinter(1, true, 0, 0);
 			}
 			catch (Exception ex)
