@@ -144,11 +144,10 @@ namespace DravoLio
                             // rounded. For example, 2500 × 2 / 100 = 50.
                             txt_SubTotal.Text = (Math.Round((Convert.ToDouble(txt_Disc_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text)) / 100) + Convert.ToDouble(txt_Disc_Rate.Text) - Convert.ToDouble(txt_Extra.Text) - Convert.ToDouble(txt_Mtd_Amount.Text)).ToString("N2");
                             txt_Amount.Text = (Math.Round((Convert.ToDouble(txt_Disc_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text)) / 100) + Convert.ToDouble(txt_Disc_Rate.Text) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_Mtd_Amount.Text) +Convert.ToDouble(txt_disc_fuel_impact.Text)).ToString("N2");
-                            // The campaign deduction is applied to txt_Amount before
-                            // CalculateTotalVas runs. CalculateTotalVas then writes txt_Amount
-                            // again from the separate fields.
-                            CalculateCompaign();
+                            // CalculateTotalVas writes txt_Amount from the separate fields, and
+                            // the campaign deduction is then applied to that total.
                             CalculateTotalVas(Convert.ToInt32(Convert.ToDouble(txt_Amount.Text)));
+                            CalculateCompaign();
 
                         }
                     }
@@ -518,7 +517,8 @@ namespace DravoLio
 
         private void txt_Disc_Pcs_Validating(object sender, CancelEventArgs e)
         {
-            if (!Information.IsNumeric(txt_Disc_Pcs.Text))
+            int pcsValue;
+            if (!Information.IsNumeric(txt_Disc_Pcs.Text) || !int.TryParse(txt_Disc_Pcs.Text, out pcsValue))
             {
                 MessageBox.Show("Please Enter Number only");
                 e.Cancel = true;
@@ -593,7 +593,7 @@ namespace DravoLio
             }
             else
             {
-                if (Convert.ToDouble(txt_Disc_VWeight.Text) > Convert.ToDouble(txt_Disc_Weight.Text))
+                if ((txt_Disc_VWeight.Text != "" ? Convert.ToDouble(txt_Disc_VWeight.Text) : 0) > (txt_Disc_Weight.Text != "" ? Convert.ToDouble(txt_Disc_Weight.Text) : 0))
                 {
                     double VW = txt_Disc_VWeight.Text != "" ? Convert.ToDouble(txt_Disc_VWeight.Text) * 1000 : 0;
                     txt_Disc_ChargeWeight.Text = txt_Disc_VWeight.Text != "" ? VW.ToString("N0") : "0";
@@ -647,7 +647,7 @@ namespace DravoLio
         {
             if (cmb_Disc_ship_type.Text.Contains("MOFA") == true)
             {
-                txt_Disc_Item.Text = Math.Ceiling(Convert.ToDouble(txt_Disc_Weight.Text)) + " Documents";
+                txt_Disc_Item.Text = Math.Ceiling(txt_Disc_Weight.Text != "" ? Convert.ToDouble(txt_Disc_Weight.Text) : 0) + " Documents";
                 double ChargedWeight;
                 if (!string.IsNullOrEmpty(txt_Disc_Weight.Text))
                 {
@@ -660,7 +660,7 @@ namespace DravoLio
                 // TryParse overwrites the value set above and leaves 0 for text that cannot be
                 // parsed, so the if/else before it has no lasting effect.
                 double.TryParse(txt_Disc_Weight.Text, out ChargedWeight);
-                if (Convert.ToDouble(txt_Disc_VWeight.Text) > Convert.ToDouble(ChargedWeight))
+                if ((txt_Disc_VWeight.Text != "" ? Convert.ToDouble(txt_Disc_VWeight.Text) : 0) > Convert.ToDouble(ChargedWeight))
                 {
                     // In the MOFA branch the greater weight is copied as text, without the ×1000
                     // scaling used for other types.
@@ -683,7 +683,7 @@ namespace DravoLio
                     ChargedWeight = 0;
                 }
                 double.TryParse(txt_Disc_Weight.Text, out ChargedWeight);
-                if (Convert.ToDouble(txt_Disc_VWeight.Text) > Convert.ToDouble(ChargedWeight))
+                if ((txt_Disc_VWeight.Text != "" ? Convert.ToDouble(txt_Disc_VWeight.Text) : 0) > Convert.ToDouble(ChargedWeight))
                 {
                     double VW = txt_Disc_VWeight.Text != "" ? Convert.ToDouble(txt_Disc_VWeight.Text) * 1000 : 0;
                     txt_Disc_ChargeWeight.Text = txt_Disc_VWeight.Text != "" ? VW.ToString("N0") : "0";
