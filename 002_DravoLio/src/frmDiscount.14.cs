@@ -224,9 +224,9 @@ namespace DravoLio
                 booking.Min_Kg = (int)listShip.Where(x => x.Shipment_Code_Id == booking.Shipment_Type_Id).FirstOrDefault().Min_Kg;
 
                 // The non-single-character operators evaluate every operand. Each rate and amount
-                // test passes if the text is either non-empty or not "0", so an empty string or a
-                // "0" alone still passes. Only a blank CN number stops the booking here.
-                if ((!string.IsNullOrEmpty(Strings.Trim(txt_Disc_cnno.Text)) & (!string.IsNullOrEmpty(txt_Rate.Text) | txt_Rate.Text != "0")) & (!string.IsNullOrEmpty(txt_Amount.Text) | txt_Amount.Text != "0"))
+                // test passes only if the text is both non-empty and not "0", so a blank CN
+                // number or an empty or "0" rate or amount stops the booking here.
+                if ((!string.IsNullOrEmpty(Strings.Trim(txt_Disc_cnno.Text)) & (!string.IsNullOrEmpty(txt_Rate.Text) & txt_Rate.Text != "0")) & (!string.IsNullOrEmpty(txt_Amount.Text) & txt_Amount.Text != "0"))
                 {
                     List<VasBooking> VasList = new List<VasBooking>();
                     VasList = AddVasBookingDetail();
