@@ -168,7 +168,7 @@ namespace DravoLio
                             {
                                 // Added for Mango Discounts
                                 discount = listDiscount.Where(d =>
-                                        d.Discount_Id == Convert.ToInt32(disc_text)).FirstOrDefault();
+                                        d.Discount_Id == Convert.ToInt32(list_disc_type[0].Tariff_Id)).FirstOrDefault();
                                 if (discount != null)
                                 {
                                     // The overland zone is looked up even for the fixed-region
