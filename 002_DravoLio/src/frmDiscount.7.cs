@@ -43,7 +43,7 @@ namespace DravoLio
             {
                 // Chargeable weight is the greater of actual and volumetric weight, shown in
                 // grams: 1.25 becomes 1,250.
-                if (System.Convert.ToDouble(txt_Disc_Weight.Text) > System.Convert.ToDouble(txt_Disc_VWeight.Text))
+                if (!Information.IsNumeric(txt_Disc_VWeight.Text) || System.Convert.ToDouble(txt_Disc_Weight.Text) > System.Convert.ToDouble(txt_Disc_VWeight.Text))
                 {
                     dbkWeight = ((txt_Disc_Weight.Text != "") ? (double.Parse(txt_Disc_Weight.Text) * 1000) : 0);
                     txt_Disc_ChargeWeight.Text = ((txt_Disc_Weight.Text != "") ? dbkWeight.ToString("N0") : "0");
