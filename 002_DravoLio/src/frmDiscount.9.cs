@@ -96,12 +96,18 @@ namespace DravoLio
                     Margin = 0,
                 };
 
+                using (var qrBitmap = writer.Write(combinedText))
+                {
+                    qrBitmap.Save(picUrl, ImageFormat.Png);
+                }
+
                 // The path is wrapped in single quotes so the report formula sees it as a string
                 // literal.
                 rpt.DataDefinition.FormulaFields["picUrl"].Text = "'" + picUrl + "'";
                 rpt.SetDataSource(dt);
                 PrinterSettings pp = new PrinterSettings();
                 pp.PrinterName = comFunction.DefaultPrinterName;
+                rpt.PrintOptions.PrinterName = pp.PrinterName;
                 // Prints one copy with collation, pages 0 to 0 meaning all pages.
                 rpt.PrintToPrinter(1, true, 0, 0);
             }
@@ -120,6 +126,8 @@ namespace DravoLio
             }
             finally
             {
+                rpt.Close();
+                rpt.Dispose();
                 if (System.IO.File.Exists(picUrl))
                 {
                     // A failure to delete the temp file is ignored so it cannot hide the print
@@ -139,9 +147,10 @@ namespace DravoLio
         private void PrintDiscountAwb(string cn_lst)
         {
             var picUrl = "";
+            NewCustomerSlipGst rpt = null;
             try
             {
-                NewCustomerSlipGst rpt = new NewCustomerSlipGst();
+                rpt = new NewCustomerSlipGst();
                 DataTable dt = new DataTable();
                 DiscountHelper hp = new DiscountHelper();
 
@@ -193,10 +202,16 @@ namespace DravoLio
                     Margin = 0,
                 };
 
+                using (var qrBitmap = writer.Write(combinedText))
+                {
+                    qrBitmap.Save(picUrl, ImageFormat.Png);
+                }
+
                 rpt.DataDefinition.FormulaFields["picUrl"].Text = "'" + picUrl + "'";
                 rpt.SetDataSource(dt);
                 PrinterSettings pp = new PrinterSettings();
                 pp.PrinterName = comFunction.DefaultPrinterName;
+                rpt.PrintOptions.PrinterName = pp.PrinterName;
                 rpt.PrintToPrinter(1, true, 0, 0);
                 // The reprint box is only cleared after a print that did not throw.
                 txt_Reprint.Text = "";
@@ -214,6 +229,11 @@ namespace DravoLio
             }
             finally
             {
+                if (rpt != null)
+                {
+                    rpt.Close();
+                    rpt.Dispose();
+                }
                 if (System.IO.File.Exists(picUrl))
                 {
                     try
