@@ -206,8 +206,10 @@ namespace DravoLio
                 if (textBox.Name.Equals("txt_Disc_DValue"))
                 {
                     // The declared value is normalised to a whole number. Empty text becomes "0",
-                    // and text with decimals makes Convert.ToInt32 throw.
-                    textBox.Text = (!string.IsNullOrEmpty(textBox.Text)) ? Convert.ToInt32(textBox.Text).ToString() : "0";
+                    // and text that is not a number is left as typed.
+                    double dv;
+                    if (string.IsNullOrEmpty(textBox.Text)) textBox.Text = "0";
+                    else if (double.TryParse(textBox.Text, out dv)) textBox.Text = Convert.ToInt32(dv).ToString();
                 }
                 if (textBox.Name.Equals("txt_Extra"))
                 {
@@ -335,8 +337,8 @@ namespace DravoLio
 
         private void CalculateInsuranceAmmount()
         {
-            double insuranceAmount = Convert.ToDouble(txt_InsuranceValue.Text);
-            double Dvalue = Convert.ToDouble(txt_Disc_DValue.Text);
+            double insuranceAmount;
+            double Dvalue;
             // The value must be numeric and greater than zero before any insurance is computed.
             // Otherwise the user is sent back to the field.
             if (!Information.IsNumeric(txt_Disc_DValue.Text))
@@ -351,6 +353,8 @@ namespace DravoLio
             }
             else
             {
+                insuranceAmount = Convert.ToDouble(txt_InsuranceValue.Text);
+                Dvalue = Convert.ToDouble(txt_Disc_DValue.Text);
                 if (insuranceAmount != 0)
                 {
                     // At a 2 percent rate, the percentage equals the fixed charge of 50 at a
