@@ -451,6 +451,7 @@ namespace DravoLio
       }
       catch (Exception ex)
       {
+        throw;
       }
     }
 
