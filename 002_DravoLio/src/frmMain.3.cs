@@ -477,7 +477,7 @@ public partial class frmMain : Form
 
                 Version CurrentAppVersion = new Version(info.FileVersion);
 
-                string[] files = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory());
+                string[] files = System.IO.Directory.GetFiles(Application.StartupPath);
 
                 foreach (string item in files)
                 {
@@ -604,7 +604,7 @@ public partial class frmMain : Form
             frmProg.progressBar1.Style = ProgressBarStyle.Marquee;
             frmProg.progressBar1.MarqueeAnimationSpeed = 50;
             frmProg.Show();
-            if (new Ping().Send("www.google.com").Status == IPStatus.Success)
+            if (IsPingReachable())
             {
                 DownloadRefund();
                 frmProg.Hide();
@@ -617,6 +617,18 @@ public partial class frmMain : Form
                 MessageBox.Show("Please connect to an internet before proceeding.", "Internet Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
+        private static bool IsPingReachable()
+        {
+            try
+            {
+                return new Ping().Send("www.google.com").Status == IPStatus.Success;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public void DownloadRefund()
         {
             try
