@@ -284,6 +284,8 @@ namespace DravoLio
                 {
                     foreach (MtdRefundApi refupdapi in RefundApiList)
                     {
+                        try
+                        {
                         var request = (HttpWebRequest)WebRequest.Create(new Uri(url));
                         MtdClaimResponse responseobj1 = null;
                         // Method type
@@ -323,6 +325,11 @@ namespace DravoLio
                         {
                             mtdhelper.UpdateRefundClaimApiStatus(refupdapi.CNNO, responseobj1.VoucherNumber);
                             //update status
+                        }
+                        }
+                        catch (Exception refEx)
+                        {
+                            ErrorLogger.LogError(refEx);
                         }
                     }
                 }
