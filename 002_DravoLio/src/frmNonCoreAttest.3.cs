@@ -23,14 +23,14 @@ namespace DravoLio
         /// </summary>
         private void calculateInsuranceAmount()
         {
-            double InsPercent = Convert.ToDouble(txt_ins_percent.Text);
-            double dec_amt = Convert.ToDouble(txt_dec_amt.Text);
-            if (!Information.IsNumeric(txt_dec_amt.Text))
+            if (!Information.IsNumeric(txt_dec_amt.Text) || !Information.IsNumeric(txt_ins_percent.Text))
             {
                 MessageBox.Show("Please Enter Number only");
                 txt_dec_amt.Focus();
                 return;
             }
+            double InsPercent = Convert.ToDouble(txt_ins_percent.Text);
+            double dec_amt = Convert.ToDouble(txt_dec_amt.Text);
             if (Convert.ToDouble(txt_dec_amt.Text) <= 0.0)
             {
                 MessageBox.Show("Declare value should be greater than 0", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -79,8 +79,8 @@ namespace DravoLio
                     cmb_vendor.Focus();
                 }
                 int price = Convert.ToInt32(prodDetail.Unit_Price);
-                // The quantity is 0 when txt_NoDocs is empty.
-                int qty = string.IsNullOrEmpty(txt_NoDocs.Text) ? 0 : Convert.ToInt32(txt_prod_docs.Text);
+                // The quantity is 0 when txt_prod_docs is empty.
+                int qty = string.IsNullOrEmpty(txt_prod_docs.Text) ? 0 : Convert.ToInt32(txt_prod_docs.Text);
                 txt_charges.Text = price.ToString();
                 int amt = price * qty;
                 txt_amt.Text = amt.ToString();
@@ -298,7 +298,7 @@ namespace DravoLio
                 return;
             }
             // ST-11892 
-            if (clsHelper.BlockAutoCn(Convert.ToInt32(cmb_adms_type.SelectedValue.ToString()), cmb_City.SelectedValue.ToString(), cmb_smester.SelectedValue.ToString(), Convert.ToInt32(cmb_attest_type.SelectedValue.ToString()), cmb_vendor.SelectedValue.ToString()))
+            if (clsHelper.BlockAutoCn(Convert.ToInt32(cmb_adms_type.SelectedValue), cmb_City.SelectedValue.ToString(), cmb_smester.SelectedValue.ToString(), Convert.ToInt32(cmb_attest_type.SelectedValue.ToString()), cmb_vendor.SelectedValue.ToString()))
             {
                 MessageBox.Show("This Admission type is not available for this Campus ", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -446,9 +446,9 @@ namespace DravoLio
             objBooking.bn_psid = "";
 
 
-            objBooking.s_type = cmb_adms_type.SelectedValue.ToString();
+            objBooking.s_type = Convert.ToString(cmb_adms_type.SelectedValue);
             objBooking.course_id = Convert.ToInt32(cmb_attest_type.SelectedValue);
-            objBooking.Semester = cmb_smester.DisplayMember.ToString();
+            objBooking.Semester = cmb_smester.Text;
 
 
 
@@ -525,6 +525,8 @@ namespace DravoLio
             // The save runs on a thread-pool thread so the form keeps responding. Both buttons are
             // disabled first so a second click cannot start another save of the same consignment.
             // Every path after this await re-enables them.
+            try
+            {
             var ss = await Task.Run(() => SaveAttestionBooking(Total_Amount, vendor_id, prodList, objBooking));
 
             
@@ -629,8 +631,16 @@ namespace DravoLio
             {
                 MessageBox.Show("Sorry service is not available.");
             }
-            btn_add.Enabled = true;
-            btn_print_customer.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                btn_add.Enabled = true;
+                btn_print_customer.Enabled = true;
+            }
         }
 
         private void PrintCustomerRecipt(string CN, string date)
@@ -677,6 +687,7 @@ namespace DravoLio
 
                         var settings = new System.Drawing.Printing.PrinterSettings();
                         settings.PrinterName = comFunction.DefaultPrinterName; ;
+                        report.PrintOptions.PrinterName = comFunction.DefaultPrinterName;
                         report.PrintToPrinter(1, true, 0, 0);
                     }
 
@@ -934,7 +945,7 @@ namespace DravoLio
             }
 
             CityHelper ObjHelper = new CityHelper();
-            string sst_type = cmb_ship_type.SelectedValue.ToString();
+            string sst_type = Convert.ToString(cmb_ship_type.SelectedValue);
 
             // This is a substring match, so a city id contained in a longer entry also counts as
             // out of service.
