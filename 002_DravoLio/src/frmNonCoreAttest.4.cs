@@ -277,11 +277,11 @@ namespace DravoLio
                     }
                     else
                     {
-                        var selectedZone = listZones.Where(p => p.Cty_Id == comFunction.d_city_id).Select(p => p.Zone).FirstOrDefault();
+                        var selectedZone = listZones.Where(p => p.City_Id == Convert.ToInt32(cmb_City.SelectedValue)).Select(p => p.Color_Zone).FirstOrDefault();
 
                         // The charge tier is decided in this order: first local (destination city
                         // equals the origin city id), then same zone, then different zone. The
-                        // zone is looked up by the origin city id and compared to
+                        // zone is looked up by the destination city id and compared to
                         // comFunction.zone.
                         if(Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                         {
@@ -315,7 +315,7 @@ namespace DravoLio
                 // decides whether both blocks run or only this one.
                 if (Convert.ToInt32(cmb_vendor.SelectedValue) == (int)Enums.Vendors.Planet || Convert.ToInt32(cmb_vendor.SelectedValue) == (int)Enums.Vendors.DravoLio)
                 {
-                    var selectedZone = listZones.Where(p => p.Cty_Id == comFunction.d_city_id).Select(p => p.Zone).FirstOrDefault();
+                    var selectedZone = listZones.Where(p => p.City_Id == Convert.ToInt32(cmb_City.SelectedValue)).Select(p => p.Color_Zone).FirstOrDefault();
                     if(Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                     {
 
@@ -398,7 +398,7 @@ namespace DravoLio
                     // CallCourier rates are fixed to one vendor/product pair and ignore the
                     // selected ship type and product.
                     var objCallCourierRates = listNonCoreRates.Where(p => p.Ven_ID == 32 && p.NonCore_ID == 43 && p.Is_Detail == false).FirstOrDefault();
-                    var selectedZone = listZones.Where(p => p.Cty_Id == comFunction.d_city_id).Select(p => p.Zone).FirstOrDefault();
+                    var selectedZone = listZones.Where(p => p.City_Id == Convert.ToInt32(cmb_City.SelectedValue)).Select(p => p.Color_Zone).FirstOrDefault();
                     if(Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                     {
                         txt_leop_charges.Text = objCallCourierRates.Local_Rate.ToString();
