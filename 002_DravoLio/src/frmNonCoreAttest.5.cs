@@ -777,8 +777,8 @@ namespace DravoLio
 
                     var zon = comFunction.zone;
                     // The two Lhr city ids count as one city. A destination of either id gets the
-                    // local rate when the origin is neither of them.
-                    if ((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == LhrAltCityId || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == LhrCityId) ? Convert.ToInt32(comFunction.d_city_id) != LhrCityId && Convert.ToInt32(comFunction.d_city_id) != LhrAltCityId : false)
+                    // local rate when the origin is either of them.
+                    if ((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == LhrAltCityId || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == LhrCityId) ? Convert.ToInt32(comFunction.d_city_id) == LhrCityId || Convert.ToInt32(comFunction.d_city_id) == LhrAltCityId : false)
                     {
                         txtVasAmount.Text = varificationType.LocalVas.ToString();
                     }
