@@ -23,10 +23,10 @@ namespace DravoLio
                 var allVas = objHelper.getAllVas();
 
                 var citiesList = new eDAL.CityHelper().getAllClients(true);
-                // This is the zone code of the counter's own city, taken from the loaded zone
+                // This is the zone code of the selected destination city, taken from the loaded zone
                 // list. It is null if the city has no zone entry.
-                string currentZone = listZones.Where(x => x.City_Id == System.Convert.ToInt16(comFunction.d_city_id))
-                                               .Select(x => x.ZoneCode).FirstOrDefault();
+                string currentZone = listZones.Where(x => x.City_Id == System.Convert.ToInt16(cmb_City.SelectedValue))
+                                               .Select(x => x.Color_Zone).FirstOrDefault();
 
                 DateTime currentTime = DateTime.Now;
 
@@ -206,10 +206,11 @@ namespace DravoLio
                 {
                     eDAL.VASHelper objHelper = new eDAL.VASHelper();
 
-                    // The grid has no placeholder row once a VAS has been added, so every row here
-                    // carries an id, a code and an amount.
+                    // The new-row placeholder is skipped, so every row read here carries an id, a
+                    // code and an amount.
                     foreach (DataGridViewRow r in dg_vas.Rows)
                     {
+                        if (r.IsNewRow) continue;
                         var vasBookingObj = new eDAL.VasBooking();
                         vasBookingObj.Vas_Id = System.Convert.ToInt32(r.Cells[0].Value.ToString());
                         vasBookingObj.Vas_Code = r.Cells[2].Value.ToString();
