@@ -242,7 +242,7 @@ namespace DravoLio
                                   UserName = "YOUR_SMS_USERNAME",
                                   Password = "YOUR_SMS_PASSWORD"
                               });
-                              if (isAdded == true)
+                              if (issmsSent == true)
                               {
                                   clsHelper.UpdateServiceAttestSmsStatus(objprodbooking.CN_Number);
                               }
