@@ -266,10 +266,10 @@ namespace DravoLio
                 listZones = clsCity.getColorZone();
 
                 // Insurance rates are downloaded only when no insurance record is already held in
-                // comFunction.Insurance. When one is held, nothing is done here and
-                // txt_InsuranceValue is left as it is.
+                // comFunction.Insurance. When one is held, txt_InsuranceValue is filled from it.
                 if (!((comFunction.Insurance == null)))
                 {
+                    txt_InsuranceValue.Text = comFunction.Insurance.Insurance_Per.ToString();
                 }
                 else
                 {
