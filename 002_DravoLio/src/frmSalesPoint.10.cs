@@ -193,7 +193,7 @@ namespace DravoLio
                             b1.Account_No = "0";
                         }
 
-                        if (!String.IsNullOrEmpty(Strings.Trim(txt_cnno.Text)) && (!String.IsNullOrEmpty(txt_Rate.Text) | txt_Rate.Text != "0") && (!String.IsNullOrEmpty(txt_Amount.Text) | txt_Amount.Text != "0"))
+                        if (!String.IsNullOrEmpty(Strings.Trim(txt_cnno.Text)) && (chk_Cancel.Checked || (!String.IsNullOrEmpty(txt_Rate.Text) && txt_Rate.Text != "0") && (!String.IsNullOrEmpty(txt_Amount.Text) && txt_Amount.Text != "0")))
                         {
 
                             //Complete Booking
