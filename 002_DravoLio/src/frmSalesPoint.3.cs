@@ -117,9 +117,9 @@ namespace DravoLio
                                 double n = (Math.Ceiling(Convert.ToDouble(b)));
                                 double m = n / 1000;
                                 int i = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(m)));
-                                // The filter va already keeps only item "kg", so this item ==
-                                // "extra" filter selects nothing and vas evaluates to 0.
-                                int vas = va.Where(x => x.item == "extra" && x.max_weight == 1).Select(x => x.Quantity).FirstOrDefault() * i;
+                                // The filter va keeps only item "kg", so the "extra" per-kilogram
+                                // rate is read from the full VAS list.
+                                int vas = v.Where(x => x.city_ID == 0 && x.item == "extra" && x.max_weight == 1).Select(x => x.Quantity).FirstOrDefault() * i;
                                 int f = i1 + vas;
                                 txt_fuel_impact.Text = f.ToString();
 
@@ -192,8 +192,8 @@ namespace DravoLio
                                 double n = (Math.Ceiling(Convert.ToDouble(b)));
                                 double m = n / 1000;
                                 int i = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(m)));
-                                // As above, va holds only "kg" rows, so this evaluates to 0.
-                                int vas = va.Where(x => x.item == "extra" && x.max_weight == 1).Select(x => x.Quantity).FirstOrDefault() * i;
+                                // As above, the "extra" rate is read from the full VAS list.
+                                int vas = v.Where(x => x.city_ID == 0 && x.item == "extra" && x.max_weight == 1).Select(x => x.Quantity).FirstOrDefault() * i;
                                 int f = i1 + vas;
                                 txt_fuel_impact.Text = f.ToString();
 
@@ -260,8 +260,8 @@ namespace DravoLio
                                 double n = (Math.Ceiling(Convert.ToDouble(b)));
                                 double m = n / 1000;
                                 int i = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(m)));
-                                // As above, va holds only "kg" rows, so this evaluates to 0.
-                                int vas = va.Where(x => x.item == "extra" && x.max_weight == 1).Select(x => x.Quantity).FirstOrDefault() * i;
+                                // As above, the "extra" rate is read from the full VAS list.
+                                int vas = v.Where(x => x.city_ID == 0 && x.item == "extra" && x.max_weight == 1).Select(x => x.Quantity).FirstOrDefault() * i;
                                 int f = i1 + vas;
                                 txt_fuel_impact.Text = f.ToString();
 
