@@ -359,6 +359,8 @@ namespace DravoLio
                 double amount = Convert.ToDouble(txt_FixRate.Text) + Convert.ToDouble(txt_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100d;
                 txt_Amount.Text = amount.ToString("N2");
                 CalculateCompaign();
+                // The extra charge handler then adds extra, Mtd and fuel charges when the basis is weight.
+                txt_Extra_Validating(txt_Extra, new CancelEventArgs());
             }
         }
 
@@ -453,8 +455,11 @@ namespace DravoLio
         private void cmb_client_name_SelectedIndexChanged(object sender, EventArgs e)
         {
             // SelectedValue can be null while the list is rebinding or nothing is selected, and
-            // then ToString throws.
-            txt_Clnt_id.Text = cmb_client_name.SelectedValue.ToString();
+            // then the id is left as it is.
+            if (cmb_client_name.SelectedValue != null)
+            {
+                txt_Clnt_id.Text = cmb_client_name.SelectedValue.ToString();
+            }
         }
 
         private void txt_Lenght_KeyDown(object sender, KeyEventArgs e)
@@ -468,8 +473,14 @@ namespace DravoLio
 
         private void txt_Lenght_TextChanged(object sender, EventArgs e)
         {
-            double volume = Math.Round(Convert.ToDouble(txt_Lenght.Text) * Convert.ToDouble(txt_Height.Text) * Convert.ToDouble(txt_Width.Text) / 5d, 2);
+            double volume = Math.Round(ParseOrZero(txt_Lenght.Text) * ParseOrZero(txt_Height.Text) * ParseOrZero(txt_Width.Text) / 5d, 2);
             txt_VWeight.Text = volume.ToString("N0");
+        }
+
+        private static double ParseOrZero(string text)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value : 0d;
         }
 
         private void txt_Height_KeyDown(object sender, KeyEventArgs e)
@@ -487,7 +498,7 @@ namespace DravoLio
         /// </summary>
         private void txt_Height_TextChanged(object sender, EventArgs e)
         {
-            double volume = Math.Round(Convert.ToDouble(txt_Lenght.Text) * Convert.ToDouble(txt_Height.Text) * Convert.ToDouble(txt_Width.Text) / 5d, 2);
+            double volume = Math.Round(ParseOrZero(txt_Lenght.Text) * ParseOrZero(txt_Height.Text) * ParseOrZero(txt_Width.Text) / 5d, 2);
             txt_VWeight.Text = volume.ToString("N0");
         }
 
@@ -505,7 +516,7 @@ namespace DravoLio
         /// </summary>
         private void txt_Width_TextChanged(object sender, EventArgs e)
         {
-            double volume = Math.Round(Convert.ToDouble(txt_Lenght.Text) * Convert.ToDouble(txt_Height.Text) * Convert.ToDouble(txt_Width.Text) / 5d, 2);
+            double volume = Math.Round(ParseOrZero(txt_Lenght.Text) * ParseOrZero(txt_Height.Text) * ParseOrZero(txt_Width.Text) / 5d, 2);
             txt_VWeight.Text = volume.ToString("N0");
         }
 
@@ -544,10 +555,9 @@ namespace DravoLio
             double weight;
             if (cmb_ship_type.Text.Contains("MOFA"))
             {
-                // On MOFA this Ceiling call parses the weight first, so an empty or partly typed
-                // value such as "-" throws before the guarded parse below.
-                txt_Item.Text = Math.Ceiling(Convert.ToDouble(txt_Weight.Text)).ToString() + " Documents";
-                weight = !string.IsNullOrEmpty(txt_Weight.Text) ? Convert.ToDouble(txt_Weight.Text) : 0d;
+                // On MOFA this Ceiling call uses TryParse, so an empty or partly typed value gives
+                // zero documents.
+                txt_Item.Text = Math.Ceiling(double.TryParse(txt_Weight.Text, out weight) ? weight : 0d).ToString() + " Documents";
                 double.TryParse(txt_Weight.Text, out weight);
                 if (Convert.ToDouble(txt_VWeight.Text) > weight)
                 {
@@ -560,9 +570,6 @@ namespace DravoLio
             }
             else
             {
-                // TryParse on the next line sets the weight, and this line only adds an earlier
-                // throw on non-empty, non-numeric text.
-                weight = !string.IsNullOrEmpty(txt_Weight.Text) ? Convert.ToDouble(txt_Weight.Text) : 0d;
                 double.TryParse(txt_Weight.Text, out weight);
                 // The volumetric text is parsed without a guard, so an empty volumetric box throws
                 // while the weight is being typed.
