@@ -491,6 +491,7 @@ namespace DravoLio
                     R.SetDataSource(dt);
                     PrinterSettings prn = new PrinterSettings();
                     prn.PrinterName = comFunction.DefaultPrinterName;
+                    R.PrintOptions.PrinterName = comFunction.DefaultPrinterName;
                     R.PrintToPrinter(1, true, 0, 0);
                 }
                 else
@@ -499,7 +500,7 @@ namespace DravoLio
                     oR.SetDataSource(dt);
                     oR.PrintOptions.PrinterName = comFunction.DefaultPrinterName;
                     // The old slip format prints to the configured default printer. The new
-                    // format's PrinterSettings object is never passed to the report.
+                    // format sets the same printer name on its report.
                     oR.PrintToPrinter(1, false, 0, 0);
                 }
             }
