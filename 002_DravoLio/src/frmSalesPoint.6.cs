@@ -23,10 +23,18 @@ namespace DravoLio
         {
             decimal? osaRate;
             osaRate = 0;
-            // Commas are stripped so grouped input such as "1,250" parses as 1250. This parse sits
-            // outside every try block, so empty or non-numeric text throws out of the handler.
-            // Inside the city handler that exception is caught and shown as a message.
-            float weight=  float.Parse(txt_ChargeWeight.Text.Replace(",", "").ToString());
+            // Commas are stripped so grouped input such as "1,250" parses as 1250. Empty or
+            // non-numeric text is shown as a message and the handler returns.
+            float weight;
+            try
+            {
+                weight = float.Parse(txt_ChargeWeight.Text.Replace(",", "").ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
             if (lstOSARate != null) {
 
                 try
@@ -150,9 +158,9 @@ namespace DravoLio
                     {
                         // The total is rounded insurance plus fix rate, extra, MTD amount and fuel
                         // impact. For example, value 10000 at 2 gives 200; 200 + 500 + 0 + 0 + 50
-                        // = 750.00. Every one of these fields must parse, and an empty one throws
-                        // into the catch below.
-                        txt_Amount.Text = (Math.Round((Convert.ToDouble(txt_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text)) / 100) + Convert.ToDouble(txt_FixRate.Text) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_Mtd_Amount.Text) + Convert.ToDouble(txt_fuel_impact.Text)).ToString("N2");
+                        // = 750.00. Insurance and extra come from the amounts computed above; the
+                        // other fields must parse, and an empty one throws into the catch below.
+                        txt_Amount.Text = (Convert.ToDouble(InsuranceAmount) + Convert.ToDouble(txt_FixRate.Text) + Convert.ToDouble(Extra) + Convert.ToDouble(txt_Mtd_Amount.Text) + Convert.ToDouble(txt_fuel_impact.Text)).ToString("N2");
                         txt_InsAmount.Text = "0";
                     }
                     else
