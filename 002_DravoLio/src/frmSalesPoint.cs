@@ -210,6 +210,7 @@ namespace DravoLio
             time1.Interval = 60000;
             time1.Tick+= new EventHandler(MyTimer_Tick);
             time1.Start();
+            this.FormClosed += (s, args) => time1.Dispose();
             this.BringToFront();
         }
 
@@ -236,6 +237,7 @@ namespace DravoLio
             time1.Interval = 60000;
             time1.Tick += new EventHandler(MyTimer_Tick);
             time1.Start();
+            this.FormClosed += (s, args) => time1.Dispose();
             this.BringToFront();
         }
 
@@ -278,14 +280,16 @@ namespace DravoLio
 
                 if (tbox.Name.Equals("txt_DValue") || tbox.Name.Equals("txt_Extra"))
                 {
-                    tbox.Text = !String.IsNullOrEmpty(tbox.Text) ? Convert.ToDouble(tbox.Text).ToString("N2") : "";
+                    double dv;
+                    tbox.Text = !String.IsNullOrEmpty(tbox.Text) && double.TryParse(tbox.Text, out dv) ? dv.ToString("N2") : "";
                 }
 
                 // Weight is shown with two decimals as well, so 2 becomes "2.00". This uses the
                 // same current-culture "N2" format.
                 if (tbox.Name.Equals("txt_Weight"))
                 {
-                    tbox.Text = !String.IsNullOrEmpty(tbox.Text) ? Convert.ToDouble(tbox.Text).ToString("N2") : "";
+                    double wv;
+                    tbox.Text = !String.IsNullOrEmpty(tbox.Text) && double.TryParse(tbox.Text, out wv) ? wv.ToString("N2") : "";
                 }
             }
             else if (sender is MaskedTextBox)
