@@ -104,7 +104,9 @@ FROM dbo.intl_shipmentdetail AS shipDet
                     // Counts the non-null cn_number values whose shipment_date equals today's
                     // server date. DISTINCT applies to the single count row, not to the numbers
                     // being counted.
-                    var countEntryToday = eDAL.SqlHelper.ExecuteScalar(eDAL.CommonHelpers.GetConnection(), CommandType.Text, @"SELECT DISTINCT COUNT(shp.cn_number) FROM dbo.intl_shipmentdetail AS shp 
+                    object countEntryToday;
+                    using (var countConn = eDAL.CommonHelpers.GetConnection())
+                        countEntryToday = eDAL.SqlHelper.ExecuteScalar(countConn, CommandType.Text, @"SELECT DISTINCT COUNT(shp.cn_number) FROM dbo.intl_shipmentdetail AS shp 
 WHERE shp.shipment_date=CONVERT(date, getdate());");
                     gridShipments.DataSource = dv;
                     // The status count is set by hand here because the new view's ListChanged has
