@@ -85,6 +85,9 @@ FROM intl_shipmentdetail AS shipDet WHERE shipDet.shipment_date>=adddate(curdate
 
                 DataTable dtShipments = new DataTable();
                 dtShipments = eDAL.MySqlHelper.ExecuteDataset(_connection, CommandType.Text, sql).Tables[0];
+                // This counts the same six-month window as the main query. The result is shown
+                // in lblTodayShips, and null or DBNull shows as 0.
+                object pendingShipment = eDAL.MySqlHelper.ExecuteScalar(_connection, CommandType.Text, "SELECT DISTINCT COUNT(shp.cn_number) FROM intl_shipmentdetail AS shp WHERE shp.shipment_date>=adddate(curdate(),interval -6 month);");
                 // The grid and label updates are queued onto the grid's UI thread instead of being
                 // run directly.
                 gridShipments.BeginInvoke(new Action(() =>
@@ -95,9 +98,6 @@ FROM intl_shipmentdetail AS shipDet WHERE shipDet.shipment_date>=adddate(curdate
                     // search filter.
                     dv.ListChanged -= new ListChangedEventHandler(dv_ListChanged);
                     dv.ListChanged += new ListChangedEventHandler(dv_ListChanged);
-                    // This counts the same six-month window as the main query. The result is shown
-                    // in lblTodayShips, and null or DBNull shows as 0.
-                    object pendingShipment = eDAL.MySqlHelper.ExecuteScalar(_connection, CommandType.Text, "SELECT DISTINCT COUNT(shp.cn_number) FROM intl_shipmentdetail AS shp WHERE shp.shipment_date>=adddate(curdate(),interval -6 month);");
                     gridShipments.DataSource = dv;
                     lblTotalRecords.Text = dtShipments.Rows.Count.ToString();
                     if (pendingShipment != null && pendingShipment != DBNull.Value)
