@@ -69,7 +69,7 @@ namespace DravoLio
                     {
                         rCount = dg_vas.Rows.Count;
                         rCount = Convert.ToInt32(rCount.ToString());
-                        if (Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
+                        if (((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 486) && (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202)) || Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                         {
                             if (Convert.ToInt32(txtVasAmount.Text) < v.LocalVas)
                             {

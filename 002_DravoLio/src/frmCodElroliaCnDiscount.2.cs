@@ -499,10 +499,10 @@ namespace DravoLio
                         int get_cn_type = dg_vas.Rows.Count;
                         index_value = Convert.ToInt32(get_cn_type.ToString());
 
-                        // Minimum charges: local means the exact same city id here, without the
-                        // 1202/486 pairing used when presetting the amount. An amount equal to the
-                        // minimum passes. Decimal text makes Convert.ToInt32 throw.
-                        if (Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()))
+                        // Minimum charges: local means the same city id or the 1202/486 pair, as when
+                        // presetting the amount. An amount equal to the minimum passes. Decimal text makes
+                        // Convert.ToInt32 throw.
+                        if (((Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()) == 486) && (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202)) || Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()))
                         {
                             if (Convert.ToInt32(txtVasAmount.Text) < getVas.LocalVas)
                             {

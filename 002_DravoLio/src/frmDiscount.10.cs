@@ -182,10 +182,9 @@ namespace DravoLio
                         if (isOptional == "Y")
                         {
                             count = dg_vas.Rows.Count;
-                            // Here the local rate is used only when origin and destination are the
-                            // same city; the 486/1202 pair gets the zone minimum, not the local
-                            // one.
-                            if (Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()))
+                            // Here the local rate is used when origin and destination are the same city or the
+                            // 486/1202 pair.
+                            if (((Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()) == 486) && (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202)) || Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()))
                             {
                                 // The minimum itself is accepted, since only amounts strictly
                                 // below it are rejected. Text that is not an integer, such as

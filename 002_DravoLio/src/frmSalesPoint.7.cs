@@ -219,7 +219,7 @@ namespace DravoLio
 
                         total_vas = Convert.ToInt32(total_vas.ToString());
 
-                        if (Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
+                        if (((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 486) && (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202)) || Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                         {
                             // Amounts are parsed as whole numbers, so a decimal entry throws and
                             // is reported by the catch.
