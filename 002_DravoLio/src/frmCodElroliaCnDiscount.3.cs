@@ -159,10 +159,8 @@ namespace DravoLio
         /// </summary>
         private void CalculateInsuranceAmmount()
         {
-            // Both values are parsed before the numeric check, so text that is not a number throws
-            // here before the message below can show.
             double num = Convert.ToDouble(this.txt_InsuranceValue.Text);
-            double num2 = Convert.ToDouble(this.txt_Disc_DValue.Text);
+            double num2 = Information.IsNumeric(this.txt_Disc_DValue.Text) ? Convert.ToDouble(this.txt_Disc_DValue.Text) : 0.0;
             if (!Information.IsNumeric(this.txt_Disc_DValue.Text))
             {
                 MessageBox.Show("Please Enter Number only");

@@ -214,8 +214,6 @@ namespace DravoLio
         /// </summary>
         private void CalculateInsuranceAmmount()
         {
-            double InsurPercent = Convert.ToDouble(txt_InsuranceValue.Text);
-            double decValue = Convert.ToDouble(txt_DValue.Text);
             double insuranceAmount;
             if (!Information.IsNumeric(txt_DValue.Text))
             {
@@ -229,6 +227,8 @@ namespace DravoLio
             }
             else
             {
+                double InsurPercent = Convert.ToDouble(txt_InsuranceValue.Text);
+                double decValue = Convert.ToDouble(txt_DValue.Text);
                 // No insurance amount is written when the declared value is rejected above, so
                 // txt_InsAmount keeps its old value.
                 insuranceAmount = 0.0;
