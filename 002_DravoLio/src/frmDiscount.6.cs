@@ -305,7 +305,14 @@ namespace DravoLio
                             double q = Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) / 1000 - 1;
                             double more_weight = q * 1000;
                             double x = 0;
-                            x = more_weight / 500;
+                            if (comFunction.Express_Id == 880)
+                            {
+                                x = more_weight / 500;
+                            }
+                            else
+                            {
+                                x = more_weight / 1000;
+                            }
                             Add_charges = Convert.ToInt32(Math.Ceiling(x));
                         }
 
