@@ -626,7 +626,7 @@ namespace DravoLio
 
                         txt_Disc_ChargeWeight.Text = txt_Disc_Weight.Text != "" ? x.ToString("N0") : "0";
                     }
-                    else if (System.Convert.ToDouble(txt_Disc_Weight.Text) > System.Convert.ToDouble(txt_Disc_VWeight.Text))
+                    else if (!Information.IsNumeric(txt_Disc_VWeight.Text) || System.Convert.ToDouble(txt_Disc_Weight.Text) > System.Convert.ToDouble(txt_Disc_VWeight.Text))
                     {
                         x = txt_Disc_Weight.Text != "" ? System.Convert.ToDouble(txt_Disc_Weight.Text) * 1000 : 0;
 
