@@ -231,6 +231,7 @@ namespace DravoLio.Tests
                 var g = F<DataGridView>(online, "gridShipments");
                 Assert.Contains("12000000001", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cn_number"].Value.ToString()));
                 g.Rows[0].Selected = true;
+                Assert.Empty(SyncTests.Answering(() => Call(online, "updateToolStripMenuItem_Click", null, EventArgs.Empty)));
                 Call(online, "markAsVOIDToolStripMenuItem_Click", null, EventArgs.Empty); Application.DoEvents();
                 Assert.Equal("1", g.Rows[0].Cells["IsVoid"].Value.ToString());
             }

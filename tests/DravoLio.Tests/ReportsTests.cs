@@ -184,6 +184,7 @@ namespace DravoLio.Tests
             Assert.Equal(new[] { "DayendNoncoreCash", "DayendNoncoreCheque", "DayendNoncoreGoods" }, printed.Select(p => p.Split('\n')[0]));
             Assert.Contains("Vendor A\tProduct A\t1\t600.00", printed[0]);
             Assert.Contains("CHQ-1001\t1000.00", printed[1]);
+            Assert.DoesNotContain("600.00", printed[1]);
             Assert.Contains("Product A | Rice bag", printed[2]);
         }
 

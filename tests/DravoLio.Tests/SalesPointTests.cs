@@ -135,6 +135,21 @@ namespace DravoLio.Tests
         }
 
         [Fact]
+        public void Each_dimension_entry_of_a_booking_keeps_its_own_row()
+        {
+            string cn = null;
+            Run("BookingToolStripMenuItem_Click", f =>
+            {
+                Fill(f, "House 12, Street 4, Model Town Lahore");
+                cn = "KH" + F<TextBox>(f, "txt_cnno").Text.Replace("-", "");
+                f.VolumetricWeights = new List<VolumetricWeight> { new VolumetricWeight(30, 20, 10) { ActWeight = 0.5 }, new VolumetricWeight(40, 30, 20) { ActWeight = 0.5 } };
+                Valid(f, "txt_VWeight_Validating", "txt_VWeight");
+                Save(f);
+            });
+            Assert.Equal(new[] { 30, 40 }, Q($"select Length from VolWeight where cn='{cn}' order by Sno").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+        }
+
+        [Fact]
         public void Print_CN_reprints_the_booked_slip_with_its_GST_and_payable_amount()
         {
             Func<string, string[]> values = slip =>
