@@ -214,8 +214,6 @@ namespace DravoLio
         /// </summary>
         private void CalculateInsuranceAmmount()
         {
-            double InsurPercent = Convert.ToDouble(txt_InsuranceValue.Text);
-            double decValue = Convert.ToDouble(txt_DValue.Text);
             double insuranceAmount;
             if (!Information.IsNumeric(txt_DValue.Text))
             {
@@ -229,6 +227,8 @@ namespace DravoLio
             }
             else
             {
+                double InsurPercent = Convert.ToDouble(txt_InsuranceValue.Text);
+                double decValue = Convert.ToDouble(txt_DValue.Text);
                 // No insurance amount is written when the declared value is rejected above, so
                 // txt_InsAmount keeps its old value.
                 insuranceAmount = 0.0;
@@ -491,6 +491,7 @@ namespace DravoLio
                     R.SetDataSource(dt);
                     PrinterSettings prn = new PrinterSettings();
                     prn.PrinterName = comFunction.DefaultPrinterName;
+                    R.PrintOptions.PrinterName = comFunction.DefaultPrinterName;
                     R.PrintToPrinter(1, true, 0, 0);
                 }
                 else
@@ -499,7 +500,7 @@ namespace DravoLio
                     oR.SetDataSource(dt);
                     oR.PrintOptions.PrinterName = comFunction.DefaultPrinterName;
                     // The old slip format prints to the configured default printer. The new
-                    // format's PrinterSettings object is never passed to the report.
+                    // format sets the same printer name on its report.
                     oR.PrintToPrinter(1, false, 0, 0);
                 }
             }
