@@ -297,7 +297,6 @@ namespace DravoLio
                 MessageBox.Show("This Attestation Service is not available for this Campus ", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // ST-11892 
             if (clsHelper.BlockAutoCn(Convert.ToInt32(cmb_adms_type.SelectedValue), cmb_City.SelectedValue.ToString(), cmb_smester.SelectedValue.ToString(), Convert.ToInt32(cmb_attest_type.SelectedValue.ToString()), cmb_vendor.SelectedValue.ToString()))
             {
                 MessageBox.Show("This Admission type is not available for this Campus ", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -480,7 +479,6 @@ namespace DravoLio
             objBooking.IS_IRREGULAR = "N";
             DateTime DateField;
 
-            //ST-13135
             string strDate = "";
             // In dispatch-time mode the booking date comes from the consignment's first recorded
             // activity. That requires at least one activity row, or Rows[0] throws.
@@ -496,7 +494,6 @@ namespace DravoLio
 
             objBooking.Booking_Date = DateField.ToString("yyyy-MM-dd");
             
-            //ST-13697
             string Concod = objBooking.Concod;
             // A consignment found in the active list is saved as "BK" with its activity date set.
             // Any other consignment keeps status "BD".

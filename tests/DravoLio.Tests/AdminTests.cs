@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>J37/J38: clear books behind an admin's credentials; Ctrl+Shift+Alt+L opens the query executer.</summary>
+    /// <summary>Clear books behind an admin's credentials; Ctrl+Shift+Alt+L opens the query executer.</summary>
     [Collection("db")]
     public class AdminTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 namespace DravoLio.Tests
 {
     /// <summary>
-    /// J6 COD after-sales from frmMain's menu: COD shipper (merchant addShipper), COD return, drop-off (COD
+    /// COD after-sales from frmMain's menu: COD shipper (merchant addShipper), COD return, drop-off (COD
     /// service DropOffCns), void COD CN and clear pending COD books, on the local tables and the central stand-in.
     /// </summary>
     [Collection("db")]

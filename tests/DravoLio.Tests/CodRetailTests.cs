@@ -16,7 +16,7 @@ using Xunit;
 namespace DravoLio.Tests
 {
     /// <summary>
-    /// J5: frmMain's COD Retail menu opens frmCodElroliaCn; the shipper comes from the merchant
+    /// frmMain's COD Retail menu opens frmCodElroliaCn; the shipper comes from the merchant
     /// getShipperDetails endpoint, Book COD books the CN on the COD booking service and saves it, Save &amp;
     /// Print prints CodRecipt; its Discount button opens frmCodElroliaCnDiscount (Add, Save &amp; Print,
     /// CodDiscountSlip). The COD booking service (comFunction.codGetApiUrl) is the central stand-in's. Cities,

@@ -12,7 +12,7 @@ using Xunit;
 namespace DravoLio.Tests
 {
     /// <summary>
-    /// J4: frmMain's COD Booking opens frmCod; the shipper comes from the local cod_shipper table, Book posts
+    /// frmMain's COD Booking opens frmCod; the shipper comes from the local cod_shipper table, Book posts
     /// the packet to the COD web service (central stand-in), saves it with its items, drops it off and shows
     /// frmConfirmBooking; Save &amp; Print prints CodRecipt, Print AWB CodAWBRecipt. Data: the Seed below (OVERNIGHT 17 from KARACHI).
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>J3: frmMain's Booking item opens frmSalesPoint, its Discount button frmDiscount; Add queues consignments, Save &amp; Print saves them and prints DiscountSlip.
+    /// <summary>frmMain's Booking item opens frmSalesPoint, its Discount button frmDiscount; Add queues consignments, Save &amp; Print saves them and prints DiscountSlip.
     /// City, cash client, rates, discounts, coupons and CN books come from frmMain's Updates, Download Cupons and frmDownload.</summary>
     [Collection("db")]
     public class DiscountBookingTests

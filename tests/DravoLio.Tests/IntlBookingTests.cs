@@ -11,8 +11,8 @@ using Xunit;
 namespace DravoLio.Tests
 {
     /// <summary>
-    /// J7: frmMain's International item -> frmShipmentsList -> Create -> FrmIntl (with frmIntlInvoice), on the data frmMain's
-    /// updates bring (cities, system, rates, dollar rate, DravaRio cities, a city CSV the user imports, the CN books); J8: frmShipmentsListOnline.
+    /// frmMain's International item -> frmShipmentsList -> Create -> FrmIntl (with frmIntlInvoice), on the data frmMain's
+    /// updates bring (cities, system, rates, dollar rate, DravaRio cities, a city CSV the user imports, the CN books); and frmShipmentsListOnline.
     /// </summary>
     [Collection("db")]
     public class IntlBookingTests : IClassFixture<IntlBookingTests.Updated>

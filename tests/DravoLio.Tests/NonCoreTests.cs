@@ -12,7 +12,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>J10-J14 from frmMain's menu items: attestation and non-core bookings, MTD refund, void CN, 1Link/HBL Konnect, 1Link report.</summary>
+    /// <summary>From frmMain's menu items: attestation and non-core bookings, MTD refund, void CN, 1Link/HBL Konnect, 1Link report.</summary>
     [Collection("db")]
     public class NonCoreTests : IDisposable
     {
@@ -215,7 +215,7 @@ namespace DravoLio.Tests
                 F<Button>(f, "btn_pay").PerformClick();
             });
 
-        /// <summary>J14: a 1Link and two HBL Konnect bills paid at their counters (after an unknown consumer number) are logged under the
+        /// <summary>A 1Link and two HBL Konnect bills paid at their counters (after an unknown consumer number) are logged under the
         /// transaction's id and listed, with their amounts, in the 1Link report of the days.</summary>
         [Fact]
         public void Bills_paid_at_1Link_and_HBL_Konnect_are_listed_in_the_1Link_report()

@@ -11,7 +11,7 @@ using Xunit;
 namespace DravoLio.Tests
 {
     /// <summary>
-    /// J9: frmMain's NorroBex Booking item opens FrmNorroBexs; a gift of a category's products with a
+    /// frmMain's NorroBex Booking item opens FrmNorroBexs; a gift of a category's products with a
     /// same-day VAS (allowed before noon by the central ServerTime) is saved and its slip printed.
     /// </summary>
     [Collection("db")]

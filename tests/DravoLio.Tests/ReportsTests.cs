@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>J15-J20 from frmMain's menu items: tracking, complaint tickets, day-end and report forms, on one day's bookings.</summary>
+    /// <summary>From frmMain's menu items: tracking, complaint tickets, day-end and report forms, on one day's bookings.</summary>
     [Collection("db")]
     public class ReportsTests : IDisposable
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>J1/J2: frmMain's Booking and Manual Booking items open frmSalesPoint; it prices from the tariff frmMain's Updates bring, saves and prints.</summary>
+    /// <summary>frmMain's Booking and Manual Booking items open frmSalesPoint; it prices from the tariff frmMain's Updates bring, saves and prints.</summary>
     [Collection("db")]
     public class SalesPointTests
     {
@@ -173,7 +173,7 @@ namespace DravoLio.Tests
         }
 
         [Fact]
-        public void Tracking_shows_a_manual_booking_the_program_made_and_uploaded()   // J15
+        public void Tracking_shows_a_manual_booking_the_program_made_and_uploaded()
         {
             Run("manualBookingToolStripMenuItem_Click", f =>
             {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>J0: the licence check, frmMain's menu wiring and the login behind them.</summary>
+    /// <summary>The licence check, frmMain's menu wiring and the login behind them.</summary>
     [Collection("db")]
     public class StartTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace DravoLio.Tests
 {
-    /// <summary>Data exchange with the central stand-in (J21-J37) through frmMain's own jobs, with a logged-in session.</summary>
+    /// <summary>Data exchange with the central stand-in through frmMain's own jobs, with a logged-in session.</summary>
     [Collection("db")]
     public class SyncTests
     {
