@@ -398,7 +398,7 @@ Order by book_date";
 					Booking model = new Booking();
 					// Backslashes are removed from text fields taken from the booking for the SMS.
 					model.Add_From = rdr["Add_From"].ToString().Replace(@"\", "");
-					model.Add_To = rdr["Add_To"].ToString().Replace(@"\", ""); ;
+					model.Add_To = rdr["Add_To"].ToString().Replace(@"\", "");
 					model.Amount = Convert.ToDouble(rdr["Amount"].ToString());
 					model.Area_Id = Convert.ToInt16(rdr["Area_Id"].ToString());
 					model.CN_NUMBER = rdr["CN_NUMBER"].ToString();
@@ -412,7 +412,7 @@ Order by book_date";
 					// Only Dest_City_Id, Extras, Rate, Express_Id and is_manual tolerate NULL
 					// here; a NULL in any other numeric column makes its Convert call throw and
 					// stops the whole batch.
-					model.Dest_City_Id = rdr["Dest_City_Id"] == DBNull.Value ? "0" : rdr["Dest_City_Id"].ToString(); ;
+					model.Dest_City_Id = rdr["Dest_City_Id"] == DBNull.Value ? "0" : rdr["Dest_City_Id"].ToString();
 					model.Destination = rdr["Destination"].ToString();
 					model.Dim_Weight = Convert.ToDouble(rdr["Dim_Weight"].ToString());
 					model.Extras = rdr["Extras"] == DBNull.Value ? 0 : Convert.ToDouble(rdr["Extras"].ToString());

@@ -1949,8 +1949,7 @@ WHERE intlShip.ShipService='LEOPARDS'
 ORDER BY intlShip.[S.no] DESC");
                     if (obj != null && obj != DBNull.Value)
                     {
-                        bool _value = (bool)obj;
-                        return _value;
+                        return (bool)obj;
                     }
                     else
                     {

@@ -672,7 +672,7 @@ namespace eDAL
                     bk.Mobile_From = (data["Mobile_From"].ToString());
                     bk.Mobile_To = (data["Mobile_To"].ToString());
                     bk.Name_from = !String.IsNullOrEmpty(data["Name_from"].ToString()) ? data["Name_from"].ToString().Replace("\\", "") : "";
-                    bk.Name_To = !String.IsNullOrEmpty(data["Name_To"].ToString()) ? data["Name_To"].ToString().Replace("\\", "") : ""; ;
+                    bk.Name_To = !String.IsNullOrEmpty(data["Name_To"].ToString()) ? data["Name_To"].ToString().Replace("\\", "") : "";
                     bk.Ph_From = !String.IsNullOrEmpty(data["Ph_From"].ToString()) ? data["Ph_From"].ToString().Replace("\\", "") : "";
                     bk.Ph_To = !String.IsNullOrEmpty(data["Ph_To"].ToString()) ? data["Ph_To"].ToString().Replace("\\", "") : "";
                     bk.Rate = (data["Rate"] == System.DBNull.Value ? 0.00 : Convert.ToDouble(data["Rate"].ToString()));

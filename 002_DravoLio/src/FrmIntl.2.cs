@@ -507,7 +507,7 @@ namespace DravoLio
                 cmbBank.SelectedIndexChanged += cmbBank_SelectedIndexChanged;
 
                 DataTable dtProduct = CommonHelpers.FillProduct(connection);
-                cmb_Product.SelectedIndexChanged -= cmb_Product_SelectedIndexChanged; ;
+                cmb_Product.SelectedIndexChanged -= cmb_Product_SelectedIndexChanged;
                 cmb_Product.DataSource = dtProduct;
                 cmb_Product.DisplayMember = "Product_name";
                 cmb_Product.ValueMember = "Product_id";

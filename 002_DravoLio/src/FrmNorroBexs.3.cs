@@ -495,7 +495,7 @@ namespace DravoLio
                     // Removes literal backslash-r/backslash-n text sequences held in the stored
                     // values, not real line breaks.
                     txt_ToName.Text = ConsigneeInfo["Name_to"].ToString().Replace("\\r\\n", "").Replace("\\n\\r", "");
-                    txt_AddTo.Text = ConsigneeInfo["add_to"].ToString().Replace("\\r\\n", "").Replace("\\n\\r", ""); ;
+                    txt_AddTo.Text = ConsigneeInfo["add_to"].ToString().Replace("\\r\\n", "").Replace("\\n\\r", "");
                 }
             }
         }

@@ -63,7 +63,7 @@ namespace DravoLio
                     booking.Mobile_From = txt_FromMob.Text.Replace("'", "").Replace('"', ' ').Replace(";", "").Replace("/", "").Replace(@"\", "").Replace(",", "").Replace("`", "");
                     booking.Ph_From = txt_FromPhone.Text.Replace("'", "").Replace('"', ' ').Replace(";", "").Replace("/", "").Replace(@"\", "").Replace(",", "").Replace("`", "");
                     booking.Cnic_From = txt_FromCnic.Text.Replace("'", "").Replace('"', ' ').Replace(";", "").Replace("/", "").Replace(@"\", "").Replace(",", "").Replace("`", "");
-                    booking.Ntn_From = txt_FromNtn.Text.Replace("'", "").Replace('"', ' ').Replace(";", "").Replace("/", "").Replace(@"\", "").Replace(",", "").Replace("`", ""); ;
+                    booking.Ntn_From = txt_FromNtn.Text.Replace("'", "").Replace('"', ' ').Replace(";", "").Replace("/", "").Replace(@"\", "").Replace(",", "").Replace("`", "");
                     booking.Name_from = txt_FromName.Text;
                     booking.Add_From = txt_FromAdd.Text.Replace("'", "").Replace('"', ' ').Replace(";", "").Replace("/", "").Replace(@"\", "").Replace(",", "").Replace("`", "");
 

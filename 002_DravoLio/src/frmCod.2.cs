@@ -26,7 +26,7 @@ namespace DravoLio
                     int destCityId = cmb_City.SelectedIndex;
                     // SelectedIndex is -1 when no city is chosen, so this gate blocks a booking
                     // with no destination.
-                    if (Convert.ToInt32(destCityId.ToString()) >= 0)
+                    if (destCityId >= 0)
                     {
                         if (Convert.ToInt32(txt_cod_amount.Text.ToString()) > 0)
                         {

@@ -68,7 +68,6 @@ namespace DravoLio
                     if (va == "Y")
                     {
                         rCount = dg_vas.Rows.Count;
-                        rCount = Convert.ToInt32(rCount.ToString());
                         if (((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 486) && (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202)) || Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                         {
                             if (Convert.ToInt32(txtVasAmount.Text) < v.LocalVas)
@@ -102,7 +101,7 @@ namespace DravoLio
                             }
                         }
                     }
-                    else { rCount = dg_vas.Rows.Count; rCount = Convert.ToInt32(rCount.ToString()); }
+                    else { rCount = dg_vas.Rows.Count; }
 
                     DataGridViewRowCollection rows = dg_vas.Rows;
                     rows.Add(new object[] { v.Id, v.Title, v.Vas_Code, txtVasAmount.Text });
@@ -175,7 +174,7 @@ namespace DravoLio
                     else
                     {
                         txt_Amount.Text = (((Math.Round(((Convert.ToDouble(txt_decl_val.Text) * Convert.ToDouble(txt_InsuranceValue.Text)) / 100))) + Convert.ToDouble(txt_Rate.Text)) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_fuel_impact.Text)).ToString();
-                        insr_charges = (Math.Round(((Convert.ToDouble(txt_decl_val.Text) * Convert.ToDouble(txt_InsuranceValue.Text)) / 100))); ;
+                        insr_charges = (Math.Round(((Convert.ToDouble(txt_decl_val.Text) * Convert.ToDouble(txt_InsuranceValue.Text)) / 100)));
                     }
                 }
             }

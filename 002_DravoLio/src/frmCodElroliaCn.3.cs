@@ -27,7 +27,7 @@ namespace DravoLio
                 {
                     int dest_city = this.cmb_City.SelectedIndex;
                     // SelectedIndex is -1 when no city is chosen.
-                    if (Convert.ToInt32(dest_city.ToString()) < 0)
+                    if (dest_city < 0)
                     {
                         MessageBox.Show("Select Destination City!");
                         cmb_City.Focus();
@@ -296,8 +296,7 @@ namespace DravoLio
         {
             get
             {
-                List<VolumetricWeight> vWs = this._volumetricWeights;
-                return vWs;
+                return this._volumetricWeights;
             }
             // Setting the list also refreshes the piece count and the total volumetric weight
             // shown with two decimals.

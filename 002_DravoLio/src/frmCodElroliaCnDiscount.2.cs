@@ -497,7 +497,7 @@ namespace DravoLio
                     if (isWeightBased == "Y")
                     {
                         int get_cn_type = dg_vas.Rows.Count;
-                        index_value = Convert.ToInt32(get_cn_type.ToString());
+                        index_value = get_cn_type;
 
                         // Minimum charges: local means the same city id or the 1202/486 pair, as when
                         // presetting the amount. An amount equal to the minimum passes. Decimal text makes
@@ -536,7 +536,7 @@ namespace DravoLio
                     else
                     {
                         int get_cn_type = dg_vas.Rows.Count;
-                        index_value = Convert.ToInt32(get_cn_type.ToString());
+                        index_value = get_cn_type;
                     }
                     // The column order is id, title, code, amount. The duplicate check reads
                     // column 0.

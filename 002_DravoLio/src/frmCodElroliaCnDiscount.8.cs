@@ -345,7 +345,7 @@ namespace DravoLio
                 // The temp file path is handed to the report through the "picUrl" formula, as a
                 // quoted string literal. The finally block deletes the file whether printing
                 // succeeds or fails.
-                img = Path.GetTempFileName(); ;
+                img = Path.GetTempFileName();
                 DataRow dr1 = dt_prn.Rows[0];
 
                 string getDegit = "";

@@ -391,7 +391,7 @@ namespace DravoLio
                                 if (b.Discount_Type == "RATE")
                                 {
                                     // Percentage of Rate at the same-zone value.
-                                    b.Discount_Percent = (double)discount.Discount_Same_Zone; ;
+                                    b.Discount_Percent = (double)discount.Discount_Same_Zone;
                                     b.Discount_Amount = (Convert.ToDouble(b.Rate) / 100) * discount.Discount_Same_Zone;
                                 }
                                 else

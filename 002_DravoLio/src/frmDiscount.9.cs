@@ -493,7 +493,7 @@ namespace DravoLio
         /// </summary>
         private void Form_Clear()
         {
-            listDiscountBooking.Clear(); ;
+            listDiscountBooking.Clear();
             cmbDiscount.Enabled = true;
             // The handler is detached while the index is reset to -1 so that clearing the
             // selection does not run the discount selection logic on an empty choice; it is

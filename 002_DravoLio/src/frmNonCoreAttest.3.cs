@@ -658,7 +658,7 @@ namespace DravoLio
                 // Attestation_Product_Id as text to pick the document names.
                 List<string> lst_selcted_docs = list[0].Remarks.Split(',').ToList();
                 List<string> SelectedDocs = listDocs.Where(x => lst_selcted_docs.Contains(x.Attestation_Product_Id.ToString())).Select(x => x.Document_name).ToList();
-                list[0].Selected_Docs = string.Join(",\n-", SelectedDocs.ToList());
+                list[0].Selected_Docs = string.Join(",\n-", SelectedDocs);
                 // Each group is one consignment number, and one receipt is printed per group.
                 var dtprodList = list.GroupBy(x => x.Consignment_No).Distinct().ToList();
                 foreach (var EachCN in dtprodList)
@@ -683,7 +683,7 @@ namespace DravoLio
                         report.DataDefinition.FormulaFields["uniAddress"].Text = "'" + list[0].Vendor_Address + "'";
 
                         var settings = new System.Drawing.Printing.PrinterSettings();
-                        settings.PrinterName = comFunction.DefaultPrinterName; ;
+                        settings.PrinterName = comFunction.DefaultPrinterName;
                         report.PrintOptions.PrinterName = comFunction.DefaultPrinterName;
                         report.PrintToPrinter(1, true, 0, 0);
                     }
@@ -752,8 +752,7 @@ namespace DravoLio
 
         public NonCoreProduct GetProductById(int prodid)
         {
-            NonCoreProduct prod = listProducts.Where(x => x.Product_Id == prodid).FirstOrDefault();
-            return prod;
+            return listProducts.Where(x => x.Product_Id == prodid).FirstOrDefault();
         }
 
         private void txt_cnno_Validating(object sender, System.ComponentModel.CancelEventArgs e)

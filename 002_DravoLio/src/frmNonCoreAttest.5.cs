@@ -645,7 +645,7 @@ namespace DravoLio
             {
                 // The mobile text is concatenated into the filter expression. The validating mask
                 // limits it to digits before this runs.
-                DataRow dr = dtCustomer.Select("mobile_from='" + txt_shp_mobile.Text + "'").FirstOrDefault(); ;
+                DataRow dr = dtCustomer.Select("mobile_from='" + txt_shp_mobile.Text + "'").FirstOrDefault();
                 if (dr != null)
                 {
                     txt_shp_phone.Text = dr["ph_from"].ToString();

@@ -82,7 +82,7 @@ namespace DravoLio
                     // zone.
                     if (expDate == "Y")
                     {
-                        cityCounter = Convert.ToInt32(dg_vas.Rows.Count.ToString());
+                        cityCounter = dg_vas.Rows.Count;
                     
                         // Same city means the counter's own city id equals the selected
                         // destination city. In that case the LocalVas minimum applies.
@@ -119,7 +119,7 @@ namespace DravoLio
                     }
                     else
                     {
-                        cityCounter = Convert.ToInt32(dg_vas.Rows.Count.ToString());
+                        cityCounter = dg_vas.Rows.Count;
                     }
 
                     // The amount is stored as the raw text. CalculateTotalVas and the removal

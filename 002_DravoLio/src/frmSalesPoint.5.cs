@@ -243,7 +243,7 @@ namespace DravoLio
                         }
                         else
                         {
-                            txt_Amount.Text = (Math.Round(Convert.ToDouble(txt_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100.0) + Convert.ToDouble(txt_FixRate.Text) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_Mtd_Amount.Text) + Convert.ToDouble(txt_fuel_impact.Text)).ToString("N2"); ;
+                            txt_Amount.Text = (Math.Round(Convert.ToDouble(txt_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100.0) + Convert.ToDouble(txt_FixRate.Text) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_Mtd_Amount.Text) + Convert.ToDouble(txt_fuel_impact.Text)).ToString("N2");
                             insuranceAmount = Math.Round(Convert.ToDouble(txt_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100.0);
                         }
                     }
@@ -260,7 +260,7 @@ namespace DravoLio
                 }
                 else
                 {
-                    txt_Amount.Text = (Math.Round(Convert.ToDouble(txt_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100.0) + Convert.ToDouble(txt_FixRate.Text) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_Mtd_Amount.Text) + Convert.ToDouble(txt_fuel_impact.Text)).ToString("N2"); ;
+                    txt_Amount.Text = (Math.Round(Convert.ToDouble(txt_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100.0) + Convert.ToDouble(txt_FixRate.Text) + Convert.ToDouble(txt_Extra.Text) + Convert.ToDouble(txt_Mtd_Amount.Text) + Convert.ToDouble(txt_fuel_impact.Text)).ToString("N2");
                     insuranceAmount = Math.Round(Convert.ToDouble(txt_DValue.Text) * Convert.ToDouble(txt_InsuranceValue.Text) / 100.0);
                 }
                 // The insurance is rounded to a whole number before display, e.g. 1.5% of 3333 =

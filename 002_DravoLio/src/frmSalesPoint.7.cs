@@ -217,8 +217,6 @@ namespace DravoLio
                     {
                         total_vas = dg_vas.Rows.Count;
 
-                        total_vas = Convert.ToInt32(total_vas.ToString());
-
                         if (((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 486) && (Convert.ToInt32(comFunction.d_city_id) == 486 || Convert.ToInt32(comFunction.d_city_id) == 1202)) || Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                         {
                             // Amounts are parsed as whole numbers, so a decimal entry throws and
@@ -258,8 +256,6 @@ namespace DravoLio
                     else
                     {
                         total_vas = dg_vas.Rows.Count;
-
-                        total_vas = Convert.ToInt32(total_vas.ToString());
                     }
 
                     dg_vas.Rows.Add(vas.Id, vas.Title, vas.Vas_Code, txtVasAmount.Text);
