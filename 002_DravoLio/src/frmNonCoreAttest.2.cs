@@ -82,7 +82,7 @@ namespace DravoLio
                 // Partner 26 is checked before the SelectedIndex test below, so it also decides
                 // the remarks caption and the Add button's state. Partner 26 keeps Add disabled
                 // and keeps its rows in the extra-service grid.
-                if (Convert.ToInt32(cmb_vendor.SelectedValue) == 26)
+                if (Convert.ToInt32(cmb_vendor.SelectedValue) == RemarksRequiredVendorId)
                 {
                     label3.Text = "KuickPay No.";
                     txt_remarks.Text = "";

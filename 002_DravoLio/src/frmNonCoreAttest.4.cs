@@ -258,7 +258,7 @@ namespace DravoLio
                 int ship_id = Convert.ToInt32(cmb_ship_type.SelectedValue);
                 int ven_id = Convert.ToInt32(cmb_vendor.SelectedValue);
 
-                if (Convert.ToInt32(cmb_vendor.SelectedValue) != 29 && Convert.ToInt32(cmb_vendor.SelectedValue) != 31 && Convert.ToInt32(cmb_vendor.SelectedValue) != 32)
+                if (Convert.ToInt32(cmb_vendor.SelectedValue) != (int)Enums.Vendors.DravoLio && Convert.ToInt32(cmb_vendor.SelectedValue) != (int)Enums.Vendors.Planet && Convert.ToInt32(cmb_vendor.SelectedValue) != (int)Enums.Vendors.CallCourier)
                 {
                     // Only the exact value "TWO WAY", compared without regard to case, selects
                     // two-way rates. Any other selection is treated as one-way.
@@ -397,7 +397,7 @@ namespace DravoLio
                 {
                     // CallCourier rates are fixed to one vendor/product pair and ignore the
                     // selected ship type and product.
-                    var objCallCourierRates = listNonCoreRates.Where(p => p.Ven_ID == 32 && p.NonCore_ID == 43 && p.Is_Detail == false).FirstOrDefault();
+                    var objCallCourierRates = listNonCoreRates.Where(p => p.Ven_ID == (int)Enums.Vendors.CallCourier && p.NonCore_ID == 43 && p.Is_Detail == false).FirstOrDefault();
                     var selectedZone = listZones.Where(p => p.City_Id == Convert.ToInt32(cmb_City.SelectedValue)).Select(p => p.Color_Zone).FirstOrDefault();
                     if(Convert.ToInt32(comFunction.d_city_id) == Convert.ToInt32(cmb_City.SelectedValue.ToString()))
                     {

@@ -557,7 +557,7 @@ namespace DravoLio
                     cmb_ship_type.Focus();
                     return;
                 }
-                else if ((int)cmb_vendor.SelectedValue == 29)
+                else if ((int)cmb_vendor.SelectedValue == (int)NonCoreAttestedVendor.SpeedAttest)
                 {
                     // Vendor 29 charges a flat 25 per document, for example 4 documents give 100.
                     // A blank total gives 0.

@@ -69,7 +69,7 @@ namespace DravoLio
                         objprodbooking.Vendor_Code = "";
                         objprodbooking.Vendor_Phone = txt_ven_phone.Text;
                         objprodbooking.Vendor_Address = txt_vendor_adds.Text;
-                        if (Convert.ToInt32(cmb_vendor.SelectedValue) == 31)
+                        if (Convert.ToInt32(cmb_vendor.SelectedValue) == (int)NonCoreAttestedVendor.Mofa)
                         {
                             // Vendor 31 takes its parent product from the "MOFA Appostille" entry
                             // in attestProducts. If attestProducts has no such entry, indexing
@@ -161,7 +161,7 @@ namespace DravoLio
                         objprodbooking.Dec_Value = Convert.ToInt32(cmb_vendor.SelectedValue) == 31 ? Convert.ToInt32(txt_dec_amt.Text) : 1;
                         objprodbooking.Insurance_Amount = Convert.ToInt32(Ins_amount.Text);
                         objprodbooking.Insurance_Value = Convert.ToDouble(txt_ins_percent.Text);
-                        if (Convert.ToInt32(cmb_vendor.SelectedValue) == 31)
+                        if (Convert.ToInt32(cmb_vendor.SelectedValue) == (int)NonCoreAttestedVendor.Mofa)
                         {
                             objprodbooking.Country_name = cmb_countries_apost.Text;
                         }
@@ -194,7 +194,7 @@ namespace DravoLio
                         #endregion
                         objprodbooking.class_from = txt_class_from.Text;
                         objprodbooking.Leopards_Share_Rate = double.Parse(txt_rate.Text);
-                        if (Convert.ToInt32(cmb_vendor.SelectedValue) == 32)
+                        if (Convert.ToInt32(cmb_vendor.SelectedValue) == (int)NonCoreAttestedVendor.HBL)
                         {
                             objprodbooking.Cheque_No = txt_chq_no.Text;
                             objprodbooking.Cheque_Bank = cmb_bank.Text;
