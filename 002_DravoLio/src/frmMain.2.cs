@@ -23,20 +23,20 @@ namespace DravoLio
       ClientRateHelper lClientRateHelper = new ClientRateHelper();
       WebService webService = new WebService();
       City city = new City();
-      string empty = "";
+      string url = "";
       try
       {
         List<Shipment> list = new ShipmentHelper().getAllShipments().Where<Shipment>((Func<Shipment, bool>) (q => q.Allowed == 1)).ToList<Shipment>();
-        bool flag1;
+        bool hasShipments;
         if (list != null)
         {
-          flag1 = list.Count != 0;
+          hasShipments = list.Count != 0;
         }
         else
         {
-          flag1 = false;
+          hasShipments = false;
         }
-        if (!flag1)
+        if (!hasShipments)
         {
           int num1 = (int) MessageBox.Show("Please update system before updating rates.");
           return;
@@ -44,31 +44,31 @@ namespace DravoLio
         int num2 = 0;
         List<int> intList = new List<int>();
         StringBuilder stringBuilder = new StringBuilder();
-        int num3 = 0;
+        int missingRateCount = 0;
         foreach (Shipment shipment in list)
           intList.Add(shipment.Shipment_Code_Id);
-        int num4 = 0;
-        while (num4 < intList.Count)
+        int shipmentIndex = 0;
+        while (shipmentIndex < intList.Count)
         {
-          empty = "http://www.parcelhub.example:8080/api/ClientRate?ClientId=999999&ShipmentId=" + (object) intList[num4] + "&CityId=" + comFunction.d_city_id.PadLeft(5, '0');
-          List<ClientRate> lList = webService.DataDownload<ClientRate>(empty);
-          bool flag2;
+          url = "http://www.parcelhub.example:8080/api/ClientRate?ClientId=999999&ShipmentId=" + (object) intList[shipmentIndex] + "&CityId=" + comFunction.d_city_id.PadLeft(5, '0');
+          List<ClientRate> lList = webService.DataDownload<ClientRate>(url);
+          bool ratesFound;
           if (lList != null)
           {
-            flag2 = lList.Count > 0;
+            ratesFound = lList.Count > 0;
           }
           else
           {
-            flag2 = false;
+            ratesFound = false;
           }
-          if (!flag2)
+          if (!ratesFound)
           {
-            stringBuilder.Append("Shipment id " + (object) intList[num4] + " \n");
-            ++num3;
+            stringBuilder.Append("Shipment id " + (object) intList[shipmentIndex] + " \n");
+            ++missingRateCount;
           }
           else
           {
-            bool flag4 = lClientRateHelper.DeleteClientRate(intList[num4], Convert.ToInt32(comFunction.d_city_id));
+            bool ratesDeleted = lClientRateHelper.DeleteClientRate(intList[shipmentIndex], Convert.ToInt32(comFunction.d_city_id));
             ClientRate clientRate1 = (ClientRate) null;
             foreach (ClientRate clientRate2 in lList)
             {
@@ -76,27 +76,27 @@ namespace DravoLio
               lClientRateHelper.UpdateClientRate(clientRate1);
             }
           }
-          ++num4;
+          ++shipmentIndex;
         }
-        empty = "https://portal.parcelhub.example/RMS_API/api/RMSSetup/RMSSyncReferenceCommonTable";
+        url = "https://portal.parcelhub.example/RMS_API/api/RMSSetup/RMSSyncReferenceCommonTable";
         DistanceTariffApiPostModel apiPostModel = new DistanceTariffApiPostModel();
         apiPostModel.CityId = comFunction.d_city_id;
         apiPostModel.AreaZone = comFunction.d_city_id;
         apiPostModel.ProductCode = "";
         apiPostModel.TableName = "lss_ref_zone_matrix";
-        List<DistanceTariffApiDownloadModel.Datum> list1 = lClientRateHelper.DistanceTariffDownload(empty, apiPostModel);
-        lClientRateHelper.UpdateDistanceTariffZone(list1);
+        List<DistanceTariffApiDownloadModel.Datum> zoneMatrix = lClientRateHelper.DistanceTariffDownload(url, apiPostModel);
+        lClientRateHelper.UpdateDistanceTariffZone(zoneMatrix);
         apiPostModel.TableName = "lss_ref_rate_matrix";
-        List<DistanceTariffApiDownloadModel.Datum> list2 = lClientRateHelper.DistanceTariffDownload(empty, apiPostModel);
-        lClientRateHelper.UpdateDistanceTariffRateMatrix(list2);
+        List<DistanceTariffApiDownloadModel.Datum> rateMatrix = lClientRateHelper.DistanceTariffDownload(url, apiPostModel);
+        lClientRateHelper.UpdateDistanceTariffRateMatrix(rateMatrix);
         apiPostModel.TableName = "lss_ref_junction_matrix";
-        List<DistanceTariffApiDownloadModel.Datum> list3 = lClientRateHelper.DistanceTariffDownload(empty, apiPostModel);
-        lClientRateHelper.UpdateDistanceTariffJunctionMatrix(list3);
+        List<DistanceTariffApiDownloadModel.Datum> junctionMatrix = lClientRateHelper.DistanceTariffDownload(url, apiPostModel);
+        lClientRateHelper.UpdateDistanceTariffJunctionMatrix(junctionMatrix);
         BookingHelper bookingHelper = new BookingHelper();
         List<DistanceSlabsModel> lDistanceSlabList = bookingHelper.downloadDistanceSlabs();
         if (lDistanceSlabList.Count > 0)
           bookingHelper.UpdateDistanceSlabs(lDistanceSlabList);
-        if (num3 == 0)
+        if (missingRateCount == 0)
         {
           int num5 = (int) MessageBox.Show("Rates are updated!");
         }
@@ -174,8 +174,8 @@ namespace DravoLio
 
     private void bgWorkerAWB_DoWork(object sender, DoWorkEventArgs e)
     {
-      string str1 = "http://203.0.113.10:8089/api/CODExpressBooking";
-      HttpWebRequest httpWebRequest1 = (HttpWebRequest) WebRequest.Create(new Uri(str1));
+      string url = "http://203.0.113.10:8089/api/CODExpressBooking";
+      HttpWebRequest httpWebRequest1 = (HttpWebRequest) WebRequest.Create(new Uri(url));
       try
       {
         httpWebRequest1.Method = "POST";
@@ -202,14 +202,14 @@ namespace DravoLio
             StatusResponse statusResponse = JsonConvert.DeserializeObject<StatusResponse>(end);
             if (statusResponse.status == 1)
             {
-              string str3 = "";
+              string cnList = "";
               int num = 1;
               int index;
               for (index = 0; index <= codBookingList.Count - 1; ++index)
-                str3 = str3 + "'" + codBookingList[index].CN_Number + "',";
-              if (str3.Length > 0)
+                cnList = cnList + "'" + codBookingList[index].CN_Number + "',";
+              if (cnList.Length > 0)
               {
-                string cnNumbers = str3.Remove(str3.Length - 1);
+                string cnNumbers = cnList.Remove(cnList.Length - 1);
                 codBookingHelper.UpdateSyncStatus(cnNumbers);
                 ++index;
               }
