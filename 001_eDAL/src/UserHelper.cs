@@ -54,13 +54,13 @@ namespace eDAL
         {
             SqlConnection sqlCon = new SqlConnection(GlobalVariables.connString);
             SqlCommand sqlCmd = sqlCon.CreateCommand();
-            int flag = 0;
+            int rowsAffected = 0;
             {
                 try
                 {
                     sqlCon.Open();
 
-                    int active = bk.Inactive == true ? 1 : 0;
+                    int inactive = bk.Inactive == true ? 1 : 0;
                     sqlCmd.CommandText = "MERGE into  users a USING (select @userId as User_Id) b on (a.User_id=b.User_id) "
                         + " WHEN MATCHED THEN  UPDATE SET a.user_name= @userName,a.user_email=@userEmail,a.User_Employee_No="
                         + "@employeeNo,a.user_password=@password, a.inactive = @inactive"
@@ -75,16 +75,16 @@ namespace eDAL
                     sqlCmd.Parameters.AddWithValue("@userEmail", bk.User_Email ?? "");
                     sqlCmd.Parameters.AddWithValue("@employeeNo", bk.User_Employee_No);
                     sqlCmd.Parameters.AddWithValue("@password", bk.User_Password ?? "");
-                    sqlCmd.Parameters.AddWithValue("@inactive", active);
+                    sqlCmd.Parameters.AddWithValue("@inactive", inactive);
                     sqlCmd.Parameters.AddWithValue("@expressName", (object)bk.Express_Name ?? "");
                     sqlCmd.Parameters.AddWithValue("@expressTypeId", (object)bk.Express_Type_Id ?? "");
                     sqlCmd.Parameters.AddWithValue("@dmlUserId", bk.Dml_User_Id);
                     sqlCmd.Parameters.AddWithValue("@dateCreated", bk.Date_Created ?? "");
                     sqlCmd.Parameters.AddWithValue("@cityId", bk.City_Id ?? "");
                     sqlCmd.Parameters.AddWithValue("@expressId", bk.Express_Id);
-                    flag = sqlCmd.ExecuteNonQuery();
+                    rowsAffected = sqlCmd.ExecuteNonQuery();
                     sqlCon.Close();
-                    if (flag <= 0)
+                    if (rowsAffected <= 0)
                     {
                         return false;
                     }
@@ -105,7 +105,7 @@ namespace eDAL
         {
             SqlConnection sqlCon = new SqlConnection(GlobalVariables.connString);
             SqlCommand sqlCmd = sqlCon.CreateCommand();
-            int flag = 0;
+            int rowsAffected = 0;
 
             {
                 try
@@ -113,9 +113,9 @@ namespace eDAL
                     sqlCon.Open();
 
                     sqlCmd.CommandText = "delete from users";
-                    flag = sqlCmd.ExecuteNonQuery();
+                    rowsAffected = sqlCmd.ExecuteNonQuery();
                     sqlCon.Close();
-                    if (flag <= 0)
+                    if (rowsAffected <= 0)
                     {
                         return false;
                     }
@@ -135,7 +135,7 @@ namespace eDAL
         {
             SqlConnection sqlCon = new SqlConnection(GlobalVariables.connString);
             SqlCommand sqlCmd = sqlCon.CreateCommand();
-            int flag = 0;
+            int rowsAffected = 0;
 
             {
                 try
@@ -144,9 +144,9 @@ namespace eDAL
 
                     sqlCmd.CommandText = "delete from users where  express_id != @express";
                     sqlCmd.Parameters.AddWithValue("@express", Express);
-                    flag = sqlCmd.ExecuteNonQuery();
+                    rowsAffected = sqlCmd.ExecuteNonQuery();
                     sqlCon.Close();
-                    if (flag <= 0)
+                    if (rowsAffected <= 0)
                     {
                         return false;
                     }
@@ -166,7 +166,7 @@ namespace eDAL
         {
             SqlConnection sqlCon = new SqlConnection(GlobalVariables.connString);
             SqlCommand sqlCmd = sqlCon.CreateCommand();
-            int flag = 0;
+            int rowsAffected = 0;
 
             {
                 try
@@ -175,9 +175,9 @@ namespace eDAL
 
                     sqlCmd.CommandText = "update client set city_id=@city,recovery_city=@city;";
                     sqlCmd.Parameters.AddWithValue("@city", City);
-                    flag = sqlCmd.ExecuteNonQuery();
+                    rowsAffected = sqlCmd.ExecuteNonQuery();
                     sqlCon.Close();
-                    if (flag <= 0)
+                    if (rowsAffected <= 0)
                     {
                         return false;
                     }
