@@ -119,10 +119,10 @@ namespace eDAL
             SqlDataReader rdr;
             rdr = cmd1.ExecuteReader();
 
-            bool flag = rdr.HasRows;
+            bool exists = rdr.HasRows;
             conn.Close();
 
-            return flag;
+            return exists;
         }
 
         /// <summary>
@@ -570,7 +570,7 @@ namespace eDAL
         {
             try
             {
-                string flag = "PELBERO PORTAL";
+                string appName = "PELBERO PORTAL";
                 // BETWEEN compares by the column type. If Start_Cn and End_Cn are text columns,
                 // the check is lexical, so numbers of different lengths can compare unexpectedly.
                 string sql = "select * from dropoff_cn_ranges where @cnNumber between Start_Cn and End_Cn and app ='ECOM PORTAL';";
@@ -584,13 +584,13 @@ namespace eDAL
 
                     while (rdr.Read())
                     {
-                        flag = rdr["app"].ToString();
+                        appName = rdr["app"].ToString();
 
                     }
 
                     rdr.Close();
 
-                    return flag;
+                    return appName;
                 }
             }
             catch (Exception ex)
