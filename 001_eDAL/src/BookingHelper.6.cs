@@ -82,7 +82,7 @@ public partial class BookingHelper
 		
 		public static async Task<bool> UpdateDiscountAsync(CompaignModel model)
 		{
-			bool flag = false;
+			bool updated = false;
 			using (SqlConnection cn = new SqlConnection(GlobalVariables.connString))
 			{
 				// SNO and ProductID identify the campaign row; returns false when no row matched,
@@ -109,10 +109,10 @@ public partial class BookingHelper
 				cn.Close();
 				if (causedRows > 0)
 				{
-					flag = true;
+					updated = true;
 				}
 			}
-			return flag;
+			return updated;
 		}
 
 		

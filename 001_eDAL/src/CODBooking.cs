@@ -280,14 +280,14 @@ namespace eDAL
                 command.CommandText = "select * from cod_booking where cn_number=@cn";
                 command.Parameters.AddWithValue("@cn", CN);
                 SqlDataReader datareader = command.ExecuteReader();
-                bool flag = false;
+                bool found = false;
                 while (datareader.Read())
                 {
-                    flag = true;
+                    found = true;
                 }
                 conn.Close();
 
-                return flag;
+                return found;
             }
             catch (Exception ex)
             {
