@@ -699,13 +699,13 @@ namespace eDAL {
 
                 command.CommandText = "select ISNULL(MAX(lut), 0) from city";
                 SqlDataReader reader = command.ExecuteReader();
-                long d = 0;
+                long maxLut = 0;
                 while (reader.Read()) {
-                    d = Convert.ToInt64(reader[0]);
+                    maxLut = Convert.ToInt64(reader[0]);
                 }
                 reader.Close();
                 sqlcon.Close();
-                return d;
+                return maxLut;
             } catch (Exception ex) {
                 throw ex;
             }
@@ -768,7 +768,7 @@ namespace eDAL {
         {
             SqlConnection sqlcon = new SqlConnection(GlobalVariables.connString);
             SqlCommand command = sqlcon.CreateCommand();
-            int a = 0;
+            int rowsAffected = 0;
             try
             {
                 sqlcon.Open();
@@ -788,12 +788,12 @@ namespace eDAL {
                                @" INSERT (country_code, country_name, HasZipCode, country_id, country_zone) " +
                                @" values(@Country_Code,@Country_Name,@HasZipCode,@Country_Id,@Country_Zone);";
 
-                    // a keeps only the last row's count, so the result reflects the final country
+                    // rowsAffected keeps only the last row's count, so the result reflects the final country
                     // alone; an empty list returns false.
-                    a = command.ExecuteNonQuery();
+                    rowsAffected = command.ExecuteNonQuery();
                 }
                 sqlcon.Close();
-                if (a > 0)
+                if (rowsAffected > 0)
                     return true;
                 else
                     return false;
@@ -914,14 +914,14 @@ namespace eDAL {
 
                 command.CommandText = "select ISNULL(MAX(lut), 0) from Overland_Zone";
                 SqlDataReader reader = command.ExecuteReader();
-                long d = 0;
+                long maxLut = 0;
                 while (reader.Read())
                 {
-                    d = Convert.ToInt64(reader[0]);
+                    maxLut = Convert.ToInt64(reader[0]);
                 }
                 reader.Close();
                 sqlcon.Close();
-                return d;
+                return maxLut;
             }
             catch (Exception ex)
             {
@@ -936,7 +936,7 @@ namespace eDAL {
         {
             SqlConnection sqlcon = new SqlConnection(GlobalVariables.connString);
             SqlCommand command = sqlcon.CreateCommand();
-            int a = 0;
+            int rowsAffected = 0;
             try
             {
                 sqlcon.Open();
@@ -959,10 +959,10 @@ namespace eDAL {
 
                     // Only the last row's affected count decides the return value; an empty list
                     // returns false.
-                    a = command.ExecuteNonQuery();
+                    rowsAffected = command.ExecuteNonQuery();
                 }
                 sqlcon.Close();
-                if (a > 0)
+                if (rowsAffected > 0)
                     return true;
                 else
                     return false;
@@ -982,7 +982,7 @@ namespace eDAL {
         {
             SqlConnection sqlcon = new SqlConnection(GlobalVariables.connString);
             SqlCommand command = sqlcon.CreateCommand();
-            int a = 0;
+            int rowsAffected = 0;
             try
             {
                 sqlcon.Open();
@@ -995,11 +995,11 @@ namespace eDAL {
                                 @" UPDATE SET Gw_City_Id= NULLIF('" + b.GW_City_Id + @"','');";
                            
                     command.CommandText = SQl;
-                    a = command.ExecuteNonQuery();
+                    rowsAffected = command.ExecuteNonQuery();
                 }
                 sqlcon.Close();
                 // As above, the result reflects only the last city in the list.
-                if (a > 0)
+                if (rowsAffected > 0)
                     return true;
                 else
                     return false;
