@@ -540,9 +540,9 @@ namespace DravoLio
                 Task.Run(() => cod.GenerateSystemGeneratedGivenDateQRCode(objBooking.Concod, $"{DateField:dd-MMM-yyyy hh:mm tt}", objBooking.Vendor_Id,objBooking.ServiceName));
                 if (cmb_vendor.SelectedValue.ToString() == "26")
                 {
-                    bool flag1 = false;
-                    bool flag2 = false;
-                    bool flag3 = false;
+                    bool pickupDone = false;
+                    bool bookingDone = false;
+                    bool arrivedDone = false;
                     // The partner calls run strictly in order: pickup, then booking, then arrived.
                     // Each loop repeats its call until the JSON result parses as success, and the
                     // next stage starts only after that.
@@ -550,29 +550,29 @@ namespace DravoLio
                     {
                         var org = await Task.Run(() => IntComFunction.CallOfficePickup(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), objBooking.From_Name, objBooking.Vendor_Id, objBooking.Chk_id, objBooking.Branch_Id, objBooking.Product_Id, objBooking.Concod));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
-                        flag1 = JsonStrings.ApiPickupResult(jds);
-                        if (flag1 == true)
+                        pickupDone = JsonStrings.ApiPickupResult(jds);
+                        if (pickupDone == true)
                             break;
-                    } while (flag1 == false);
+                    } while (pickupDone == false);
 
                     do
                     {
                         var org = await Task.Run(() => IntComFunction.CallBookApi(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), objBooking.From_Name, "DUMMY", "DUMMY", objBooking.Vendor_Id, objBooking.Chk_id));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
-                        flag2 = JsonStrings.ApiBookingResult(jds);
-                        if (flag2 == true)
+                        bookingDone = JsonStrings.ApiBookingResult(jds);
+                        if (bookingDone == true)
                             break;
-                    } while (flag2 == false);
+                    } while (bookingDone == false);
 
                     do
                     {
                         var org = await Task.Run(() => IntComFunction.CallArrivedApi(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), "", "", "", objBooking.Vendor_Id, objBooking.Chk_id));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
-                        flag3 = JsonStrings.ApiArrivedResult(jds);
-                        if (flag3 == true)
+                        arrivedDone = JsonStrings.ApiArrivedResult(jds);
+                        if (arrivedDone == true)
                             break;
 
-                    } while (flag3 == false);
+                    } while (arrivedDone == false);
                 }
 
                 // Both texts must match exactly, including case and spacing.
