@@ -557,20 +557,20 @@ namespace DravoLio
         /// </summary>
         public void PrintNorroBexReceipt(string cn_lst)
         {
-            NorroBexSlip obj = new NorroBexSlip();
+            NorroBexSlip slipReport = new NorroBexSlip();
             DataTable dt = new DataTable();
-            ProductNorroBexHelper obj1 = new ProductNorroBexHelper();
+            ProductNorroBexHelper productHelper = new ProductNorroBexHelper();
             string tempFilePath = "";
             try
             {
-                dt = obj1.PrintNorroBexBooking(cn_lst);
+                dt = productHelper.PrintNorroBexBooking(cn_lst);
                 // This reads row 0 before the empty-table check further down, so a CN with no
                 // booking rows fails here with an index error, not the ArgumentException. Only
                 // SqlException is caught, so other errors reach the caller.
                 var cn_no = dt.Rows[0]["Cn_Number"].ToString();
-                VASHelper obj2 = new VASHelper();
+                VASHelper vasHelper = new VASHelper();
                 DataTable dtv = new DataTable();
-                dtv = obj2.GetVasDetail(cn_no);
+                dtv = vasHelper.GetVasDetail(cn_no);
                 foreach (DataRow dtivas in dtv.Rows)
                 {
                     var newRow = dt.NewRow();
@@ -608,8 +608,8 @@ namespace DravoLio
                 }
 
                 // getting sales tax detail
-                GstHelper obj3 = new GstHelper();
-                var province = obj3.GetGstByProvince(comFunction.d_Province);
+                GstHelper gstHelper = new GstHelper();
+                var province = gstHelper.GetGstByProvince(comFunction.d_Province);
                 int gstper = province.Gst;
                 // Sums the integer Gst column over all rows, including the added VAS rows whose
                 // gst is 0. A null in that column throws.
@@ -648,14 +648,14 @@ namespace DravoLio
                     // Save the image
                     image.Save(tempFilePath);
                 }
-                obj.DataDefinition.FormulaFields["picUrl"].Text = "'" + tempFilePath + "'";
-                obj.SetDataSource(dt);
+                slipReport.DataDefinition.FormulaFields["picUrl"].Text = "'" + tempFilePath + "'";
+                slipReport.SetDataSource(dt);
                 // The printer name from the settings object is applied to the report before
                 // PrintToPrinter runs.
                 PrinterSettings Printer = new PrinterSettings();
                 Printer.PrinterName = comFunction.DefaultPrinterName;
-                obj.PrintOptions.PrinterName = Printer.PrinterName;
-                obj.PrintToPrinter(1, true, 0, 0);
+                slipReport.PrintOptions.PrinterName = Printer.PrinterName;
+                slipReport.PrintToPrinter(1, true, 0, 0);
             }
             catch (SqlException ex)
             {
