@@ -159,8 +159,8 @@ namespace DravoLio
         /// </summary>
         private void CalculateInsuranceAmmount()
         {
-            double num = Convert.ToDouble(this.txt_InsuranceValue.Text);
-            double num2 = Information.IsNumeric(this.txt_Disc_DValue.Text) ? Convert.ToDouble(this.txt_Disc_DValue.Text) : 0.0;
+            double insurancePercent = Convert.ToDouble(this.txt_InsuranceValue.Text);
+            double declaredValue = Information.IsNumeric(this.txt_Disc_DValue.Text) ? Convert.ToDouble(this.txt_Disc_DValue.Text) : 0.0;
             if (!Information.IsNumeric(this.txt_Disc_DValue.Text))
             {
                 MessageBox.Show("Please Enter Number only");
@@ -171,16 +171,16 @@ namespace DravoLio
                 MessageBox.Show("Declare value should be greater than 0", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.txt_Disc_DValue.Focus();
             }
-            else if (num == 0.0)
+            else if (insurancePercent == 0.0)
             {
                 this.txt_Amount.Text = (Math.Round(Convert.ToDouble(this.txt_Disc_DValue.Text) * Convert.ToDouble(this.txt_InsuranceValue.Text) / 100.0) + Convert.ToDouble(this.txt_Rate.Text) + Convert.ToDouble(this.txt_Extra.Text) + Convert.ToDouble(this.txt_disc_fuel_impact.Text)).ToString("N2");
                 this.txt_InsuranceAmount.Text = Math.Round(Convert.ToDouble(this.txt_Disc_DValue.Text) * Convert.ToDouble(this.txt_InsuranceValue.Text) / 100.0).ToString("N2");
             }
-            else if (num == 2.0)
+            else if (insurancePercent == 2.0)
             {
                 // Example: 2000 at 2 percent would be 40, so the minimum 50 is charged instead;
                 // 3000 gives 60.
-                if (num2 < 2500.0)
+                if (declaredValue < 2500.0)
                 {
                     this.txt_Amount.Text = (50.0 + Convert.ToDouble(this.txt_Rate.Text) + Convert.ToDouble(this.txt_Extra.Text) + Convert.ToDouble(this.txt_disc_fuel_impact.Text)).ToString("N2");
                     this.txt_InsuranceAmount.Text = "50";
@@ -195,7 +195,7 @@ namespace DravoLio
             {
                 // Any rate other than 0 or 2 uses the 5000 threshold, including rates the screen
                 // may not offer.
-                if (num2 < 5000.0)
+                if (declaredValue < 5000.0)
                 {
                     this.txt_Amount.Text = (50.0 + Convert.ToDouble(this.txt_Rate.Text) + Convert.ToDouble(this.txt_Extra.Text) + Convert.ToDouble(this.txt_disc_fuel_impact.Text)).ToString("N2");
                     this.txt_InsuranceAmount.Text = "50";
