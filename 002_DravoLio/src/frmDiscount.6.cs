@@ -43,9 +43,9 @@ namespace DravoLio
 
                     // The charge weight field holds grams, so it is rounded up to whole kilos. For
                     // example, 1250 gives 1.25, which becomes 2 kg.
-                    double a = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
-                    a = Math.Ceiling(a);
-                    int total_kg = Convert.ToInt32(a);
+                    double chargeKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
+                    chargeKg = Math.Ceiling(chargeKg);
+                    int total_kg = Convert.ToInt32(chargeKg);
                     int Add_charges = 0;
 
                 // The combo value is cast straight to int, so this throws if nothing is selected
@@ -270,9 +270,9 @@ namespace DravoLio
                         // Weight beyond each service's included kilos counts as extra kilos: 2 for
                         // type 22, 5 for 23, 10 for 24, 25 for 25, 15 for 32, and 10 for types 2
                         // and 3.
-                        double a = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
-                        a = Math.Ceiling(a);
-                        int total_kg = Convert.ToInt32(a);
+                        double chargeKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
+                        chargeKg = Math.Ceiling(chargeKg);
+                        int total_kg = Convert.ToInt32(chargeKg);
                         int Add_charges = 0;
                         if (mod.Shipment_Type_Id == 22 && total_kg - 2 > 0)
                         {
@@ -302,18 +302,18 @@ namespace DravoLio
                         {
                             int f_cityId = Convert.ToInt32(comFunction.d_city_id);
                             int t_cityId = Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString());
-                            double q = Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) / 1000 - 1;
-                            double more_weight = q * 1000;
-                            double x = 0;
+                            double extraKg = Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) / 1000 - 1;
+                            double more_weight = extraKg * 1000;
+                            double extraSteps = 0;
                             if (comFunction.Express_Id == 880)
                             {
-                                x = more_weight / 500;
+                                extraSteps = more_weight / 500;
                             }
                             else
                             {
-                                x = more_weight / 1000;
+                                extraSteps = more_weight / 1000;
                             }
-                            Add_charges = Convert.ToInt32(Math.Ceiling(x));
+                            Add_charges = Convert.ToInt32(Math.Ceiling(extraSteps));
                         }
 
 
@@ -397,9 +397,9 @@ namespace DravoLio
                     }
                     else
                     {
-                        double a = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
-                        a = Math.Ceiling(a);
-                        int total_kg = Convert.ToInt32(a);
+                        double chargeKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
+                        chargeKg = Math.Ceiling(chargeKg);
+                        int total_kg = Convert.ToInt32(chargeKg);
                         int Add_charges = 0;
                         if (mod.Shipment_Type_Id == 22 && total_kg - 2 > 0)
                         {
@@ -427,22 +427,22 @@ namespace DravoLio
                         }
                         else if (cmbDiscount.Text.Contains("SPECIAL DISCOUNT") && Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) > 1000)
                         {
-                            double q = Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) / 1000 - 1;
-                            double more_weight = q * 1000;
-                            double x = 0;
-                            x = more_weight / 1000;
+                            double extraKg = Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) / 1000 - 1;
+                            double more_weight = extraKg * 1000;
+                            double extraSteps = 0;
+                            extraSteps = more_weight / 1000;
                             // For express id 880 every started 500 g counts as a unit. Other
                             // express ids count every started 1000 g.
                             if (comFunction.Express_Id == 880)
                             {
-                                x = more_weight / 500;
+                                extraSteps = more_weight / 500;
 
                             }
                             else
                             {
-                                x = more_weight / 1000;
+                                extraSteps = more_weight / 1000;
                             }
-                            Add_charges = Convert.ToInt32(Math.Ceiling(x));
+                            Add_charges = Convert.ToInt32(Math.Ceiling(extraSteps));
                         }
 
 
@@ -521,9 +521,9 @@ namespace DravoLio
                     }
                     else
                     {
-                        double a = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
-                        a = Math.Ceiling(a);
-                        int total_kg = Convert.ToInt32(a);
+                        double chargeKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
+                        chargeKg = Math.Ceiling(chargeKg);
+                        int total_kg = Convert.ToInt32(chargeKg);
                         int Add_charges = 0;
                         if (mod.Shipment_Type_Id == 22 && total_kg - 2 > 0)
                         {
@@ -551,20 +551,20 @@ namespace DravoLio
                         }
                         else if (cmbDiscount.Text.Contains("SPECIAL DISCOUNT") && Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) > 1000)
                         {
-                            double q = Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) / 1000 - 1;
-                            double more_weight = q * 1000;
-                            double x = 0;
-                            x = more_weight / 1000;
+                            double extraKg = Convert.ToDouble(this.txt_Disc_ChargeWeight.Text) / 1000 - 1;
+                            double more_weight = extraKg * 1000;
+                            double extraSteps = 0;
+                            extraSteps = more_weight / 1000;
                             if (comFunction.Express_Id == 880)
                             {
-                                x = more_weight / 500;
+                                extraSteps = more_weight / 500;
 
                             }
                             else
                             {
-                                x = more_weight / 1000;
+                                extraSteps = more_weight / 1000;
                             }
-                            Add_charges = Convert.ToInt32(Math.Ceiling(x));
+                            Add_charges = Convert.ToInt32(Math.Ceiling(extraSteps));
                         }
 
 
