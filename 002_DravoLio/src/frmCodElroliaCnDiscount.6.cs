@@ -81,58 +81,58 @@ namespace DravoLio
                         else
                         {
                             // Charged weight is in grams and is rounded up to whole kilograms, so
-                            // 2300 g gives 2.3 and then a rate of 3.
-                            double rate_val = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
-                            rate_val = Math.Ceiling(rate_val);
-                            int rate = Convert.ToInt32(rate_val);
+                            // 2300 g gives 2.3 and then a total_kg of 3.
+                            double chargeKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
+                            chargeKg = Math.Ceiling(chargeKg);
+                            int total_kg = Convert.ToInt32(chargeKg);
 
                             // Extra kilograms are the whole kilograms above the weight included
-                            // for the shipment type. For example, type 22 includes 2, so a rate of
+                            // for the shipment type. For example, type 22 includes 2, so a total_kg of
                             // 5 gives 3 extra kilograms. Types not listed, or weights within the
                             // included amount, leave this at 0.
                             int add_kg = 0;
-                            if (mod.Shipment_Type_Id == 22 && rate > 2)
+                            if (mod.Shipment_Type_Id == 22 && total_kg > 2)
                             {
-                                add_kg = rate - 2;
+                                add_kg = total_kg - 2;
                             }
-                            else if (mod.Shipment_Type_Id == 23 && rate > 5)
+                            else if (mod.Shipment_Type_Id == 23 && total_kg > 5)
                             {
-                                add_kg = rate - 5;
+                                add_kg = total_kg - 5;
                             }
-                            else if (mod.Shipment_Type_Id == 24 && rate > 10)
+                            else if (mod.Shipment_Type_Id == 24 && total_kg > 10)
                             {
-                                add_kg = rate - 10;
+                                add_kg = total_kg - 10;
                             }
-                            else if (mod.Shipment_Type_Id == 25 && rate > 25)
+                            else if (mod.Shipment_Type_Id == 25 && total_kg > 25)
                             {
-                                add_kg = rate - 25;
+                                add_kg = total_kg - 25;
                             }
-                            else if (mod.Shipment_Type_Id == 32 && rate > 15)
+                            else if (mod.Shipment_Type_Id == 32 && total_kg > 15)
                             {
-                                add_kg = rate - 15;
+                                add_kg = total_kg - 15;
                             }
-                            else if ((mod.Shipment_Type_Id == 2 && rate > 10) || (mod.Shipment_Type_Id == 3 && rate > 10))
+                            else if ((mod.Shipment_Type_Id == 2 && total_kg > 10) || (mod.Shipment_Type_Id == 3 && total_kg > 10))
                             {
-                                add_kg = rate - 10;
+                                add_kg = total_kg - 10;
                             }
                             else if (cmbDiscount.Text.Contains("SPECIAL DISCOUNT") && Convert.ToDouble(txt_Disc_ChargeWeight.Text) > 1000)
                             {
                                 int  origin = Convert.ToInt32(comFunction.d_city_id);
                                 int dest = Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString());
-                                double wghtt = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000 - 1;
-                                double wght = wghtt * 1000;
-                                double val = 0;
+                                double extraKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000 - 1;
+                                double more_weight = extraKg * 1000;
+                                double extraSteps = 0;
 
                                 if (comFunction.Express_Id == 880)
                                 {
-                                    val = wght / 500;
+                                    extraSteps = more_weight / 500;
                                 }
                                 else
                                 {
-                                    val = wght / 1000;
+                                    extraSteps = more_weight / 1000;
                                 }
 
-                                add_kg = Convert.ToInt32(Math.Ceiling(val));
+                                add_kg = Convert.ToInt32(Math.Ceiling(extraSteps));
                             }
                             // Mango titles skip the per-kilogram add-on. Their flat amount is
                             // multiplied by the piece count further down instead.
@@ -200,53 +200,53 @@ namespace DravoLio
                         }
                         else
                         {
-                            double rate_val = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
-                            rate_val = Math.Ceiling(rate_val);
-                            int rate = Convert.ToInt32(rate_val);
+                            double chargeKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
+                            chargeKg = Math.Ceiling(chargeKg);
+                            int total_kg = Convert.ToInt32(chargeKg);
                             int add_kg = 0;
-                            if (mod.Shipment_Type_Id == 22 && rate > 2)
+                            if (mod.Shipment_Type_Id == 22 && total_kg > 2)
                             {
-                                add_kg = rate - 2;
+                                add_kg = total_kg - 2;
                             }
-                            else if (mod.Shipment_Type_Id == 23 && rate > 5)
+                            else if (mod.Shipment_Type_Id == 23 && total_kg > 5)
                             {
-                                add_kg = rate - 5;
+                                add_kg = total_kg - 5;
                             }
-                            else if (mod.Shipment_Type_Id == 24 && rate > 10)
+                            else if (mod.Shipment_Type_Id == 24 && total_kg > 10)
                             {
-                                add_kg = rate - 10;
+                                add_kg = total_kg - 10;
                             }
-                            else if (mod.Shipment_Type_Id == 25 && rate > 25)
+                            else if (mod.Shipment_Type_Id == 25 && total_kg > 25)
                             {
-                                add_kg = rate - 25;
+                                add_kg = total_kg - 25;
                             }
-                            else if (mod.Shipment_Type_Id == 32 && rate > 15)
+                            else if (mod.Shipment_Type_Id == 32 && total_kg > 15)
                             {
-                                add_kg = rate - 15;
+                                add_kg = total_kg - 15;
                             }
-                            else if ((mod.Shipment_Type_Id == 2 && rate > 10) || (mod.Shipment_Type_Id == 3 && rate > 10))
+                            else if ((mod.Shipment_Type_Id == 2 && total_kg > 10) || (mod.Shipment_Type_Id == 3 && total_kg > 10))
                             {
-                                add_kg = rate - 10;
+                                add_kg = total_kg - 10;
                             }
                             else if (cmbDiscount.Text.Contains("SPECIAL DISCOUNT") && Convert.ToDouble(txt_Disc_ChargeWeight.Text) > 1000)
                             {
-                                double wghtt = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000 - 1;
-                                double wght = wghtt * 1000;
+                                double extraKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000 - 1;
+                                double more_weight = extraKg * 1000;
                                 // Operator 880 counts the weight above the first kilogram in 500 g
                                 // steps. Others count it in 1000 g steps. For example, 2300 g
                                 // gives 3 steps for 880 and 2 steps for others.
-                                double val = wght / 1000;
+                                double extraSteps = more_weight / 1000;
 
                                 if (comFunction.Express_Id == 880)
                                 {
-                                    val = wght / 500;
+                                    extraSteps = more_weight / 500;
                                 }
                                 else
                                 {
-                                    val = wght / 1000;
+                                    extraSteps = more_weight / 1000;
                                 }
 
-                                add_kg = Convert.ToInt32(Math.Ceiling(val));
+                                add_kg = Convert.ToInt32(Math.Ceiling(extraSteps));
                             }
                             if (!(cmbDiscount.Text.Contains("MANGO OLE SPL KHI") || cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB") || cmbDiscount.Text.Contains("MANGO BULK")))
                             {
@@ -307,50 +307,50 @@ namespace DravoLio
                         }
                         else
                         {
-                            double rate_val = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
-                            rate_val = Math.Ceiling(rate_val);
-                            int rate = Convert.ToInt32(rate_val);
+                            double chargeKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000;
+                            chargeKg = Math.Ceiling(chargeKg);
+                            int total_kg = Convert.ToInt32(chargeKg);
                             int add_kg = 0;
-                            if (mod.Shipment_Type_Id == 22 && rate > 2)
+                            if (mod.Shipment_Type_Id == 22 && total_kg > 2)
                             {
-                                add_kg = rate - 2;
+                                add_kg = total_kg - 2;
                             }
-                            else if (mod.Shipment_Type_Id == 23 && rate > 5)
+                            else if (mod.Shipment_Type_Id == 23 && total_kg > 5)
                             {
-                                add_kg = rate - 5;
+                                add_kg = total_kg - 5;
                             }
-                            else if (mod.Shipment_Type_Id == 24 && rate > 10)
+                            else if (mod.Shipment_Type_Id == 24 && total_kg > 10)
                             {
-                                add_kg = rate - 10;
+                                add_kg = total_kg - 10;
                             }
-                            else if (mod.Shipment_Type_Id == 25 && rate > 25)
+                            else if (mod.Shipment_Type_Id == 25 && total_kg > 25)
                             {
-                                add_kg = rate - 25;
+                                add_kg = total_kg - 25;
                             }
-                            else if (mod.Shipment_Type_Id == 32 && rate > 15)
+                            else if (mod.Shipment_Type_Id == 32 && total_kg > 15)
                             {
-                                add_kg = rate - 15;
+                                add_kg = total_kg - 15;
                             }
-                            else if ((mod.Shipment_Type_Id == 2 && rate > 10) || (mod.Shipment_Type_Id == 3 && rate > 10))
+                            else if ((mod.Shipment_Type_Id == 2 && total_kg > 10) || (mod.Shipment_Type_Id == 3 && total_kg > 10))
                             {
-                                add_kg = rate - 10;
+                                add_kg = total_kg - 10;
                             }
                             else if (cmbDiscount.Text.Contains("SPECIAL DISCOUNT") && Convert.ToDouble(txt_Disc_ChargeWeight.Text) > 1000)
                             {
-                                double wghtt = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000 - 1;
-                                double wght = wghtt * 1000;
-                                double val = wght / 1000;
+                                double extraKg = Convert.ToDouble(txt_Disc_ChargeWeight.Text) / 1000 - 1;
+                                double more_weight = extraKg * 1000;
+                                double extraSteps = more_weight / 1000;
 
                                 if (comFunction.Express_Id == 880)
                                 {
-                                    val = wght / 500;
+                                    extraSteps = more_weight / 500;
                                 }
                                 else
                                 {
-                                    val = wght / 1000;
+                                    extraSteps = more_weight / 1000;
                                 }
 
-                                add_kg = Convert.ToInt32(Math.Ceiling(val));
+                                add_kg = Convert.ToInt32(Math.Ceiling(extraSteps));
                             }
                             if (!(cmbDiscount.Text.Contains("MANGO OLE SPL KHI") || cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB") || cmbDiscount.Text.Contains("MANGO BULK")))
                             {
