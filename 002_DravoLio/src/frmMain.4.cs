@@ -209,7 +209,7 @@ namespace DravoLio
                 var webReq = WebRequest.Create(new Uri(url)) as HttpWebRequest;
                 webReq.Method = "GET";
                 webReq.ContentType = "text/xml";
-                bool flag = false;
+                bool isZip = false;
                 string fileName = "";
                 using (HttpWebResponse webResponse = (HttpWebResponse)webReq.GetResponse())
                 {
@@ -223,7 +223,7 @@ namespace DravoLio
 
                             if (webResponse.ContentType.ToUpper().Contains("ZIP"))
                             {
-                                flag = true;
+                                isZip = true;
                                 fileName = Application.StartupPath + @"\" + "express.zip";
                                 using (FileStream fileStream = File.Create(fileName))
                                 {
