@@ -405,11 +405,11 @@ namespace DravoLio {
                         }
 
                     dg_vas.Rows.Add(vasz.Id, vasz.Title, vasz.Vas_Code, txtVasAmount.Text);
-                    // A positive result together with a field val of zero resets the time-slot
+                    // A positive result together with a deliveryVasFound of zero resets the time-slot
                     // section. In every other case the time-slot checkbox is hidden.
-                    int val = CheckDeliveryAndOtherExistinVAS();
+                    int vasCount = CheckDeliveryAndOtherExistinVAS();
 
-                    if (val > 0 && this.val == 0)
+                    if (vasCount > 0 && this.deliveryVasFound == 0)
                     {
                         ClearMtd();
                         chkMtd.Checked = false;
@@ -501,8 +501,8 @@ namespace DravoLio {
 
                     dg_vas.Rows.RemoveAt(e.RowIndex);
 
-                    var val = CheckDeliveryAndOtherExistinVAS();
-                    if (val > 0 && this.val == 0)
+                    var vasCount = CheckDeliveryAndOtherExistinVAS();
+                    if (vasCount > 0 && this.deliveryVasFound == 0)
                     {
                         ClearMtd();
                         chkMtd.Checked = false;

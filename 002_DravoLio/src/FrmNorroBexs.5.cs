@@ -13,7 +13,7 @@ namespace DravoLio
         private double LeopardsServiceAmount = 0;
         private bool is_intl = false;
         private bool SameDayDelivery = false;
-        private int val = 0;
+        private int deliveryVasFound = 0;
         private MtdHelper mh = new MtdHelper();
         private DataTable dtConsingee;
         private List<Product> listnorrobexprod;
@@ -183,17 +183,17 @@ namespace DravoLio
         }
 
         /// <summary>
-        /// Returns the number of VAS rows; val is set to 1 when one of them is a delivery service
+        /// Returns the number of VAS rows; deliveryVasFound is set to 1 when one of them is a delivery service
         /// (same day 17, Sunday 19, midnight 20), which rules out timed delivery.
         /// </summary>
         private int CheckDeliveryAndOtherExistinVAS()
         {
-            val = 0;
+            deliveryVasFound = 0;
             foreach (DataGridViewRow row in dg_vas.Rows)
             {
                 int id = Convert.ToInt32(row.Cells[0].Value);
                 if (id == 17 || id == 19 || id == 20)
-                    val = 1;
+                    deliveryVasFound = 1;
             }
             return dg_vas.Rows.Count;
         }
