@@ -60,13 +60,13 @@ namespace DravoLio
                     List<CodDiscountBooking> bookingData = lst.GroupBy(s => s.Shipment_Type).Select(g => g.First()).ToList();
 
                     string cn_no = lst.Select(n => n.CN_NUMBER).FirstOrDefault();
-                    CODHelper eDAL = new CODHelper();
+                    CODHelper codHelper = new CODHelper();
                     CodDiscountBooking cont = new CodDiscountBooking();
-                    bool flag = false;
+                    bool saved = false;
 
                     isSaving = true;
-                    flag = await eDAL.SaveCodDiscountBooking(lst, pos_id);
-                    if (flag == true)
+                    saved = await codHelper.SaveCodDiscountBooking(lst, pos_id);
+                    if (saved == true)
                     {
                         List<string> newList = new List<string>();
 

@@ -29,8 +29,8 @@ namespace DravoLio
                 if (cmbDiscount.SelectedIndex > -1 && listDiscountBooking != null && Convert.ToInt32(txt_Disc_Counter.Text) > 0)
                 {
                     BookingHelper bookingHelper = new BookingHelper();
-                    bool flag = Is_Manual_Form == 0 ? await bookingHelper.SaveBookingAsync(listDiscountBooking, 0) : await bookingHelper.saveBookings(listDiscountBooking, 0);
-                    if (flag)
+                    bool saved = Is_Manual_Form == 0 ? await bookingHelper.SaveBookingAsync(listDiscountBooking, 0) : await bookingHelper.saveBookings(listDiscountBooking, 0);
+                    if (saved)
                     {
                         string cnIn = string.Format("'{0}'", string.Join("','", listDiscountBooking.Select(x => x.CN_NUMBER)));
                         Form_Clear();
