@@ -207,6 +207,21 @@ namespace eDAL
                             return false;
                         }
 
+                        // With a point-of-sale id each booking is sent as one fiscal invoice, its
+                        // single item keyed by the CN number as saveBookings sends it; the reply is
+                        // kept for the local save after the commit.
+                        if (pos_id > 0)
+                        {
+                            Pral pral = new Pral { POSID = pos_id, USIN = "USIN0", DateTime = b.Book_Date + " " + b.Book_Time, BuyerPNTN = b.Ntn_From, BuyerCNIC = b.Cnic_From, BuyerName = b.Name_from, BuyerPhoneNumber = b.Ph_From,
+                                TotalBillAmount = b.Gross_Amount, TotalQuantity = b.PCS, TotalSaleValue = b.Net_Amount, TotalTaxCharged = b.Gst_Amount, Discount = b.Discount_Amount, PaymentMode = 1, InvoiceType = 1,
+                                Items = new List<PralItem> { new PralItem { ItemCode = b.CN_NUMBER, ItemName = b.Item, Quantity = b.PCS, PCTCode = "00000000", TaxRate = b.Gst_Per, SaleValue = b.Net_Amount, TotalAmount = b.Gross_Amount, TaxCharged = b.Gst_Amount, Discount = b.Discount_Amount, InvoiceType = 1 } } };
+                            PralBooking reply = await ph.getPRALInvoiceNumber(pral).ConfigureAwait(continueOnCapturedContext: false);
+                            PBookingLst.Add(new PralBooking { Trans_Id = trn_id1, CN_Number = b.CN_NUMBER, Express_Id = b.Express_Id, Book_Date = pral.DateTime, POSID = pos_id, USIN = pral.USIN, DateTime = pral.DateTime,
+                                BuyerPNTN = pral.BuyerPNTN, BuyerCNIC = pral.BuyerCNIC, BuyerName = pral.BuyerName, BuyerPhoneNumber = pral.BuyerPhoneNumber, TotalBillAmount = pral.TotalBillAmount, TotalQuantity = pral.TotalQuantity,
+                                TotalSaleValue = pral.TotalSaleValue, TotalTaxCharged = pral.TotalTaxCharged, Discount = pral.Discount, PaymentMode = 1, InvoiceType = 1, Items = pral.Items,
+                                InvoiceNumber = reply.InvoiceNumber, Code = reply.Code, Response = reply.Response, Errors = reply.Errors });
+                        }
+
                         if (b.ListVasBooking != null)
                         {
                             if (b.ListVasBooking.Count > 0)
