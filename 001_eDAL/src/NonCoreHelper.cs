@@ -1124,13 +1124,44 @@ order by sale_date desc, sale_time desc;";
                 }
                 else
                 {
-                   
+                    // A cheque booking gets the same attest row with its cheque number, bank and
+                    // date, which the attest upload reads back.
+                    cmd.Parameters.Clear();
+                    AddParam(cmd, "@CN_Number", item.CN_Number);
+                    AddParam(cmd, "@Trans_Id", item.Trans_Id);
+                    AddParam(cmd, "@Book_Date", item.Booking_Date);
+                    AddParam(cmd, "@Book_Time", item.Booking_Time);
+                    AddParam(cmd, "@Express_Id", item.Express_Id);
+                    AddParam(cmd, "@Vendor_Id", item.Vendor_Id);
+                    AddParam(cmd, "@Product_Id", item.Product_Id);
+                    AddParam(cmd, "@Customer_Name", item.Customer_Name);
+                    AddParam(cmd, "@Customer_Father_Name", item.Customer_Father_Name);
+                    AddParam(cmd, "@Roll_No", item.Roll_No);
+                    AddParam(cmd, "@Reg_No", item.Reg_No);
+                    AddParam(cmd, "@Addmission_Type", item.Addmission_Type);
+                    AddParam(cmd, "@Cheque_No", item.Cheque_No);
+                    AddParam(cmd, "@Cheque_Bank", item.Cheque_Bank);
+                    AddParam(cmd, "@Cheque_Date", item.Cheque_Date);
+                    AddParam(cmd, "@Unit_Price", item.Unit_Price);
+                    AddParam(cmd, "@Quantity", item.PCS);
+                    AddParam(cmd, "@Leopard_Rate", item.Leopard_Rate);
+                    AddParam(cmd, "@Gross_Amount", item.Gross_Amount);
+                    AddParam(cmd, "@City_Id", item.City_Id);
+                    AddParam(cmd, "@Dest_City_Id", item.Dest_City_Id);
+                    AddParam(cmd, "@Remarks", item.Remarks);
+                    AddParam(cmd, "@Is_Two_Way", item.Is_Two_Way);
+                    AddParam(cmd, "@User_Id", item.User_Id);
+                    AddParam(cmd, "@Lut", cn_no);
+                    AddParam(cmd, "@Nic_Number", item.Cnic_From);
+                    AddParam(cmd, "@Class", item.class_from);
+                    AddParam(cmd, "@Vas", item.Vas);
+                    cmd.CommandText = @"INSERT INTO [Service_Attest_Booking] 
+                        (CN_NUMBER, Trans_Id, Booking_Type, Book_Date, Book_Time, Express_Id, Vendor_Id, Product_Id, Customer_Name, Customer_Father_Name, Roll_No, Reg_No, Addmission_Type, Cheque_No, Cheque_Bank, Cheque_Date, Unit_Price, Quantity, Leopard_Rate, Gross_Amount, City_Id, Dest_City_Id, Remarks, Is_Two_Way, Is_Deleted, user_id, sync, lut,nic_number,class,Vas) 
+                        VALUES 
+                        (@CN_Number, @Trans_Id, 'ATTEST', @Book_Date, @Book_Time, @Express_Id, @Vendor_Id, @Product_Id, @Customer_Name, @Customer_Father_Name, @Roll_No, @Reg_No, @Addmission_Type, @Cheque_No, @Cheque_Bank, @Cheque_Date, @Unit_Price, @Quantity, @Leopard_Rate, @Gross_Amount, @City_Id, @Dest_City_Id, @Remarks, @Is_Two_Way, 0, @User_Id, 0, @Lut, @Nic_Number, @Class, @Vas)";
                 }
 
-                // This runs whatever CommandText is current. When Cheque_Date is set, no attest
-                // insert text has been assigned, so the last statement text from above runs again
-                // with the attest parameters. Keep this in mind before changing the order of the
-                // steps.
+                // Runs the attest insert that one of the branches above set.
                 result = cmd.ExecuteNonQuery();
 
                 //insert into noncore booking
