@@ -295,7 +295,7 @@ namespace DAL
         }
 
         /// <summary>
-        /// Every item is written with sync 1 and the same lut. The duplicate-key branch instead
+        /// Every item is written with sync 1 and the same lut. The matched-key branch instead
         /// resets Sync to 0.
         /// </summary>
         public bool UpdateIntlDiscountBooking(List<IntlDiscountBooking> lst)
@@ -314,16 +314,17 @@ namespace DAL
             {
                 foreach (IntlDiscountBooking x in lst)
                 {
-                    cmd.CommandText = "insert into Intl_Discount_Booking " +
-                    "(cn_number,express_id, trans_id,credit_discount_id, payment_mode_id, bank_id, merchant_id, terminal_id, invoice_no, rrn, auth_no, card_no, card_type, card_expiry_date, entry_type, approval_id, payment_processor, rate, discount_amount,  sync, lut) " +
-                    "values( @CN_Number,@Express_Id,@Trans_Id,@Credit_Discount_Id,@Payment_Mode_Id,@Bank_Id,@Merchant_Id,@Terminal_Id,@Invoice_No," +
-                    "@RRN,@Auth_No,@Card_No,@Card_Type,@Card_Expiry_Date,@Entry_Type,@Approval_Id," +
-                    "@Payment_Processor,@Rate,@Discount_Amount,1, @Lut)  ON DUPLICATE KEY UPDATE trans_id = @Trans_Id" +
+                    cmd.CommandText = "MERGE INTO Intl_Discount_Booking a USING (select @CN_Number as CN_Number, @Express_Id AS Express_Id) b " +
+                    "ON (a.CN_Number=b.CN_Number and a.Express_Id=b.Express_Id)  WHEN MATCHED THEN UPDATE SET trans_id = @Trans_Id" +
                     ", credit_discount_id = @Credit_Discount_Id,payment_mode_id = @Payment_Mode_Id, bank_id=@Bank_Id" +
                     " , merchant_id = @Merchant_Id, terminal_id = @Terminal_Id,invoice_no = @Invoice_No,rrn = @RRN," +
                     "auth_no = @Auth_No,card_no = @Card_No,card_type = @Card_Type,card_expiry_date = @Card_Expiry_Date" +
                     ",entry_type = @Entry_Type,approval_id = @Approval_Id,payment_processor = @Payment_Processor,rate = @Rate" +
-                    ", discount_amount = @Discount_Amount, Sync = 0,  Lut = @Lut; ";
+                    ", discount_amount = @Discount_Amount, Sync = 0,  Lut = @Lut  WHEN NOT MATCHED THEN INSERT " +
+                    "(cn_number,express_id, trans_id,credit_discount_id, payment_mode_id, bank_id, merchant_id, terminal_id, invoice_no, rrn, auth_no, card_no, card_type, card_expiry_date, entry_type, approval_id, payment_processor, rate, discount_amount,  sync, lut) " +
+                    "values( @CN_Number,@Express_Id,@Trans_Id,@Credit_Discount_Id,@Payment_Mode_Id,@Bank_Id,@Merchant_Id,@Terminal_Id,@Invoice_No," +
+                    "@RRN,@Auth_No,@Card_No,@Card_Type,@Card_Expiry_Date,@Entry_Type,@Approval_Id," +
+                    "@Payment_Processor,@Rate,@Discount_Amount,1, @Lut); ";
                     cmd.Parameters.AddWithValue("@CN_Number", ValueOrEmpty(x.CN_Number));
                     cmd.Parameters.AddWithValue("@Express_Id", ValueOrEmpty(x.Express_Id));
                     cmd.Parameters.AddWithValue("@Trans_Id", ValueOrEmpty(x.Trans_Id));
@@ -351,7 +352,7 @@ namespace DAL
                     cmd.Parameters.Clear();
                 }
 
-                // As in UpdateCreditDiscount, only the last insert's row count decides the result.
+                // As in UpdateCreditDiscount, only the last statement's row count decides the result.
                 // An empty list returns false.
                 if (result > 0)
                 {
