@@ -29,11 +29,11 @@ namespace eDAL.ShipmentResponse
         }
 
         /// <summary>
-        /// Parsed as a 32-bit unsigned number, so an airway bill number longer than ten digits or
-        /// above 4294967295 makes deserialization fail.
+        /// Kept as the text the courier sends, so an airway bill number of any length or value
+        /// reads as it is.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(Namespace = "")]
-        public uint AirwayBillNumber {
+        public string AirwayBillNumber {
             get; set;
         }
 
