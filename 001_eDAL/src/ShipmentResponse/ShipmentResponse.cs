@@ -346,10 +346,9 @@ namespace eDAL.ShipmentResponse
         }
 
         /// <summary>
-        /// A ushort takes only digits from 0 to 65535; postal codes with letters or leading zeros
-        /// will not round-trip.
+        /// Kept as text, so postal codes with letters or leading zeros round-trip as sent.
         /// </summary>
-        public ushort PostalCode {
+        public string PostalCode {
             get; set;
         }
 
