@@ -29,11 +29,11 @@ namespace eDAL.ShipmentResponse
         }
 
         /// <summary>
-        /// Parsed as a 32-bit unsigned number, so an airway bill number longer than ten digits or
-        /// above 4294967295 makes deserialization fail.
+        /// Kept as the text the courier sends, so an airway bill number of any length or value
+        /// reads as it is.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(Namespace = "")]
-        public uint AirwayBillNumber {
+        public string AirwayBillNumber {
             get; set;
         }
 
@@ -346,10 +346,9 @@ namespace eDAL.ShipmentResponse
         }
 
         /// <summary>
-        /// A ushort takes only digits from 0 to 65535; postal codes with letters or leading zeros
-        /// will not round-trip.
+        /// Kept as text, so postal codes with letters or leading zeros round-trip as sent.
         /// </summary>
-        public ushort PostalCode {
+        public string PostalCode {
             get; set;
         }
 
