@@ -462,7 +462,7 @@ namespace DravoLio
 
         private void txt_Disc_Amount_TextChanged(object sender, EventArgs e)
         {
-            txt_TotalDiscount.Text = (Convert.ToDouble(txt_TotalDiscount.Text) + Convert.ToDouble(txt_Disc_Amount.Text)).ToString("N2");
+            txt_TotalDiscount.Text = listDiscountBooking.Sum(x => x.Discount_Amount).ToString("N2");
         }
 
         private void rdoInsure_Validating(object sender, CancelEventArgs e)

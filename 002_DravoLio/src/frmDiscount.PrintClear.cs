@@ -247,7 +247,7 @@ namespace DravoLio
 
         private void txt_DiscAmount_TextChanged(object sender, EventArgs e)
         {
-            txt_TotalDiscount.Text = (Convert.ToDouble(txt_TotalDiscount.Text) + Convert.ToDouble(txt_Disc_Amount.Text)).ToString("N2");
+            txt_TotalDiscount.Text = listDiscountBooking.Sum(x => x.Discount_Amount).ToString("N2");
         }
 
         private void txt_Disc_Code_TextChanged(object sender, EventArgs e)

@@ -111,11 +111,11 @@ namespace DravoLio.Tests
                     cns.Add("KH" + F<TextBox>(f, "txt_Disc_cnno").Text.Replace("-", ""));
                     Call(f, "btn_Disc_Add_Click", null, EventArgs.Empty);
                 }
-                shown.Add(F<TextBox>(f, "txt_Disc_Counter").Text + " " + F<TextBox>(f, "txt_Total").Text);
+                shown.Add(F<TextBox>(f, "txt_Disc_Counter").Text + " " + F<TextBox>(f, "txt_Total").Text + " " + F<TextBox>(f, "txt_TotalDiscount").Text);
                 Call(f, "cmd_Disc_Save_Click", null, EventArgs.Empty);
             });
-            // 10 kg OVERLAND to LAHORE: 300 + 9 kg x 120; WEIGHT SAVER's other-zone 30 off; GST 13% inclusive: 1350 - 1195
-            Assert.Equal(new[] { "1,380.00 WT50 AMOUNT 30 1,350.00", "1,380.00 WT50 AMOUNT 30 1,350.00", "2 2,700.00" }, shown);
+            // 10 kg OVERLAND to LAHORE: 300 + 9 kg x 120; WEIGHT SAVER's other-zone 30 off (60 for the two); GST 13% inclusive: 1350 - 1195
+            Assert.Equal(new[] { "1,380.00 WT50 AMOUNT 30 1,350.00", "1,380.00 WT50 AMOUNT 30 1,350.00", "2 2,700.00 60.00" }, shown);
             Assert.Equal("Data Inserted Successfully", msgs.First());   // nothing shown before it: no error between the Adds
             var saved = Q("select b.cn_number, b.amount, b.gst, d.Discount_Code, d.Discount_Type, d.Discount_Amount from booking_info b join Discount_Booking_Detail d on d.CN_Number = b.cn_number where b.status = 'RC' and b.cn_number in ('" + string.Join("','", cns) + "') order by 1");
             Assert.Equal(cns.Select(cn => cn + " 1350.00 155 WT50 AMOUNT 30"), saved.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
