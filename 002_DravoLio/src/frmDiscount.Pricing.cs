@@ -181,10 +181,9 @@ namespace DravoLio
 					return;
 				}
 				var objCityHelper = new CityHelper();
-				var ShipString = cmb_Disc_ship_type.SelectedValue.ToString();
-				// Each out-of-service entry is matched as a substring of the selected shipment
-				// type value, not of the city.
-				var OutOfServiceCityName = OutOfServiceCity.Where(m => ShipString.IndexOf(m) > -1).FirstOrDefault();
+				var CityString = cmb_Disc_City.Text;
+				// The selected city's name is refused when it is one of the out-of-service names.
+				var OutOfServiceCityName = OutOfServiceCity.Where(m => CityString == m).FirstOrDefault();
 				if (OutOfServiceCityName != null)
 				{
 					MessageBox.Show("This is OutOfService Area Please Select Valid City");
