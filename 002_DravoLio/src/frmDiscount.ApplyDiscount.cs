@@ -350,19 +350,12 @@ namespace DravoLio
                                     b.Discount_Amount = fix_disc + b.Discount_Amount;// added for bulk pcs registration
                                 }
                             }
-                            // The results go to the first booking with positive weight, not
-                            // necessarily b. If no booking has a positive weight, FirstOrDefault
-                            // is null and this throws.
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Title = b.Discount_Title;
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Code = b.Discount_Code;
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Type = b.Discount_Type;
-                            // Only the stored discount is rounded. The amounts below use b's
-                            // unrounded Discount_Amount.
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Amount = System.Math.Round(b.Discount_Amount);
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Percent = b.Discount_Percent;
+                            // The results are stored on b itself. The discount is rounded first,
+                            // so the amounts below use the rounded figure.
+                            b.Discount_Amount = System.Math.Round(b.Discount_Amount);
                             // Amount is Rate less the discount plus extras, insurance, Mtd and
                             // fuel. It is the same gross figure used for the tax split.
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Amount = ((b.Rate - b.Discount_Amount) + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount);
+                            b.Amount = ((b.Rate - b.Discount_Amount) + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount);
 
                             // The gross is treated as tax-inclusive. For example, Gst_Per 15 gives
                             // a divisor of 1.15.
@@ -375,10 +368,9 @@ namespace DravoLio
                             double gst_amount_d = gst_rt_amt - nt_amt;
                             // Net_Amount is stored unrounded, so it can differ slightly from the
                             // nt_amt used for the tax.
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Net_Amount = (b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount) / gst;
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Gross_Amount = b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount;
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Gst_Amount = gst_amount_d;
-                            listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Mtd_Amount = b.Mtd_Amount;
+                            b.Net_Amount = (b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount) / gst;
+                            b.Gross_Amount = b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount;
+                            b.Gst_Amount = gst_amount_d;
                         }
                         else
                         {
@@ -495,14 +487,9 @@ namespace DravoLio
                                     }
                                 }
 
-                                // These results are written to the first weighted booking, as in
-                                // the same-city tier.
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Title = b.Discount_Title;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Code = b.Discount_Code;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Type = b.Discount_Type;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Amount = System.Math.Round(b.Discount_Amount);
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Percent = b.Discount_Percent;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Amount = ((b.Rate - b.Discount_Amount) + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount);
+                                // These results are stored on b, as in the same-city tier.
+                                b.Discount_Amount = System.Math.Round(b.Discount_Amount);
+                                b.Amount = ((b.Rate - b.Discount_Amount) + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount);
 
                                 // The gross includes tax. The net is gross divided by (1 +
                                 // Gst_Per/100), and the tax is the rounded gross less the rounded
@@ -511,10 +498,9 @@ namespace DravoLio
                                 double nt_amt = System.Math.Round((b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount) / gst);
                                 double gst_rt_amt = System.Math.Round(b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount);
                                 double gst_amount_d = gst_rt_amt - nt_amt;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Net_Amount = (b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount) / gst;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Gross_Amount = b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Gst_Amount = gst_amount_d;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Mtd_Amount = b.Mtd_Amount;
+                                b.Net_Amount = (b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount) / gst;
+                                b.Gross_Amount = b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount;
+                                b.Gst_Amount = gst_amount_d;
                             }
                             else
                             {
@@ -635,24 +621,18 @@ namespace DravoLio
                                 }
 
 
-                                // These results are written to the first weighted booking, as in
-                                // the other tiers.
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Title = b.Discount_Title;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Code = b.Discount_Code;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Type = b.Discount_Type;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Amount = System.Math.Round(b.Discount_Amount);
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Discount_Percent = b.Discount_Percent;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Amount = ((b.Rate - b.Discount_Amount) + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount);
+                                // These results are stored on b, as in the other tiers.
+                                b.Discount_Amount = System.Math.Round(b.Discount_Amount);
+                                b.Amount = ((b.Rate - b.Discount_Amount) + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount);
                                 // This is the same tax-inclusive split as above. For example, a
                                 // gross of 1150 at 15% gives a net of 1000 and tax of 150.
                                 double gst = ((b.Gst_Per / 100) + 1);
                                 double nt_amt = System.Math.Round((b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount) / gst);
                                 double gst_rt_amt = System.Math.Round(b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount);
                                 double gst_amount_d = gst_rt_amt - nt_amt;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Net_Amount = (b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount) / gst;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Gross_Amount = b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Gst_Amount = gst_amount_d;
-                                listDiscountBooking.Where(p => p.Weight > 0).FirstOrDefault().Mtd_Amount = b.Mtd_Amount;
+                                b.Net_Amount = (b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount) / gst;
+                                b.Gross_Amount = b.Rate - b.Discount_Amount + b.Extras + b.Insurance_Amount + b.Mtd_Amount + b.Fuel_Amount;
+                                b.Gst_Amount = gst_amount_d;
                             }
                         }
 
