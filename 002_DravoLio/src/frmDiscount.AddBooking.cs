@@ -82,245 +82,251 @@ namespace DravoLio
         }
 
         /// <summary>
-        /// Add is async void, so the click handler does not wait for it: the totals, Clear_Control
-        /// and the counter check after the call run once Add reaches its first await that does not
-        /// complete immediately, not after the booking is sent.
+        /// As async void, its exceptions cannot be observed by a caller, which cannot await it
+        /// either. The whole body is therefore wrapped in a catch that reports errors to the user.
         /// </summary>
         public async void Add()
         {
-            String cnNo = txt_Disc_cnno.Text;
-            int remain = 0;
-            if (!string.IsNullOrEmpty(cnNo))
-                if (cnNo.Contains("DI"))
-                    if (!await comFunction.checkOffline())
-                    {
-                        if (cnNo.Contains("MDI"))
-                        {
-                            // Only the prefixes MDI, NDI and GDI query the stock of remaining
-                            // numbers. Any other "DI" number keeps remain at 0, which still leads
-                            // to the download prompt below.
-                            remain = new ApiHelper().getConsignmentRemain("MDI06");
-                        }
-                        else if (cnNo.Contains("NDI"))
-                        {
-                            remain = new ApiHelper().getConsignmentRemain("NDI06");
-                        }
-                        else if (cnNo.Contains("GDI"))
-                        {
-                            remain = new ApiHelper().getConsignmentRemain("GDI06"); 
-                        }
-                        // When the service reports two or fewer numbers left, the clerk may
-                        // download a new batch. The first comma-separated value of that batch
-                        // becomes this booking's number.
-                        if (remain >= 0 && remain <= 2)
-                        {
-                            var que = string.Format("Just {0} CN left you want to download new CN or continue with existing", remain);
-                            DialogResult dialogResult = MessageBox.Show(que, "alert", MessageBoxButtons.OKCancel);
-                            if (dialogResult == DialogResult.OK)
-                            {
-                                string data = await comFunction.DownlaodConsigNo(cnNo);
-                                cnNo = data.Split(',')[0];
-                            }
-                        }
-                    }
-                    else
-                        cnNo = this.fillCnno(this.lblLastCN.Text);
-
-            string referenceNo = cnNo;
-            // Flyer, All in One and Document Care shipments carry the serial typed in the flyer
-            // box as their reference instead of the consignment number.
-            if (txt_FlyerNo.Visible == true)
-            {
-                referenceNo = txt_FlyerNo.Text;
-            }
-            //Generating barcode
-            barcode_generator barCode = new barcode_generator();
-            barCode.generateBarcode_128a(cnNo);
-
-            // The form's kilogram fields are turned into grams. For example, 1.25 kg gives 1250.
-            var regWeight = Convert.ToDouble(txt_Disc_TotalWeight.Text) * 1000;
-            var chWeight = Convert.ToDouble(txt_Disc_ChargeWeight.Text) * 1000;
-            int st_type = Convert.ToInt32(cmb_Disc_ship_type.SelectedValue);
-            var chkMtdId = 0;
-            var chkMtdNo = "";
-            var chkMtdAmount = "";
-            if (chkMtd.Checked)
-            {
-                chkMtdId = Mtd_Id;
-                chkMtdNo = Mtd_Date;
-                chkMtdAmount = txt_Mtd_Amount.Text;
-            }
-            var textDesignation = "";
-            if (!string.IsNullOrEmpty(txt_Disc_NtsCode.Text))
-            {
-                textDesignation = txt_Disc_NtsCode.Text;
-            }
-            else
-            {
-                textDesignation = cmbNts.Text;
-            }
-            int insuranceType = 0;
-            double insuranceAmount = 0;
-            //Insurance Checkup
-            if (Rdo_Insured.Checked)
-            {
-                // The insurance codes are: 5 insured with an amount, 4 NI, 3 PI, 2 CI. Code 1
-                // cannot be reached from the button handler, because it requires one of the radio
-                // buttons to be selected.
-                insuranceType = 5;
-                insuranceAmount = Convert.ToDouble(txt_ins_amnt.Text);
-            }
-            else
-            {
-                if (rdoNI.Checked)
-                    insuranceType = 4;
-                else if (rdoPI.Checked)
-                    insuranceType = 3;
-                else if (rdoCI.Checked)
-                    insuranceType = 2;
-                else
-                    insuranceType = 1;
-            }
-
-            // City ids are padded to at least two digits after "PF". Id 7 gives "PF07" and id 12
-            // gives "PF12".
-            string origincode = "PF0" + comFunction.user_city_id.ToString();
-            string destinationcode = "PF0" + cmb_Disc_City.SelectedValue;
-
-            if (comFunction.user_city_id >= 10)
-                origincode = "PF" + comFunction.user_city_id.ToString();
-            if (Convert.ToInt32(cmb_Disc_City.SelectedValue) >= 10)
-                destinationcode = "PF" + cmb_Disc_City.SelectedValue;
-
-            Booking book = new Booking()
-            {
-                Consigneeaddress = txt_Disc_AddTo.Text,
-                Consigneecountryid = 189,
-                Consigneename = txt_Disc_ToName.Text.Trim(),
-                Consigneenic = "",
-                ActualWeight = Convert.ToDouble(txt_Disc_TotalWeight.Text) * 1000,
-                Cnno = cnNo,
-                Codamount = 0.0,
-                Origincode = origincode,
-                Destinationcode = destinationcode,
-                Consigneegstnumber = "0",
-                Shippercnic = "",
-                Shippereori = "",
-                Morigin = comFunction.user_city_id,
-                Mdestination = Convert.ToInt32(cmb_Disc_City.SelectedValue),
-                Shipperaddress = txt_Disc_FromAdd.Text,
-                Shippercompany = "",
-                Shippername = txt_Disc_FromName.Text.Trim(),
-                Shippercountryid = 189,
-                Shipperemail = "",
-                Shippergstnumber = "0",
-                Specialinstruction = "",
-                Deliveryinstruction = txt_Disc_DelieveryInst.Text.Trim(),
-                Tcs = 0.0,
-                Totalreceivable = Convert.ToDouble(txt_Total.Text),
-                MtdNo = chkMtdNo,
-                Mtdid = chkMtdId,
-                ReferenceNo = referenceNo,
-                ServiceType = "D",
-                ShipmentType = st_type,
-                InsuranceType = insuranceType,
-                InsuranceAmount = insuranceAmount,
-                DeclareValue = Convert.ToDouble(txt_Disc_DValue.Text),
-                BookingDate = comFunction.user_date,
-                Customertype = (cmbNts.Text != null ? txt_Disc_Code.Text.ToUpper() : ""),
-                designationid = 324,
-                BookingFor = "A"
-            };
-            BookingPrice bookRate = new BookingPrice()
-            {
-                ActualWeight = Convert.ToDouble(txt_Disc_ChargeWeight.Text) * 1000,
-                BaseAmount = Convert.ToDouble(txt_Total.Text),
-                Cnno = cnNo,
-                DiscountedAmount = Convert.ToDouble(txt_Total.Text),
-                DiscountedId = Convert.ToInt32(0),
-                PaidAmount = Convert.ToDouble(txt_Total.Text),
-                PayableAmount = Convert.ToDouble(txt_Total.Text),
-                UserBranch = comFunction.user_branch_id
-            };
-            // The list holds only the current booking, so the label printout below covers just
-            // this consignment.
-            if (listDiscountBooking.Count > 0)
-            {
-                listDiscountBooking.Clear();
-            }
-
-            listDiscountBooking.Add(
-                  new Booking()
-                  {
-                      Consigneeaddress = book.Consigneeaddress,
-                      Consigneccountrycode = "236",
-                      Consigneename = book.Consigneename.ToString(),
-                      ActualWeight = book.ActualWeight,
-                      Cnno = book.Cnno,
-                      Codamount = 0.0,
-                      Consigneenic = "",
-                      Origincode = book.Origincode,
-                      Destinationcode = book.Destinationcode,
-                      Consigneegstnumber = "0",
-                      Shippercnic = "",
-                      Shippereori = "",
-                      Morigin = book.Morigin,
-                      Mdestination = book.Mdestination,
-                      Shippercellno = "",
-                      Shipperaddress = book.Shipperaddress,
-                      Shippercity = "D.I KHAN",
-                      Shippercountrycode = "236",
-                      Shippercompany = "",
-                      Shippername = book.Shippername.ToString(),
-                      Shippercountryid = 189,
-                      Shipperemail = "",
-                      Shippergstnumber = "0",
-                      Specialinstruction = txt_Disc_Comments.Text.Trim(),
-                      Tcs = 0,
-                      Shippernic = "",
-                      Totalreceivable = Convert.ToDouble(Convert.ToDouble(txt_Total.Text) + (Convert.ToDouble(txt_Total.Text) * 0) / 100),
-
-                  }
-                  );
-
-            Reports cRpt = new Reports();
-            cRpt.BarCodePrint("GOLOOTLO", listDiscountBooking);
-
-            // The counter and the control reset happen before the service call, so a failed sync
-            // still counts the booking and keeps its printed label.
-            this.txt_Disc_Counter.Text = Convert.ToString((Convert.ToInt32(txt_Disc_Counter.Text) + 1));
-            this.clearBookingControls();
-
             try
             {
-                if (!await comFunction.checkOffline())
+                String cnNo = txt_Disc_cnno.Text;
+                int remain = 0;
+                if (!string.IsNullOrEmpty(cnNo))
+                    if (cnNo.Contains("DI"))
+                        if (!await comFunction.checkOffline())
+                        {
+                            if (cnNo.Contains("MDI"))
+                            {
+                                // Only the prefixes MDI, NDI and GDI query the stock of remaining
+                                // numbers. Any other "DI" number keeps remain at 0, which still leads
+                                // to the download prompt below.
+                                remain = new ApiHelper().getConsignmentRemain("MDI06");
+                            }
+                            else if (cnNo.Contains("NDI"))
+                            {
+                                remain = new ApiHelper().getConsignmentRemain("NDI06");
+                            }
+                            else if (cnNo.Contains("GDI"))
+                            {
+                                remain = new ApiHelper().getConsignmentRemain("GDI06"); 
+                            }
+                            // When the service reports two or fewer numbers left, the clerk may
+                            // download a new batch. The first comma-separated value of that batch
+                            // becomes this booking's number.
+                            if (remain >= 0 && remain <= 2)
+                            {
+                                var que = string.Format("Just {0} CN left you want to download new CN or continue with existing", remain);
+                                DialogResult dialogResult = MessageBox.Show(que, "alert", MessageBoxButtons.OKCancel);
+                                if (dialogResult == DialogResult.OK)
+                                {
+                                    string data = await comFunction.DownlaodConsigNo(cnNo);
+                                    cnNo = data.Split(',')[0];
+                                }
+                            }
+                        }
+                        else
+                            cnNo = this.fillCnno(this.lblLastCN.Text);
+
+                string referenceNo = cnNo;
+                // Flyer, All in One and Document Care shipments carry the serial typed in the flyer
+                // box as their reference instead of the consignment number.
+                if (txt_FlyerNo.Visible == true)
                 {
-                    // Station 825 overrides the user's branch id for the rest of the session, not
-                    // only for this call.
-                    if (comFunction.StationID == 825)
-                        comFunction.user_branch_id = 825;
-                    bool isSync = await comFunction.sendcncallapi(book, bookRate.BaseAmount);
-                    if (isSync == false)
-                    {
-                        // On a failed sync the method returns early, so the item, weight and piece
-                        // fields below are not reset.
-                        MessageBox.Show("Please contact your IT team error in API");
-                        return;
-                    }
+                    referenceNo = txt_FlyerNo.Text;
                 }
+                //Generating barcode
+                barcode_generator barCode = new barcode_generator();
+                barCode.generateBarcode_128a(cnNo);
+
+                // The form's kilogram fields are turned into grams. For example, 1.25 kg gives 1250.
+                var regWeight = Convert.ToDouble(txt_Disc_TotalWeight.Text) * 1000;
+                var chWeight = Convert.ToDouble(txt_Disc_ChargeWeight.Text) * 1000;
+                int st_type = Convert.ToInt32(cmb_Disc_ship_type.SelectedValue);
+                var chkMtdId = 0;
+                var chkMtdNo = "";
+                var chkMtdAmount = "";
+                if (chkMtd.Checked)
+                {
+                    chkMtdId = Mtd_Id;
+                    chkMtdNo = Mtd_Date;
+                    chkMtdAmount = txt_Mtd_Amount.Text;
+                }
+                var textDesignation = "";
+                if (!string.IsNullOrEmpty(txt_Disc_NtsCode.Text))
+                {
+                    textDesignation = txt_Disc_NtsCode.Text;
+                }
+                else
+                {
+                    textDesignation = cmbNts.Text;
+                }
+                int insuranceType = 0;
+                double insuranceAmount = 0;
+                //Insurance Checkup
+                if (Rdo_Insured.Checked)
+                {
+                    // The insurance codes are: 5 insured with an amount, 4 NI, 3 PI, 2 CI. Code 1
+                    // cannot be reached from the button handler, because it requires one of the radio
+                    // buttons to be selected.
+                    insuranceType = 5;
+                    insuranceAmount = Convert.ToDouble(txt_ins_amnt.Text);
+                }
+                else
+                {
+                    if (rdoNI.Checked)
+                        insuranceType = 4;
+                    else if (rdoPI.Checked)
+                        insuranceType = 3;
+                    else if (rdoCI.Checked)
+                        insuranceType = 2;
+                    else
+                        insuranceType = 1;
+                }
+
+                // City ids are padded to at least two digits after "PF". Id 7 gives "PF07" and id 12
+                // gives "PF12".
+                string origincode = "PF0" + comFunction.user_city_id.ToString();
+                string destinationcode = "PF0" + cmb_Disc_City.SelectedValue;
+
+                if (comFunction.user_city_id >= 10)
+                    origincode = "PF" + comFunction.user_city_id.ToString();
+                if (Convert.ToInt32(cmb_Disc_City.SelectedValue) >= 10)
+                    destinationcode = "PF" + cmb_Disc_City.SelectedValue;
+
+                Booking book = new Booking()
+                {
+                    Consigneeaddress = txt_Disc_AddTo.Text,
+                    Consigneecountryid = 189,
+                    Consigneename = txt_Disc_ToName.Text.Trim(),
+                    Consigneenic = "",
+                    ActualWeight = Convert.ToDouble(txt_Disc_TotalWeight.Text) * 1000,
+                    Cnno = cnNo,
+                    Codamount = 0.0,
+                    Origincode = origincode,
+                    Destinationcode = destinationcode,
+                    Consigneegstnumber = "0",
+                    Shippercnic = "",
+                    Shippereori = "",
+                    Morigin = comFunction.user_city_id,
+                    Mdestination = Convert.ToInt32(cmb_Disc_City.SelectedValue),
+                    Shipperaddress = txt_Disc_FromAdd.Text,
+                    Shippercompany = "",
+                    Shippername = txt_Disc_FromName.Text.Trim(),
+                    Shippercountryid = 189,
+                    Shipperemail = "",
+                    Shippergstnumber = "0",
+                    Specialinstruction = "",
+                    Deliveryinstruction = txt_Disc_DelieveryInst.Text.Trim(),
+                    Tcs = 0.0,
+                    Totalreceivable = Convert.ToDouble(txt_Total.Text),
+                    MtdNo = chkMtdNo,
+                    Mtdid = chkMtdId,
+                    ReferenceNo = referenceNo,
+                    ServiceType = "D",
+                    ShipmentType = st_type,
+                    InsuranceType = insuranceType,
+                    InsuranceAmount = insuranceAmount,
+                    DeclareValue = Convert.ToDouble(txt_Disc_DValue.Text),
+                    BookingDate = comFunction.user_date,
+                    Customertype = (cmbNts.Text != null ? txt_Disc_Code.Text.ToUpper() : ""),
+                    designationid = 324,
+                    BookingFor = "A"
+                };
+                BookingPrice bookRate = new BookingPrice()
+                {
+                    ActualWeight = Convert.ToDouble(txt_Disc_ChargeWeight.Text) * 1000,
+                    BaseAmount = Convert.ToDouble(txt_Total.Text),
+                    Cnno = cnNo,
+                    DiscountedAmount = Convert.ToDouble(txt_Total.Text),
+                    DiscountedId = Convert.ToInt32(0),
+                    PaidAmount = Convert.ToDouble(txt_Total.Text),
+                    PayableAmount = Convert.ToDouble(txt_Total.Text),
+                    UserBranch = comFunction.user_branch_id
+                };
+                // The list holds only the current booking, so the label printout below covers just
+                // this consignment.
+                if (listDiscountBooking.Count > 0)
+                {
+                    listDiscountBooking.Clear();
+                }
+
+                listDiscountBooking.Add(
+                      new Booking()
+                      {
+                          Consigneeaddress = book.Consigneeaddress,
+                          Consigneccountrycode = "236",
+                          Consigneename = book.Consigneename.ToString(),
+                          ActualWeight = book.ActualWeight,
+                          Cnno = book.Cnno,
+                          Codamount = 0.0,
+                          Consigneenic = "",
+                          Origincode = book.Origincode,
+                          Destinationcode = book.Destinationcode,
+                          Consigneegstnumber = "0",
+                          Shippercnic = "",
+                          Shippereori = "",
+                          Morigin = book.Morigin,
+                          Mdestination = book.Mdestination,
+                          Shippercellno = "",
+                          Shipperaddress = book.Shipperaddress,
+                          Shippercity = "D.I KHAN",
+                          Shippercountrycode = "236",
+                          Shippercompany = "",
+                          Shippername = book.Shippername.ToString(),
+                          Shippercountryid = 189,
+                          Shipperemail = "",
+                          Shippergstnumber = "0",
+                          Specialinstruction = txt_Disc_Comments.Text.Trim(),
+                          Tcs = 0,
+                          Shippernic = "",
+                          Totalreceivable = Convert.ToDouble(Convert.ToDouble(txt_Total.Text) + (Convert.ToDouble(txt_Total.Text) * 0) / 100),
+
+                      }
+                      );
+
+                Reports cRpt = new Reports();
+                cRpt.BarCodePrint("GOLOOTLO", listDiscountBooking);
+
+                // The counter and the control reset happen before the service call, so a failed sync
+                // still counts the booking and keeps its printed label.
+                this.txt_Disc_Counter.Text = Convert.ToString((Convert.ToInt32(txt_Disc_Counter.Text) + 1));
+                this.clearBookingControls();
+
+                try
+                {
+                    if (!await comFunction.checkOffline())
+                    {
+                        // Station 825 overrides the user's branch id for the rest of the session, not
+                        // only for this call.
+                        if (comFunction.StationID == 825)
+                            comFunction.user_branch_id = 825;
+                        bool isSync = await comFunction.sendcncallapi(book, bookRate.BaseAmount);
+                        if (isSync == false)
+                        {
+                            // On a failed sync the method returns early, so the item, weight and piece
+                            // fields below are not reset.
+                            MessageBox.Show("Please contact your IT team error in API");
+                            return;
+                        }
+                    }
+
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Please contact your IT team error in API" + ex.Message);
+                    return;
+                }
+
+                this.txt_Disc_Item.Text = "PARCEL";
+                this.txt_Disc_TotalWeight.Text = "0";
+                this.txt_Disc_Pcs.Text = "0";
+                this.txt_Disc_VWeight.Text = "0";
 
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Please contact your IT team error in API" + ex.Message);
-                return;
+                MessageBox.Show(ex.Message);
             }
-
-            this.txt_Disc_Item.Text = "PARCEL";
-            this.txt_Disc_TotalWeight.Text = "0";
-            this.txt_Disc_Pcs.Text = "0";
-            this.txt_Disc_VWeight.Text = "0";
-
         }
         /// <summary>
         /// Both branches open the same dialog. It edits _volumetricWeights in place, and the pieces
