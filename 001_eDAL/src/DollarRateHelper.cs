@@ -49,7 +49,7 @@ namespace eDAL
         public DollarRates getDollarRate(DateTime bDate)
 
         {
-            MySql.Data.MySqlClient.MySqlConnection conn = new MySql.Data.MySqlClient.MySqlConnection("Database=elrolia_billing;Data Source=billing-db.example;User Id=root;Password=<db-password>");
+            MySql.Data.MySqlClient.MySqlConnection conn = new MySql.Data.MySqlClient.MySqlConnection(GlobalVariables.BillingServerconnString);
             MySql.Data.MySqlClient.MySqlCommand comm = conn.CreateCommand();
 
             conn.Open();

@@ -9,12 +9,14 @@ namespace eDAL
 {
     /// <summary>
     /// Connection strings from the program's settings (connectionStrings "connString" for the local
-    /// database, "TeldefenServerconnString" for the central MySQL server) and small shared helpers.
+    /// database, "TeldefenServerconnString" for the central MySQL server, "BillingServerconnString" for
+    /// the central billing database) and small shared helpers.
     /// </summary>
     public static class GlobalVariables
     {
         public static string connString = ConfigurationManager.ConnectionStrings["connString"]?.ConnectionString;
         public static string TeldefenServerconnString = ConfigurationManager.ConnectionStrings["TeldefenServerconnString"]?.ConnectionString;
+        public static string BillingServerconnString = ConfigurationManager.ConnectionStrings["BillingServerconnString"]?.ConnectionString;
         public static string SucussMsg = "Record saved successfully.";
 
         public static DataTable ListToDataTable<T>(List<T> items)
