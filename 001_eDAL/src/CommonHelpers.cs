@@ -1290,7 +1290,7 @@ where [S.no]= @sno ";
         /// <param name="cn_number">The cn_number.</param>
         public static void ExportOnlineReport(string sno, string cn_number)
         {
-            using (MySqlConnection connection = MySqlHelper.GetConnection("server=db.courier.example;userid=root;password=YOUR_DB_PASSWORD;database=elrolia_int"))
+            using (MySqlConnection connection = MySqlHelper.GetConnection(GlobalVariables.IntlServerconnString))
             {
                 string get = "select output_file from DRAVARIO_Response where sno=@sno and cn_number= @cn_number";
 
@@ -1389,7 +1389,7 @@ where [S.no]= @sno ";
         /// <returns></returns>
         public static DataSet FetchPerformaOnlineReport(string sno, string cn_number)
         {
-            using (MySqlConnection connection = MySqlHelper.GetConnection("server=db.courier.example;userid=root;password=YOUR_DB_PASSWORD;database=elrolia_int"))
+            using (MySqlConnection connection = MySqlHelper.GetConnection(GlobalVariables.IntlServerconnString))
             {
                 const string __str_performa =
                     @"SELECT ish.awb_no hawbno,
@@ -1523,7 +1523,7 @@ where [S.no]= @sno ";
         /// <returns></returns>
         public static DataSet ExportCustomerSlipOnline(string sno, string cn_number)
         {
-            using (MySqlConnection connection = MySqlHelper.GetConnection("server=db.courier.example;userid=root;password=YOUR_DB_PASSWORD;database=elrolia_int"))
+            using (MySqlConnection connection = MySqlHelper.GetConnection(GlobalVariables.IntlServerconnString))
             {
                 const string __str_shipment_query =
                     @"SELECT 
@@ -2015,7 +2015,7 @@ WHERE ish.IsVoid=0 AND ish.cn_number=@cn_number", new SqlParameter("@cn_number",
         /// <returns></returns>
         public static MySqlConnection GetConnectionDbServer()
         {
-            MySqlConnection con = new MySqlConnection("Database=elrolia_ref;Data Source=dbserver.example;User Id=root;Password=YOUR_DB_PASSWORD");
+            MySqlConnection con = new MySqlConnection(GlobalVariables.DbServerconnString);
             try
             {
                 con.Open();

@@ -9,14 +9,18 @@ namespace eDAL
 {
     /// <summary>
     /// Connection strings from the program's settings (connectionStrings "connString" for the local
-    /// database, "TeldefenServerconnString" for the central MySQL server, "BillingServerconnString" for
-    /// the central billing database) and small shared helpers.
+    /// database, "TeldefenServerconnString" for the central MySQL server, "BillingServerconnString",
+    /// "IntlServerconnString", "IntlOnlineServerconnString" and "DbServerconnString" for the central
+    /// billing, international, online international and reference databases) and small shared helpers.
     /// </summary>
     public static class GlobalVariables
     {
         public static string connString = ConfigurationManager.ConnectionStrings["connString"]?.ConnectionString;
         public static string TeldefenServerconnString = ConfigurationManager.ConnectionStrings["TeldefenServerconnString"]?.ConnectionString;
         public static string BillingServerconnString = ConfigurationManager.ConnectionStrings["BillingServerconnString"]?.ConnectionString;
+        public static string IntlServerconnString = ConfigurationManager.ConnectionStrings["IntlServerconnString"]?.ConnectionString;
+        public static string IntlOnlineServerconnString = ConfigurationManager.ConnectionStrings["IntlOnlineServerconnString"]?.ConnectionString;
+        public static string DbServerconnString = ConfigurationManager.ConnectionStrings["DbServerconnString"]?.ConnectionString;
         public static string SucussMsg = "Record saved successfully.";
 
         public static DataTable ListToDataTable<T>(List<T> items)

@@ -55,7 +55,7 @@ namespace DravoLio
 
         public void GetData()
         {
-            using (var _connection = eDAL.MySqlHelper.GetConnection("server=db.example;userid=root;password=YOUR_PASSWORD;database=elrolia_int;"))
+            using (var _connection = eDAL.MySqlHelper.GetConnection(eDAL.GlobalVariables.IntlOnlineServerconnString))
             {
                 string sql = @"
 SELECT shipDet.sno ,
@@ -172,7 +172,7 @@ FROM intl_shipmentdetail AS shipDet WHERE shipDet.shipment_date>=adddate(curdate
             string cn_number = gridShipments.Rows[rowIndex].Cells[3].Value.ToString();
             DataTable dtAWB = new DataTable();
             DataTable dtVol = new DataTable();
-            using (var _connection = eDAL.MySqlHelper.GetConnection("server=db.example;userid=root;password=YOUR_PASSWORD;database=elrolia_int"))
+            using (var _connection = eDAL.MySqlHelper.GetConnection(eDAL.GlobalVariables.IntlOnlineServerconnString))
             {
                 dtAWB = eDAL.MySqlHelper.ExecuteDataset(_connection, CommandType.Text, "SELECT  * FROM intl_shipmentdetail WHERE sno=@sno", new MySqlParameter("@sno", sno)).Tables[0];
                 dtVol = eDAL.MySqlHelper.ExecuteDataset(_connection, CommandType.Text, "SELECT volWt.Sno ,volWt.Length ,volWt.Width ,volWt.Height ,volWt.VolWeight FROM VolWeight AS volWt WHERE volWt.CN=@cn", new MySqlParameter("@cn", cn_number)).Tables[0];
@@ -386,7 +386,7 @@ FROM intl_shipmentdetail AS shipDet WHERE shipDet.shipment_date>=adddate(curdate
         {
             try
             {
-                using (var _connection = eDAL.MySqlHelper.GetConnection("server=db.example;userid=root;password=YOUR_PASSWORD;database=elrolia_int"))
+                using (var _connection = eDAL.MySqlHelper.GetConnection(eDAL.GlobalVariables.IntlOnlineServerconnString))
                 {
                     string sql = "UPDATE dbo.intl_shipmentdetail SET IsVoid=1 WHERE [S.no]=@SNO AND cn_number=@cn_number";
                     eDAL.MySqlHelper.ExecuteNonQuery(_connection, CommandType.Text, sql, new MySqlParameter("@SNO", gridShipments.SelectedRows[0].Cells[0].Value.ToString()),
