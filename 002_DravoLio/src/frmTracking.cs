@@ -45,7 +45,7 @@ namespace DravoLio
                 return;
             }
 
-            string myParameters = "http://tracking.example:8082/api/trackops?cn=" + txt_cnno.Text;
+            string myParameters = "https://tracking.example:8082/api/trackops?cn=" + txt_cnno.Text;
 
             try
             {

@@ -103,6 +103,7 @@ namespace DravoLio.Tests
             });
             Assert.Contains(said, m => m.Contains("Please enter a valid Consignment No"));
             foreach (var s in new[] { "Arrived at destination", "Delivered", "KARACHI\tLAHORE", "Sara Khan", "OVERNIGHT" }) Assert.Contains(s, shown);
+            Assert.Contains("GET https://tracking.example/api/trackops?cn=11000000001", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../run/central.log")));   // its Basic credentials go over TLS
         }
 
         [Fact]
