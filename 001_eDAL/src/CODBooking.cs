@@ -343,7 +343,7 @@ namespace eDAL
             try
             {
                 DropOffCn d = new DropOffCn();
-                string URL = "http://cod-api.example/admin_api/DropOffCns";
+                string URL = "https://cod-api.example/admin_api/DropOffCns";
 
                 d.cn_number = cn;
                 d.courierCode = courierCode;

@@ -94,6 +94,7 @@ namespace DravoLio.Tests
             Assert.Contains(msgs, m => m.Contains("CN " + cn + " saved"));
             Assert.Equal("FORWARD|70001|N", V($"select screen_type, client_id, isLive from cod_booking_dropship where booked_packet_cn = '{cn}'"));
             Assert.Equal(1, Central($"select count(*) from central.ul_dropoff where body like '%\"{cn}\"%'"));
+            Assert.Contains("POST https://cod-api.example/admin_api/DropOffCns", System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../run/central.log")));   // its API key goes over TLS
         }
 
         [Fact]
