@@ -27,13 +27,13 @@ namespace eDAL
             {
                 // The probe GET follows redirects. The host of the final request URI is then
                 // reused, so the POST goes to whichever host the redirect chain ended on.
-                var response = client.GetAsync("http://quarivo.pk").Result;
+                var response = client.GetAsync("https://quarivo.pk").Result;
                 if (response.IsSuccessStatusCode)
                 {
                     string ip = response.RequestMessage.RequestUri.Host;
                     // Port 8082 and the VasDetail path are joined onto the resolved host. An empty
                     // list is still posted.
-                    var response2 = await client.PostAsJsonAsync("http://" + ip + ":8082/api/VasDetail/", lst);
+                    var response2 = await client.PostAsJsonAsync("https://" + ip + ":8082/api/VasDetail/", lst);
                     if (response2.IsSuccessStatusCode)
                     {
                         client.Dispose();
@@ -59,12 +59,12 @@ namespace eDAL
             HttpClient client = new HttpClient();
             try
             {
-                var response = client.GetAsync("http://quarivo.pk").Result;
+                var response = client.GetAsync("https://quarivo.pk").Result;
                 if (response.IsSuccessStatusCode)
                 {
                     // Same redirect-derived host as in the VAS upload.
                     string ip = response.RequestMessage.RequestUri.Host;
-                    var response2 = await client.PostAsJsonAsync("http://" + ip + ":8082/api/discount/", lst);
+                    var response2 = await client.PostAsJsonAsync("https://" + ip + ":8082/api/discount/", lst);
                     if (response2.IsSuccessStatusCode)
                     {
                         client.Dispose();

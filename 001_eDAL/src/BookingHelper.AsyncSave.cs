@@ -355,13 +355,13 @@ namespace eDAL
                     // empty name for this id.
                     if (cr == "")
                     {
-                        var webResp = client.GetAsync("http://courier-portal.example").Result;
+                        var webResp = client.GetAsync("https://courier-portal.example").Result;
                         if(webResp.IsSuccessStatusCode)
                         {
                             // The later API call uses the host the first request ended up at, so a
                             // redirect from the portal address changes where the POST is sent.
                             var ip = webResp.RequestMessage.RequestUri.Host;
-                            var response = await client.PostAsJsonAsync("http://" + ip + "/portal/api/Compaign/CheckCourier?courID=", courID);
+                            var response = await client.PostAsJsonAsync("https://" + ip + "/portal/api/Compaign/CheckCourier?courID=", courID);
 
                             if (response.IsSuccessStatusCode)
                             {
@@ -412,13 +412,13 @@ namespace eDAL
 
                 try
                 {
-                    var webResp = client.GetAsync("http://courier-portal.example").Result;
+                    var webResp = client.GetAsync("https://courier-portal.example").Result;
 
                     if (webResp.IsSuccessStatusCode)
                     {
                         var ip = webResp.RequestMessage.RequestUri.Host;
 
-                        var response = await client.PostAsJsonAsync("http://" + ip + "/portal/api/Compaign/UpdateCourier?stationID=", station_ID);
+                        var response = await client.PostAsJsonAsync("https://" + ip + "/portal/api/Compaign/UpdateCourier?stationID=", station_ID);
 
                         if (response.IsSuccessStatusCode)
                         {

@@ -43,7 +43,7 @@ namespace eDAL
                     return discount_percent;
                 }
 
-                HttpResponseMessage response = client.GetAsync("http://courierweb.example").Result;
+                HttpResponseMessage response = client.GetAsync("https://courierweb.example").Result;
                 if (response.IsSuccessStatusCode)
                 {
                     // The host is read from the request that produced the response, not from the
@@ -51,7 +51,7 @@ namespace eDAL
                     // finally answered.
                     var host = response.RequestMessage.RequestUri.Host;
                     // The code goes in the JSON body; the "code=" query value is left empty.
-                    response = await client.PostAsJsonAsync("http://"+ host + "/galdenix/api/Compaign/CheckCompaign?code=", sno).ConfigureAwait(continueOnCapturedContext: false);
+                    response = await client.PostAsJsonAsync("https://"+ host + "/galdenix/api/Compaign/CheckCompaign?code=", sno).ConfigureAwait(continueOnCapturedContext: false);
                     if (response.IsSuccessStatusCode)
                     {
                         string responses = await response.Content.ReadAsStringAsync().ConfigureAwait(continueOnCapturedContext: false);
@@ -102,13 +102,13 @@ namespace eDAL
             try
             {
                 double discount_percent = 0;
-                HttpResponseMessage response = client.GetAsync("http://courierweb.example").Result;
+                HttpResponseMessage response = client.GetAsync("https://courierweb.example").Result;
                 if (response.IsSuccessStatusCode)
                 {
                     // As in CheckCampaign, the request is posted to the host that answered the
                     // probe.
                     var host = response.RequestMessage.RequestUri.Host;
-                    response = await client.PostAsJsonAsync("http://" + host + "/galdenix/api/Compaign/UpdateCompaign", model).ConfigureAwait(continueOnCapturedContext: false);
+                    response = await client.PostAsJsonAsync("https://" + host + "/galdenix/api/Compaign/UpdateCompaign", model).ConfigureAwait(continueOnCapturedContext: false);
                     if (response.IsSuccessStatusCode)
                     {
                         client.Dispose();

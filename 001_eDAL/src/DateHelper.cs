@@ -84,10 +84,10 @@ namespace eDAL
                     {
                         // The first request only discovers the host after any redirects, so the
                         // date endpoint is built from the final request URI.
-                        var result = await client.GetAsync("http://courierweb.example");
+                        var result = await client.GetAsync("https://courierweb.example");
                         HttpResponseMessage response = result;
                         var host = response.RequestMessage.RequestUri.Host;
-                        result = await client.GetAsync("http://"+host+"/Svc/api/ServiceLocations/GetDateTime");
+                        result = await client.GetAsync("https://"+host+"/Svc/api/ServiceLocations/GetDateTime");
                         response = result;
                         if (response.IsSuccessStatusCode)
                         {

@@ -92,11 +92,11 @@ namespace eDAL
             try
             {
 
-                var request = client.GetAsync("http://courier-portal.example").Result;
+                var request = client.GetAsync("https://courier-portal.example").Result;
                 if (request.IsSuccessStatusCode)
                 {
                     string apiURL = request.RequestMessage.RequestUri.Host;
-                    var response = await client.PostAsJsonAsync("http://" + apiURL + "/courier/api/Compaign/UpdateCourier?stationID=", station_ID);
+                    var response = await client.PostAsJsonAsync("https://" + apiURL + "/courier/api/Compaign/UpdateCourier?stationID=", station_ID);
                     if (response.IsSuccessStatusCode)
                     {
                         string result = await response.Content.ReadAsStringAsync();
