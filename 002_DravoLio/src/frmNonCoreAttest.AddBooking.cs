@@ -943,9 +943,8 @@ namespace DravoLio
             CityHelper ObjHelper = new CityHelper();
             string sst_type = Convert.ToString(cmb_ship_type.SelectedValue);
 
-            // This is a substring match, so a city id contained in a longer entry also counts as
-            // out of service.
-            string outOfSer = OutOfServiceCity.Where(g => g.Contains(cmb_City.SelectedValue.ToString())).FirstOrDefault();
+            // The selected city's name is refused when it is one of the out-of-service names.
+            string outOfSer = OutOfServiceCity.Where(g => g == cmb_City.Text).FirstOrDefault();
             if (outOfSer != null)
             {
                 Interaction.MsgBox("This is OutOfService Area Please Select Valid City", MsgBoxStyle.OkOnly, null);
