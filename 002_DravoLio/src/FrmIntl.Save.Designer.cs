@@ -84,7 +84,7 @@ namespace DravoLio
                         intlBooking.Shp_Country = ddlShipperCountryName.Text;
                         intlBooking.Shp_Country_Code = ddlShipperCountryCode.Text;
                         intlBooking.Shp_Emali = txtShipperEmail.Text;
-                        intlBooking.Shp_Mobile = txtShipperTele.Text;
+                        intlBooking.Shp_Mobile = txtShipperMobileNo.Text;
                         intlBooking.Shp_State = ddlShipperState.Text;
                         intlBooking.Shp_Telephone = txtShipperTele.Text;
                         intlBooking.Shp_Zip_Code = txtShipperZipCode.Text;

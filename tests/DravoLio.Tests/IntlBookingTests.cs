@@ -162,7 +162,7 @@ namespace DravoLio.Tests
             F<Button>(inv, "btnOk").PerformClick();
         }
 
-        static DataRow Shipment(string cn) => Q($"select AmountPkr, rcv_city, rcv_zip_code, IsVoid from intl_shipmentdetail where cn_number='{cn}'").Rows.Cast<DataRow>().Single();
+        static DataRow Shipment(string cn) => Q($"select AmountPkr, rcv_city, rcv_zip_code, IsVoid, shp_mobile from intl_shipmentdetail where cn_number='{cn}'").Rows.Cast<DataRow>().Single();
 
         [Fact]
         public void Parcel_to_New_York_with_a_two_item_invoice_is_priced_saved_printed_and_edited_from_the_list()
@@ -170,7 +170,12 @@ namespace DravoLio.Tests
             var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
             var started = DateTime.Now.AddSeconds(-1);
             string cn = null;
-            Run(Create, f => { cn = Fill(f, "US", "10001", 6, "1.5"); F<Button>(f, "btn_Customs").PerformClick(); Save(f); }, Invoice);
+            Run(Create, f =>
+            {
+                cn = Fill(f, "US", "10001", 6, "1.5");
+                F<TextBox>(f, "txtShipperMobileNo").Text = "03001234567";
+                F<Button>(f, "btn_Customs").PerformClick(); Save(f);
+            }, Invoice);
             var shp = Shipment(cn);
             Assert.Equal(("NEW YORK", "10001", 10000m), (shp["rcv_city"], shp["rcv_zip_code"], Convert.ToDecimal(shp["AmountPkr"])));   // 7000 to zone E + 2 x 1500 per further 500 g
             Assert.Equal(80m, Convert.ToDecimal(Q($"select sum(Item_SubTotal) from intl_invoice_items where CN='{cn}'").Rows[0][0]));
@@ -183,7 +188,8 @@ namespace DravoLio.Tests
             Run(list => { Row(list, cn, "printCustomerSlipToolStripMenuItem_Click"); Row(list, cn, "updateToolStripMenuItem_Click"); },
                 f => { F<RadioButton>(f, "rdoNI").Checked = true; F<TextBox>(f, "txt_Weight").Text = "2"; V(f, "txt_Weight_Validating"); Save(f); });
             Assert.Contains(Directory.GetFiles(Printed, "CustomerSlipIntlQr_*").Except(before), p => File.ReadAllText(p).Contains(cn));
-            Assert.Equal(11500m, Convert.ToDecimal(Shipment(cn)["AmountPkr"]));
+            shp = Shipment(cn);
+            Assert.Equal((11500m, "03001234567"), (Convert.ToDecimal(shp["AmountPkr"]), shp["shp_mobile"]));
         }
 
         [Fact]
