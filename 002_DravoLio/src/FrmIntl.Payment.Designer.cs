@@ -55,7 +55,7 @@ namespace DravoLio
                     txtReceiverAddress1.Text = dr["rcv_address1"].ToString().Replace("\\r\\n", "").Replace("\\n\\r", "");
                     txtReceiverAddress2.Text = dr["rcv_address2"].ToString().Replace("\\r\\n", "").Replace("\\n\\r", "");
                     txtReciverAddress3.Text = dr["rcv_address3"].ToString().Replace("\\r\\n", "").Replace("\\n\\r", "");
-                    txtShipperEmail.Text = dr["rcv_email"].ToString().Replace("\\r\\n", "").Replace("\\n\\r", "");
+                    txtReceiverEmail.Text = dr["rcv_email"].ToString().Replace("\\r\\n", "").Replace("\\n\\r", "");
                 }
             }
         }

@@ -162,7 +162,7 @@ namespace DravoLio.Tests
             F<Button>(inv, "btnOk").PerformClick();
         }
 
-        static DataRow Shipment(string cn) => Q($"select AmountPkr, rcv_city, rcv_zip_code, IsVoid, shp_mobile from intl_shipmentdetail where cn_number='{cn}'").Rows.Cast<DataRow>().Single();
+        static DataRow Shipment(string cn) => Q($"select AmountPkr, rcv_city, rcv_zip_code, IsVoid, shp_mobile, shp_email, rcv_email from intl_shipmentdetail where cn_number='{cn}'").Rows.Cast<DataRow>().Single();
 
         [Fact]
         public void Parcel_to_New_York_with_a_two_item_invoice_is_priced_saved_printed_and_edited_from_the_list()
@@ -173,7 +173,8 @@ namespace DravoLio.Tests
             Run(Create, f =>
             {
                 cn = Fill(f, "US", "10001", 6, "1.5");
-                F<TextBox>(f, "txtShipperMobileNo").Text = "03001234567";
+                F<TextBox>(f, "txtShipperMobileNo").Text = "03001234567"; F<TextBox>(f, "txtShipperEmail").Text = "ali@example.com";
+                F<TextBox>(f, "txtReceiverMobileNo").Text = "4420000001"; F<TextBox>(f, "txtReceiverEmail").Text = "john@example.com";
                 F<Button>(f, "btn_Customs").PerformClick(); Save(f);
             }, Invoice);
             var shp = Shipment(cn);
@@ -186,10 +187,14 @@ namespace DravoLio.Tests
             Assert.Contains("Leather belts", File.ReadAllText(performa.FullName));
 
             Run(list => { Row(list, cn, "printCustomerSlipToolStripMenuItem_Click"); Row(list, cn, "updateToolStripMenuItem_Click"); },
-                f => { F<RadioButton>(f, "rdoNI").Checked = true; F<TextBox>(f, "txt_Weight").Text = "2"; V(f, "txt_Weight_Validating"); Save(f); });
+                f =>
+                {
+                    Call(f, "txtReceiverMobileNo_Validated", F<TextBox>(f, "txtReceiverMobileNo"), EventArgs.Empty);   // the consignee's mobile, known from the first save
+                    F<RadioButton>(f, "rdoNI").Checked = true; F<TextBox>(f, "txt_Weight").Text = "2"; V(f, "txt_Weight_Validating"); Save(f);
+                });
             Assert.Contains(Directory.GetFiles(Printed, "CustomerSlipIntlQr_*").Except(before), p => File.ReadAllText(p).Contains(cn));
             shp = Shipment(cn);
-            Assert.Equal((11500m, "03001234567"), (Convert.ToDecimal(shp["AmountPkr"]), shp["shp_mobile"]));
+            Assert.Equal((11500m, "03001234567", "ali@example.com", "john@example.com"), (Convert.ToDecimal(shp["AmountPkr"]), shp["shp_mobile"], shp["shp_email"], shp["rcv_email"]));
         }
 
         [Fact]
