@@ -451,7 +451,7 @@ namespace DravoLio
                 var cityHelper = new CityHelper();
 
                 List<ColorZone> _listColorZone = listZones.Where(x => x.City_Id == Convert.ToInt32(cmb_City.SelectedValue.ToString())).ToList();
-                if (!listZones.Any(x => x.Color_Zone == comFunction.zone))
+                if (!_listColorZone.Any())
                 {
                     City _objCity = cityHelper.getParentId(Convert.ToInt32(cmb_City.SelectedValue.ToString()));
                     ColorZone _objColorZone = cityHelper.getColorZoneByParentId(_objCity.Parent_Id);
@@ -488,7 +488,7 @@ namespace DravoLio
                 var cityHelper = new CityHelper();
 
                 List<ColorZone> _listColorZone = listZones.Where(x => x.City_Id == Convert.ToInt32(cmb_City.SelectedValue.ToString())).ToList();
-                if (!listZones.Any(x => x.Color_Zone == comFunction.zone))
+                if (!_listColorZone.Any())
                 {
                     City _objCity = cityHelper.getParentId(Convert.ToInt32(cmb_City.SelectedValue.ToString()));
                     ColorZone _objColorZone = cityHelper.getColorZoneByParentId(_objCity.Parent_Id);
