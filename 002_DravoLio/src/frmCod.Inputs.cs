@@ -175,9 +175,9 @@ namespace DravoLio
                     // match, locks the box.
                     string manual = vass.Where(v => v.Id == vasid).Select(m => m.IsManual).FirstOrDefault();
                     VAS Va = vass.Where(v => v.Id == vasid).FirstOrDefault();
-                    // This is the zone of the clerk's own city. It is compared against
-                    // comFunction.zone, not against the destination's zone.
-                    string zone = listZones.Where(c => c.City_Id == Convert.ToInt32(comFunction.d_city_id)).Select(s => s.Color_Zone).FirstOrDefault();
+                    // This is the zone of the destination city. It is compared against
+                    // comFunction.zone, the clerk's own zone.
+                    string zone = listZones.Where(c => c.City_Id == Convert.ToInt32(cmb_City.SelectedValue.ToString())).Select(s => s.Color_Zone).FirstOrDefault();
                     // Cities 486 and 1202 are priced as local to each other in both directions,
                     // ahead of the same-city and zone rules.
                     if ((Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 1202 || Convert.ToInt32(cmb_City.SelectedValue.ToString()) == 486)

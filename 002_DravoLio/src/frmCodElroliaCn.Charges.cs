@@ -28,7 +28,7 @@ namespace DravoLio
 
                 CityHelper ch = new CityHelper();
                 List<City> cities = ch.getAllClients(true);
-                string zone = listZones.Where(x => x.City_Id.ToString() == comFunction.d_city_id).Select(x => x.Color_Zone).FirstOrDefault();
+                string zone = listZones.Where(x => x.City_Id.ToString() == Convert.ToString(cmb_City.SelectedValue)).Select(x => x.Color_Zone).FirstOrDefault();
                 if (cmb_vas.SelectedIndex > -1)
                 {
                     dg_vas.AllowUserToAddRows = false;
