@@ -55,6 +55,7 @@ namespace DravoLio
                 else if((param.Station == "486" && param.Destination == "1202") || (param.Station == "1202" && param.Destination == "486"))
                 {
                     dt_rate = rate.get_local_rates_RWP_ISB(param.ClientId, param.Destination, param.Shipment, param.Station);
+                    dt_add_rate = rate.get_local_add_kg_rates_RWP_ISB(param.ClientId, param.Destination, param.Shipment, param.Station);
                 }
                 else
                 {
