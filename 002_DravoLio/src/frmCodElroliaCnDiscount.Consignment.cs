@@ -36,12 +36,12 @@ namespace DravoLio
             compaigndiscountAmount = 0;
 
             // Turns the campaign percent into an amount and takes it off the rate. For example, a
-            // rate of 500 at 10 gives 50, and the rate becomes 450. The field then holds the
-            // amount, not the percent.
+            // rate of 500 at 10 gives 50, and the rate becomes 450. The percent stays for the
+            // next consignment.
             if (compaign_rate_percent > 0)
             {
-                compaign_rate_percent = System.Convert.ToDouble(txt_Disc_Rate.Text) * compaign_rate_percent / 100;
-                txt_Disc_Rate.Text = (System.Convert.ToDouble(txt_Disc_Rate.Text) - compaign_rate_percent).ToString();
+                compaigndiscountAmount = System.Convert.ToDouble(txt_Disc_Rate.Text) * compaign_rate_percent / 100;
+                txt_Disc_Rate.Text = (System.Convert.ToDouble(txt_Disc_Rate.Text) - compaigndiscountAmount).ToString();
             }
 
             // The discount is the rate times the discount percent, divided by 100 below. For
