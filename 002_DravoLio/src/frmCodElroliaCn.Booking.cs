@@ -177,10 +177,9 @@ namespace DravoLio
                     // reading its rate throws, which the catch reports.
                     var type = vas.Where(x => x.vas_id == Convert.ToInt32(cmb_vas.SelectedValue.ToString())).Select(x => x.vas_type).FirstOrDefault();
                     var data = vas.Where(x => x.vas_id == Convert.ToInt32(cmb_vas.SelectedValue.ToString())).FirstOrDefault();
-                    // The zone is looked up for the pair of this outlet's city and the
-                    // destination. When no pair matches, zone is null and the comparison below
-                    // picks the different-zone rate.
-                    string zone = listZones.Where(x => x.OriginCity == comFunction.d_city_id && x.CityId == cmb_City.SelectedValue.ToString()).Select(x => x.Zone).FirstOrDefault();
+                    // This is the zone of the destination. When it has no zone entry, zone is
+                    // null and the comparison below picks the different-zone rate.
+                    string zone = listZones.Where(x => x.City_Id.ToString() == cmb_City.SelectedValue.ToString()).Select(x => x.Color_Zone).FirstOrDefault();
 
                     // Cities 486 and 1202 count as one local area: a booking between them, in
                     // either direction, uses the local VAS rate just like a same-city booking.

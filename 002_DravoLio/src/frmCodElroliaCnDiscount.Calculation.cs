@@ -21,10 +21,10 @@ namespace DravoLio
             try
             {
 
-                // This is the zone of the origin city, found in listZones. It is null when no zone
-                // entry matches, and then the same-zone branch can only match a null comfunction
+                // This is the zone of the destination city, found in listZones. It is null when no
+                // zone entry matches, and then the same-zone branch can only match a null comfunction
                 // zone.
-                string zone = listZones.Where(x => Convert.ToInt32(x.Zone_City) == Convert.ToInt32(comFunction.d_city_id)).Select(x => x.Zone_Name).FirstOrDefault();
+                string zone = listZones.Where(x => x.City_Id == Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString())).Select(x => x.Color_Zone).FirstOrDefault();
 
                 txt_Disc_Type.Text = mod.Discount_Type;
                 if (!mod.Discount_Title.Contains("GOLOOTLO"))

@@ -207,11 +207,10 @@ namespace DravoLio
         {
             try
             {
-                // This reads the zone of the booking city, not the zone of the destination. It is
-                // null when the city is not in listZones, and then the same-zone branch can only
-                // match a null zone.
-                string cityZone = listZones.Where(x => x.CityID == Convert.ToInt32(comFunction.d_city_id))
-                    .Select(x => x.ZoneName).FirstOrDefault();
+                // This reads the zone of the destination. It is null when the city is not in
+                // listZones, and then the same-zone branch can only match a null zone.
+                string cityZone = listZones.Where(x => x.City_Id == Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()))
+                    .Select(x => x.Color_Zone).FirstOrDefault();
 
                 txt_Disc_Type.Text = mod.Discount_Type.ToString();
                 // GOLOOTLO titles leave the code field as it was. The same-zone and other-zone
