@@ -526,9 +526,9 @@ namespace eDAL
 
 
             //updating parent 
-            //merge when available update ,when not then insert into it
+            //merge when available update ,when not then insert into it; the items are written again below
             __query_insert =
-                               @"MERGE INTO intl_Invoice a USING (select @cn as cn) b ON (a.Cn=b.cn) " +
+                               @"delete from intl_Invoice_items where cn=@cn; MERGE INTO intl_Invoice a USING (select @cn as cn) b ON (a.Cn=b.cn) " +
                                " WHEN MATCHED THEN " +
                                " UPDATE SET Invoice_date = @Invoice_Date " +
                                " WHEN NOT MATCHED THEN " +
@@ -538,17 +538,10 @@ namespace eDAL
             //itemsList
             foreach (Intl_Items __item in __invoice.ItemList)
             {
-                // The items are matched on CN alone. When a CN already has item rows, each list
-                // entry updates all of them, and the last entry in the list decides the final
-                // values.
+                // The items have no key but the CN they share, so each list entry is inserted
+                // anew after the CN's old items were deleted with the invoice above.
                 __query_insert =
-                       @"MERGE INTO intl_Invoice_items a USING (select @cn as cn) b ON (a.Cn=b.cn) " +
-                       " WHEN MATCHED THEN " +
-                       " UPDATE SET Description= @Description ,No_Of_Package= @No_Of_Package" +
-                       ",Quantity= @Quantity,Unit_Value= @Unit_Value,Net_Weight= " +
-                       "@Net_Weight,Gross_Weight= @Gross_Weight,Item_SubTotal= " +
-                       "@Item_SubTotal " + " WHEN NOT MATCHED THEN " +
-                       " insert (CN,invoice_no,	Description,	Unit_Type,	No_Of_Package,	Quantity,	Unit_Value,	Net_Weight,	Gross_Weight,	Commodity_Code,	Manufacture_Country,	State_Of_Origin,	Item_SubTotal,sync) VALUES(@CN,@invoice_no,	@Description,	@Unit_Type,	@No_Of_Package,	@Quantity,	@Unit_Value,	@Net_Weight,	@Gross_Weight,	@Commodity_Code,	@Manufacture_Country,	@State_Of_Origin,	@Item_SubTotal,0); ";
+                       @" insert into intl_Invoice_items(CN,invoice_no,	Description,	Unit_Type,	No_Of_Package,	Quantity,	Unit_Value,	Net_Weight,	Gross_Weight,	Commodity_Code,	Manufacture_Country,	State_Of_Origin,	Item_SubTotal,sync) VALUES(@CN,@invoice_no,	@Description,	@Unit_Type,	@No_Of_Package,	@Quantity,	@Unit_Value,	@Net_Weight,	@Gross_Weight,	@Commodity_Code,	@Manufacture_Country,	@State_Of_Origin,	@Item_SubTotal,0); ";
 
                 var sqlParameter2 = new[]
                                         {

@@ -195,6 +195,7 @@ namespace DravoLio.Tests
             Assert.Contains(Directory.GetFiles(Printed, "CustomerSlipIntlQr_*").Except(before), p => File.ReadAllText(p).Contains(cn));
             shp = Shipment(cn);
             Assert.Equal((11500m, "03001234567", "ali@example.com", "john@example.com"), (Convert.ToDecimal(shp["AmountPkr"]), shp["shp_mobile"], shp["shp_email"], shp["rcv_email"]));
+            Assert.Equal(new object[] { "Cotton shirts", "Leather belts" }, Q($"select Description from intl_invoice_items where CN='{cn}' order by Description").Rows.Cast<DataRow>().Select(r => r[0]));   // both items kept by the edit
         }
 
         [Fact]
