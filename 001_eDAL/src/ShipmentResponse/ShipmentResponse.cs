@@ -374,24 +374,22 @@ namespace eDAL.ShipmentResponse
         }
 
         /// <summary>
-        /// Numeric phone fields drop leading zeros and reject symbols such as plus signs or spaces.
+        /// Phone fields are kept as text, so leading zeros, plus signs, spaces and empty elements
+        /// read as sent.
         /// </summary>
-        public ulong PhoneNumber {
+        public string PhoneNumber {
             get; set;
         }
 
-        public ushort PhoneExtension {
+        public string PhoneExtension {
             get; set;
         }
 
-        public ulong FaxNumber {
+        public string FaxNumber {
             get; set;
         }
 
-        /// <summary>
-        /// Parsed as a 32-bit unsigned value; an empty element fails to deserialize.
-        /// </summary>
-        public uint Telex {
+        public string Telex {
             get; set;
         }
 
@@ -450,19 +448,19 @@ namespace eDAL.ShipmentResponse
             get; set;
         }
 
-        public ulong PhoneNumber {
+        public string PhoneNumber {
             get; set;
         }
 
-        public ushort PhoneExtension {
+        public string PhoneExtension {
             get; set;
         }
 
-        public ulong FaxNumber {
+        public string FaxNumber {
             get; set;
         }
 
-        public uint Telex {
+        public string Telex {
             get; set;
         }
 
