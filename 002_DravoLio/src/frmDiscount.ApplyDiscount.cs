@@ -194,10 +194,11 @@ namespace DravoLio
                                     }
                                 }
                             }
-                            else
+                            else if (disc_list[0].Discount_Calculation != "CUPON")
                             {
                                 // For other calculation types, only the form fields are reset.
-                                // discount is left as it was.
+                                // discount is left as it was. A coupon is each consignment's own,
+                                // so the coupon discount found for the one on screen stays.
                                 txt_Amount.Text = b.Discount_Amount.ToString();
                                 txt_Disc_Type.Text = "";
                                 txt_Disc_Rate.Text = "0";

@@ -142,6 +142,25 @@ namespace DravoLio.Tests
         }
 
         [Fact]
+        public void Each_of_two_coupon_consignments_keeps_its_coupon_discount()
+        {
+            var shown = new List<string>();
+            Run(f =>
+            {
+                foreach (var c in new[] { "CP000001", "CP000002" })
+                {
+                    Fill(f, "CUPON", "House 12, Street 4, Gulberg III, Lahore");
+                    F<TextBox>(f, "txt_Disc_Code").Text = c;
+                    Valid(f, "txt_Disc_Code_Validating");
+                    shown.Add(Shown(f));
+                    Call(f, "btn_Disc_Add_Click", null, EventArgs.Empty);
+                }
+                shown.Add(F<TextBox>(f, "txt_Disc_Counter").Text + " " + F<TextBox>(f, "txt_Total").Text + " " + F<TextBox>(f, "txt_TotalDiscount").Text);
+            });
+            Assert.Equal(new[] { "1,380.00 CP1 RATE 138.00 1,242.00", "1,380.00 CP1 RATE 138.00 1,242.00", "2 2,484.00 276.00" }, shown);
+        }
+
+        [Fact]
         public void The_forms_download_button_brings_a_consignment_number_again()
         {
             string cn = null;
