@@ -401,11 +401,11 @@ namespace DravoLio
                     else
                         Rate_obj = MT_Rate_List.Where(o => o.Weight == 1).FirstOrDefault();
 
-                    // This finds the zone whose station list contains the user's station. It is
-                    // null when nothing matches, and in that case the different-zone rate applies.
+                    // This is the zone of the destination. It is null when the city has no zone
+                    // entry, and in that case the different-zone rate applies.
                     string strzone = listZones
-                                    .Where(o => o.StationZoneName.Contains(comFunction.user_station.ToString()))
-                                    .Select(o => o.ZoneName).FirstOrDefault();
+                                    .Where(o => o.City_Id == Convert.ToInt32(cmb_Disc_City.SelectedValue.ToString()))
+                                    .Select(o => o.Color_Zone).FirstOrDefault();
 
                     // If no matching rate row exists, Mt_Rate keeps its previous value.
                     if (Rate_obj != null)
