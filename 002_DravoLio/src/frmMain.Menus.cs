@@ -274,7 +274,7 @@ namespace DravoLio
                             dInf.Create();
                         }
                         Unzip unzip = new Unzip(fileName);
-                        unzip.ExtractToDirectory(dInfo.Name);
+                        unzip.ExtractToDirectory(dInfo.FullName);
                         FileInfo[] Files = dInfo.GetFiles();
                         TimeSpan timeSpn = TimeSpan.FromSeconds(2);
                         foreach (FileInfo file in Files)
