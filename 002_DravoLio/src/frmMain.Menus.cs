@@ -298,7 +298,7 @@ namespace DravoLio
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, "Please check your Internet Connection!", "App Update Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, ex is WebException ? "Please check your Internet Connection!" : ex.Message, "App Update Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }
         }
