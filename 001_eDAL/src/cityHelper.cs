@@ -403,7 +403,7 @@ namespace eDAL {
             try {
                 if (TableExits(TableName) == false) { 
                     sqlcon.Open();
-                    command.CommandText = "CREATE TABLE [dbo].[city_New] ([CITY_ID]   int NOT NULL,[old_ID]   int NOT NULL, PRIMARY KEY CLUSTERED ([CITY_ID] ASC));";
+                    command.CommandText = "CREATE TABLE [dbo].[" + TableName + "] ([CITY_ID]   int NOT NULL,[old_ID]   int NOT NULL, PRIMARY KEY CLUSTERED ([CITY_ID] ASC));";
                     command.ExecuteReader();
                     sqlcon.Close();
                     return true;
