@@ -11,7 +11,7 @@ namespace eDAL
 {
     /// <summary>
     /// One shared connection and HTTP client serve every method, so calls must not overlap: a
-    /// second OpenAsync on an already open connection throws and is swallowed.
+    /// second OpenAsync on an already open connection throws and is swallowed (Update passes it on).
     /// </summary>
     public static class DateHelper
     {
@@ -141,11 +141,12 @@ namespace eDAL
             catch (SqlException)
             {
                 con.Close();
+                throw;
             }
             catch (Exception ex)
             {
                 con.Close();
-                return;
+                throw;
             }
         }
 
