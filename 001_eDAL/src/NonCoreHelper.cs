@@ -501,6 +501,7 @@ namespace eDAL
                 {
                     max_cn = Convert.ToInt64(reader[0]);
                 }
+                con.Close();
                 return max_cn;
             }
             catch (Exception ex)
