@@ -911,6 +911,7 @@ order by sale_date desc, sale_time desc;";
             SqlDataReader reader = cmd.ExecuteReader();
             DataTable dt = new DataTable("Consignee");
             dt.Load(reader);
+            con.Close();
             return dt;
         }
 
