@@ -540,15 +540,17 @@ namespace DravoLio
                     bool pickupDone = false;
                     bool bookingDone = false;
                     bool arrivedDone = false;
-                    // The partner calls run strictly in order: pickup, then booking, then arrived.
-                    // Each loop repeats its call until the JSON result parses as success, and the
-                    // next stage starts only after that.
+                    int pickupTries = 0, bookingTries = 0, arrivedTries = 0;
+                    // The partner calls run in order: pickup, then booking, then arrived. Each loop
+                    // repeats its call until the JSON result parses as success, at most three times,
+                    // and the next stage starts after that, so a failing partner service cannot
+                    // keep the buttons disabled.
                     do
                     {
                         var org = await Task.Run(() => IntComFunction.CallOfficePickup(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), objBooking.From_Name, objBooking.Vendor_Id, objBooking.Chk_id, objBooking.Branch_Id, objBooking.Product_Id, objBooking.Concod));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
                         pickupDone = JsonStrings.ApiPickupResult(jds);
-                        if (pickupDone == true)
+                        if (pickupDone == true || ++pickupTries == 3)
                             break;
                     } while (pickupDone == false);
 
@@ -557,7 +559,7 @@ namespace DravoLio
                         var org = await Task.Run(() => IntComFunction.CallBookApi(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), objBooking.From_Name, "DUMMY", "DUMMY", objBooking.Vendor_Id, objBooking.Chk_id));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
                         bookingDone = JsonStrings.ApiBookingResult(jds);
-                        if (bookingDone == true)
+                        if (bookingDone == true || ++bookingTries == 3)
                             break;
                     } while (bookingDone == false);
 
@@ -566,7 +568,7 @@ namespace DravoLio
                         var org = await Task.Run(() => IntComFunction.CallArrivedApi(objBooking.Concod, DateField.ToString("dd-MMM-yyyy HH:mm"), "", "", "", objBooking.Vendor_Id, objBooking.Chk_id));
                         var jds = Newtonsoft.Json.JsonConvert.SerializeObject(org);
                         arrivedDone = JsonStrings.ApiArrivedResult(jds);
-                        if (arrivedDone == true)
+                        if (arrivedDone == true || ++arrivedTries == 3)
                             break;
 
                     } while (arrivedDone == false);
