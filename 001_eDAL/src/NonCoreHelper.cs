@@ -447,6 +447,7 @@ namespace eDAL
                 {
                     max_cn = Convert.ToInt64(reader[0]);
                 }
+                con.Close();
                 return max_cn;
             }
             catch (Exception ex)
@@ -474,6 +475,7 @@ namespace eDAL
                 {
                     max_cn = Convert.ToInt64(reader[0]);
                 }
+                con.Close();
                 return max_cn;
             }
             catch (Exception ex)
@@ -499,6 +501,7 @@ namespace eDAL
                 {
                     max_cn = Convert.ToInt64(reader[0]);
                 }
+                con.Close();
                 return max_cn;
             }
             catch (Exception ex)
@@ -890,6 +893,7 @@ order by sale_date desc, sale_time desc;";
             SqlDataReader reader = cmd.ExecuteReader();
             DataTable dt = new DataTable("Consignee");
             dt.Load(reader);
+            con.Close();
             return dt;
         }
         //ATTEST  Consigne FIll
@@ -907,6 +911,7 @@ order by sale_date desc, sale_time desc;";
             SqlDataReader reader = cmd.ExecuteReader();
             DataTable dt = new DataTable("Consignee");
             dt.Load(reader);
+            con.Close();
             return dt;
         }
 
