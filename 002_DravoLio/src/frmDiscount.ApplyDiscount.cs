@@ -25,16 +25,17 @@ namespace DravoLio
                 // over into later bookings in the loop.
                 int total_shp = 1;
                 int shp_wgt = 0;
-                // discount and weekly are declared outside the loop, so a match found for one
-                // booking stays in place for the next booking unless a later branch assigns a new
-                // one.
+                // discount and weekly are declared outside the loop and cleared at the start of
+                // each pass, so a match found for one booking never carries over to the next.
                 eDAL.Discount discount = null;
                 eDAL.Discount weekly = null;
                 foreach (var b in listDiscountBooking)
                 {
-                    // The region code is cleared on each pass so an OLE special code set for one
-                    // booking does not apply to the next.
+                    // The region code and the discounts are cleared on each pass so an OLE special
+                    // code or a discount found for one booking does not apply to the next.
                     d_city_reg = "";
+                    discount = null;
+                    weekly = null;
                     string disc_text = b.Discount_Title, dis_val = b.Discount_Value;
                     var shp_type = b.Shipment_Type_Id;
                     double disc_weight = b.Weight;
@@ -62,8 +63,8 @@ namespace DravoLio
                     // city's zone.
                     string city_zone = listZones.Where(k => k.Zone_Id == comFunction.login_city_zone).Select(k => k.Color).FirstOrDefault();
                     List<eDAL.Discount> disc_list = null;
-                    // A booking with no title skips the lookup entirely. It is then priced with
-                    // whatever discount is still held from an earlier booking, or with none.
+                    // A booking with no title skips the lookup entirely, so no discount is
+                    // applied to it and it keeps its amounts.
                     if (!string.IsNullOrEmpty(b.Discount_Title))
                     {
                         // This assumes the title exists in listDiscount. If it does not,
@@ -142,8 +143,8 @@ namespace DravoLio
                             {
                                 // for bulk same discount function for each shipment but get min value from disc_list
                                 int min_wgt = Convert.ToInt32(disc_list.OrderBy(q => q.Min_Value).FirstOrDefault().Min_Value);
-                                // If the count is below that minimum, discount is not reassigned,
-                                // so any earlier match remains in effect.
+                                // If the count is below that minimum, discount stays null and the
+                                // booking keeps its amounts.
                                 if (total_shp >= min_wgt)
                                 {
                                     // discount common function
@@ -197,7 +198,7 @@ namespace DravoLio
                             else if (disc_list[0].Discount_Calculation != "CUPON")
                             {
                                 // For other calculation types, only the form fields are reset.
-                                // discount is left as it was. A coupon is each consignment's own,
+                                // discount stays null. A coupon is each consignment's own,
                                 // so the coupon discount found for the one on screen stays.
                                 txt_Amount.Text = b.Discount_Amount.ToString();
                                 txt_Disc_Type.Text = "";
