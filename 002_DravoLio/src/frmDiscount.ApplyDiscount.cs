@@ -110,28 +110,28 @@ namespace DravoLio
                                 {
                                     // OLE special discount for karachi
                                     d_city_reg = "K";
-                                    // This picks the first active row with this code, with no
-                                    // check on the title. The same holds for the other OLE special
-                                    // branches below.
-                                    discount = listDiscount.Where(n => n.Is_Active == true && n.DestinationCode == d_city_reg).FirstOrDefault();
+                                    // This picks the first active row of this title with this
+                                    // code. The same holds for the other OLE special branches
+                                    // below.
+                                    discount = listDiscount.Where(n => n.Is_Active == true && n.DestinationCode == d_city_reg && n.Discount_Title == disc_text).FirstOrDefault();
                                 }
                                 else if (disc_list[0].Discount_Title == "MANGO OLE SPL KHI HUB")
                                 {
                                     // OLE special discount for karachi hub loc
                                     d_city_reg = "KH";
-                                    discount = listDiscount.Where(n => n.Is_Active == true && n.DestinationCode == d_city_reg).FirstOrDefault();
+                                    discount = listDiscount.Where(n => n.Is_Active == true && n.DestinationCode == d_city_reg && n.Discount_Title == disc_text).FirstOrDefault();
                                 }
                                 else if (disc_list[0].Discount_Title == "MANGO OLE SPL LHE")
                                 {
                                     // OLE special discount for lahore
                                     d_city_reg = "L";
-                                    discount = listDiscount.Where(n => n.Is_Active == true && n.DestinationCode == d_city_reg).FirstOrDefault();
+                                    discount = listDiscount.Where(n => n.Is_Active == true && n.DestinationCode == d_city_reg && n.Discount_Title == disc_text).FirstOrDefault();
                                 }
                                 else if (disc_list[0].Discount_Title == "MANGO OLE SPL LHE HUB")
                                 {
                                     // OLE special discount for lahore hub loc
                                     d_city_reg = "LH";
-                                    discount = listDiscount.Where(n => n.Is_Active == true && n.DestinationCode == d_city_reg).FirstOrDefault();
+                                    discount = listDiscount.Where(n => n.Is_Active == true && n.DestinationCode == d_city_reg && n.Discount_Title == disc_text).FirstOrDefault();
                                 }
                             }
                         }
