@@ -416,7 +416,8 @@ namespace DravoLio
                 decimal add_rate = 0; int high_weight = 0; bool is_add_kg = false;
                 ClientHelper rate = new ClientHelper();
 
-                // Student Express has no add-weight table, so only an in-slab weight is priced.
+                // Student Express has no add-weight table, so only an in-slab weight is priced:
+                // the add-weight step below skips it, and a heavier one is left without an amount.
                 if (param.Shipment == 0) // Student Express
                 {
                     dt_rate = rate.get_Int_Student_Express_Rates(param.ClientId, param.Destination, param.Shipment, param.Station);
@@ -475,7 +476,7 @@ namespace DravoLio
                         return clsRate;
                     }
 
-                    if (!is_add_kg && param.Shipment != 34)
+                    if (!is_add_kg && param.Shipment != 34 && param.Shipment != 0)
                     {
                         add_rate = Convert.ToDecimal(dt_add_rate.Rows[0][0].ToString());
                         int multiplier = 0;
