@@ -109,9 +109,11 @@ namespace DravoLio
 
                 // The stored consignment number is the city code plus the digits without dashes.
                 // The items, detail row and add-ons must all use this same form so they match.
+                // AddItems gives null after showing the error of a cell it cannot read, and the
+                // saved record then goes on without items.
                 System.Collections.Generic.List<eDAL.COD_Items> givenItems = AddItems(comFunction.d_City_code + txt_Disc_cnno.Text.Trim().Replace("-", ""));
 
-                if (givenItems.Count > 0)
+                if (givenItems != null && givenItems.Count > 0)
                 {
                     bookingHelper.Add(givenItems);
 
