@@ -157,13 +157,14 @@ namespace DravoLio
             }
 
             // Add-ons are saved only after a successful main save, since a failed save returned
-            // earlier. The status update runs even when the add-on grid is empty.
+            // earlier. The status update runs even when the add-on grid is empty or one of its
+            // cells cannot be read (AddVasBookingDetail then shows the error and gives null).
             if (comFunction.Get_VAS_Status() == "1")
             {
                 System.Collections.Generic.List<eDAL.VasBooking> vasItems = AddVasBookingDetail();
 
 
-                if (vasItems.Count > 0)
+                if (vasItems != null && vasItems.Count > 0)
                 {
                     bookingHelper.Add_Booking_Vas_Info_CN(vasItems, cn_detail_Id);
 
