@@ -364,7 +364,7 @@ namespace DravoLio
                             BookingHelper bh = new BookingHelper();
                             dtCodShipper = bh.FillCodShipper();
                             txt_shipperId.Text = rsp.data.shipment_id.ToString();
-                            if (!(rsp.data.shipment_contact_person.ToString().Equals("")) && !(rsp.data.shipment_contact_person == null))
+                            if (!(rsp.data.shipment_contact_person == null) && !(rsp.data.shipment_contact_person.ToString().Equals("")))
                             {
                                 txt_FromName.Enabled = false;
                                 txt_FromName.ReadOnly = true;

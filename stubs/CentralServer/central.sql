@@ -311,12 +311,14 @@ CREATE TABLE IF NOT EXISTS cod_city (id VARCHAR(5) PRIMARY KEY, name VARCHAR(40)
   allow_as_origin TINYINT NOT NULL, is_origin_allowed VARCHAR(1) NOT NULL, is_destination_allowed VARCHAR(1) NOT NULL, allow_as_destination TINYINT NOT NULL);
 INSERT IGNORE INTO cod_city VALUES ('1', 'KARACHI', '["OVERNIGHT","DETAIN"]', 'OVERNIGHT', 17, 1, '1', '1', 1), ('2', 'LAHORE', '["OVERNIGHT","DETAIN"]', 'OVERNIGHT', 17, 1, '1', '1', 1),
   ('3', 'ISLAMABAD', '["OVERNIGHT"]', 'OVERNIGHT', 17, 0, '0', '1', 1);
-CREATE TABLE IF NOT EXISTS cod_shipper (shipment_id VARCHAR(10) PRIMARY KEY, shipment_name_eng VARCHAR(60) NOT NULL, shipment_contact_person VARCHAR(60) NOT NULL, shipment_email VARCHAR(60) NOT NULL,
+CREATE TABLE IF NOT EXISTS cod_shipper (shipment_id VARCHAR(10) PRIMARY KEY, shipment_name_eng VARCHAR(60) NOT NULL, shipment_contact_person VARCHAR(60), shipment_email VARCHAR(60) NOT NULL,
   shipment_phone VARCHAR(15) NOT NULL, shipment_address VARCHAR(100) NOT NULL, shipper_city_id VARCHAR(5) NOT NULL, bank_id VARCHAR(5) NOT NULL, bank_name_eng VARCHAR(60) NOT NULL,
   bank_account_no VARCHAR(30) NOT NULL, bank_account_title VARCHAR(60) NOT NULL, bank_branch VARCHAR(30) NOT NULL, bank_account_iban_no VARCHAR(34) NOT NULL, is_settlement VARCHAR(1) NOT NULL,
   cnic VARCHAR(15) NOT NULL, return_address VARCHAR(100) NOT NULL, KEY (shipment_phone));
 INSERT IGNORE INTO cod_shipper VALUES ('70001', 'Sample Online Store', 'Store Owner', 'store@example.invalid', '03001234567', 'Shop 1, Market Road', '1', '1', 'First Sample Bank',
   '0001000100010001', 'Sample Online Store', 'Main', 'PK00FSB0000001000100010001', '1', '4210100000005', 'Shop 1, Market Road');
+INSERT IGNORE INTO cod_shipper VALUES ('70002', 'Sample Corner Shop', NULL, 'corner@example.invalid', '03001234568', 'Shop 2, Market Road', '1', '1', 'First Sample Bank',
+  '0001000100010002', 'Sample Corner Shop', 'Main', 'PK00FSB0000001000100010002', '1', '4210100000006', 'Shop 2, Market Road');
 CREATE TABLE IF NOT EXISTS cod_return_client (Client_Id BIGINT PRIMARY KEY, Client_Name VARCHAR(60) NOT NULL, company_id BIGINT NOT NULL, brand_name VARCHAR(60) NOT NULL, Is_Deleted INT NOT NULL DEFAULT 0, Lut BIGINT NOT NULL DEFAULT 1);
 INSERT IGNORE INTO cod_return_client VALUES (70001, 'Sample Online Store', 7, 'SampleStore', 0, 1);
 CREATE TABLE IF NOT EXISTS dropoff_cn_range (App VARCHAR(20) NOT NULL, Start_CN VARCHAR(12) NOT NULL, End_CN VARCHAR(12) NOT NULL, PRIMARY KEY (App, Start_CN));

@@ -104,6 +104,20 @@ namespace DravoLio.Tests
         }
 
         [Fact]
+        public void Retail_COD_shipper_without_a_contact_person_leaves_the_name_to_type()
+        {
+            System.Drawing.Color name = System.Drawing.Color.Empty;
+            var msgs = Open(f =>
+            {
+                F<MaskedTextBox>(f, "txt_FromMob").Text = "03001234568";
+                Call(f, "txt_FromMob_Validated", f, EventArgs.Empty);
+                name = F<TextBox>(f, "txt_FromName").BackColor;
+            });
+            Assert.DoesNotContain(msgs, m => m.Contains("Object reference"));
+            Assert.Equal(System.Drawing.Color.Gold, name);
+        }
+
+        [Fact]
         public void Discount_booking_offers_the_schemes_cities_and_services_and_saves_two_CNs_with_the_discount()
         {
             var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
