@@ -257,7 +257,11 @@ namespace DravoLio
             {
                 txt_VWeight.Text = "20";
             }
-            txt_ChargeWeight.Text = (Convert.ToDouble(txt_Weight.Text) > Convert.ToDouble(txt_VWeight.Text)) ? Convert.ToString(Convert.ToDouble(txt_Weight.Text) * 1000) : Convert.ToString(Convert.ToDouble(txt_VWeight.Text) * 1000);
+            // The weight box is left blank when its text is not a number (see onLeave); it then
+            // counts as 0, so the range check below asks for the weight.
+            double wgt;
+            double.TryParse(txt_Weight.Text, out wgt);
+            txt_ChargeWeight.Text = (wgt > Convert.ToDouble(txt_VWeight.Text)) ? Convert.ToString(wgt * 1000) : Convert.ToString(Convert.ToDouble(txt_VWeight.Text) * 1000);
 
             double cw = Double.Parse(txt_ChargeWeight.Text);
             if (cw <= 0 || cw > 100000)

@@ -104,6 +104,20 @@ namespace DravoLio.Tests
         }
 
         [Fact]
+        public void Retail_COD_weight_box_left_blank_asks_for_the_weight()
+        {
+            Exception thrown = null;
+            var msgs = Open(f =>
+            {
+                F<ComboBox>(f, "cmb_City").SelectedValue = "2";
+                F<TextBox>(f, "txt_Weight").Text = "";
+                try { Call(f, "txt_Weight_Validating", f, new System.ComponentModel.CancelEventArgs()); } catch (TargetInvocationException e) { thrown = e.InnerException; }
+            });
+            Assert.Null(thrown);
+            Assert.Contains(msgs, m => m.Contains("Weight must be entered between 0.25kg to 100kg"));
+        }
+
+        [Fact]
         public void Retail_COD_shipper_without_a_contact_person_leaves_the_name_to_type()
         {
             System.Drawing.Color name = System.Drawing.Color.Empty;
