@@ -246,6 +246,8 @@ namespace DravoLio
                                     discountKg = totalKg - 25;
                                 else if (b.Shipment_Type_Id == 32 && totalKg > 15)
                                     discountKg = totalKg - 15;
+                                else if (b.Shipment_Type_Id == 17 && totalKg > 1)
+                                    discountKg = totalKg - 1;
 
                                 // The per-kilogram extra is skipped for the three MANGO OLE and
                                 // MANGO BULK schemes. It is also skipped when no ovldiscount was
@@ -368,6 +370,8 @@ namespace DravoLio
                                     discountKg = totalKg - 25;
                                 else if (b.Shipment_Type_Id == 32 && totalKg > 15)
                                     discountKg = totalKg - 15;
+                                else if (b.Shipment_Type_Id == 17 && totalKg > 1)
+                                    discountKg = totalKg - 1;
 
                                 if (!(cmbDiscount.Text.Contains("MANGO OLE SPL KHI") || cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB") || cmbDiscount.Text.Contains("MANGO BULK"))
                                 && discountKg > 0 && ovldiscount != null
@@ -461,6 +465,8 @@ namespace DravoLio
                                     discountKg = totalKg - 25;
                                 else if (b.Shipment_Type_Id == 32 && totalKg > 15)
                                     discountKg = totalKg - 15;
+                                else if (b.Shipment_Type_Id == 17 && totalKg > 1)
+                                    discountKg = totalKg - 1;
 
                                 if (!(cmbDiscount.Text.Contains("MANGO OLE SPL KHI") 
                                     || cmbDiscount.Text.Contains("MANGO OLE SPL KHI HUB")

@@ -225,12 +225,16 @@ INSERT IGNORE INTO discount (Id, Discount_Id, Shipment_Type_Id, Weight_Range_Id,
   (4, 4, 3, 31, 0, 1000, 'GOL10', 'GOLOOTLO DISCOUNT', 'RATE', 'CUPON', 10, 10, 10, '2024-01-01', '2030-12-31', '2030-12-31', 0, 0),
   (3, 3, 17, 1, 0, 500, 'COD cash 5%', 'COD cash 5%', 'RATE', 'WEIGHT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 0, 1);
 -- The COD discount form (frmCodElroliaCnDiscount) takes a scheme's rows by the title shown as their code; their City_Ids are
--- both the destinations (KARACHI 1, LAHORE 2) and the services (OVERNIGHT 17; 2 is DETAIN's id too) it offers.
+-- both the destinations (KARACHI 1, LAHORE 2) and the services (OVERNIGHT 17; 2 is DETAIN's id too) it offers. COD flat 20 takes
+-- a flat 20 off a consignment.
 INSERT IGNORE INTO discount (Id, Discount_Id, Shipment_Type_Id, Weight_Range_Id, Min_Weight, Max_Weight, Discount_Code, Discount_Title, Discount_Type, Discount_Calculation,
   Discount_Local, Discount_Same_Zone, Discount_Diff_Zone, Effect_From, Effect_To, Expiry_Date, City_Id, Is_Cod) VALUES
   (31, 3, 17, 1, 0, 500, 'COD cash 5%', 'COD cash 5%', 'RATE', 'WEIGHT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 1, 1),
   (32, 3, 2, 1, 0, 500, 'COD cash 5%', 'COD cash 5%', 'RATE', 'WEIGHT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 2, 1),
-  (33, 3, 17, 1, 0, 500, 'COD cash 5%', 'COD cash 5%', 'RATE', 'WEIGHT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 17, 1);
+  (33, 3, 17, 1, 0, 500, 'COD cash 5%', 'COD cash 5%', 'RATE', 'WEIGHT', 5, 5, 5, '2024-01-01', '2030-12-31', '2030-12-31', 17, 1),
+  (34, 5, 17, 1, 0, 500, 'COD flat 20', 'COD flat 20', 'AMOUNT', 'WEIGHT', 20, 20, 20, '2024-01-01', '2030-12-31', '2030-12-31', 1, 1),
+  (35, 5, 2, 1, 0, 500, 'COD flat 20', 'COD flat 20', 'AMOUNT', 'WEIGHT', 20, 20, 20, '2024-01-01', '2030-12-31', '2030-12-31', 2, 1),
+  (36, 5, 17, 1, 0, 500, 'COD flat 20', 'COD flat 20', 'AMOUNT', 'WEIGHT', 20, 20, 20, '2024-01-01', '2030-12-31', '2030-12-31', 17, 1);
 
 CREATE TABLE IF NOT EXISTS discount_credit (Id INT PRIMARY KEY, Country_Id VARCHAR(5) NOT NULL DEFAULT '1', Country_Name VARCHAR(30) NOT NULL DEFAULT 'PAKISTAN', City_Id VARCHAR(5) NOT NULL,
   City_Name VARCHAR(30) NOT NULL, Client_Id VARCHAR(10) NOT NULL, Shipment_Type_Id INT NOT NULL, Weight_Range_Id INT NOT NULL, Min_Weight INT NOT NULL, Max_Weight INT NOT NULL,

@@ -189,5 +189,45 @@ namespace DravoLio.Tests
                 Assert.Contains(cn, slip);
             }
         }
+
+        [Fact]
+        public void Discount_booking_on_a_flat_scheme_takes_it_again_for_each_kg_of_an_overnight_over_1_kg()
+        {
+            var cns = new List<string>();
+            frmCodElroliaCnDiscount d = null;
+            var msgs = Open(f =>
+            {
+                var t = new System.Windows.Forms.Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    d = Application.OpenForms.OfType<frmCodElroliaCnDiscount>().FirstOrDefault(x => x.Visible);
+                    if (d == null) return;
+                    t.Stop();
+                    F<ComboBox>(d, "cmbDiscount").SelectedIndex = 1;   // COD flat 20
+                    Shipper(d, "txt_Disc_FromMob");
+                    Item(d, "1500");
+                    foreach (var (type, kg) in new[] { (17, "2"), (2, "0.5") })   // pricing the DETAIN reprices the queued bookings
+                    {
+                        F<ComboBox>(d, "cmb_Disc_ship_type").SelectedValue = type;
+                        F<ComboBox>(d, "cmb_Disc_City").SelectedValue = "2";
+                        F<MaskedTextBox>(d, "txt_Disc_Mobto").Text = "03211234567";
+                        F<TextBox>(d, "txt_Disc_ToName").Text = "Sara Iqbal";
+                        F<TextBox>(d, "txt_Disc_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
+                        F<TextBox>(d, "txt_Disc_Weight").Text = kg;
+                        Call(d, "txt_Disc_Weight_Validating", d, new System.ComponentModel.CancelEventArgs());
+                        cns.Add("KH" + F<TextBox>(d, "txt_Disc_cnno").Text.Replace("-", ""));
+                        F<Button>(d, "btn_Disc_Add").PerformClick();
+                    }
+                    F<Button>(d, "cmd_Disc_Save").PerformClick();
+                    Pump(() => cns.All(cn => V($"select count(*) from cod_booking_detail where cn_number = '{cn}'") == "1"));
+                    d.DialogResult = DialogResult.Cancel;
+                };
+                t.Start();
+                F<Button>(f, "btndiscount").PerformClick();
+                t.Dispose(); d?.Dispose();
+            });
+            Assert.Contains(msgs, m => m.Contains("Data Inserted Successfully"));
+            Assert.Equal(new[] { "40", "20" }, cns.Select(cn => V($"select Discount from cod_booking_detail where cn_number = '{cn}'")));   // 2 kg: 20 and 20 for the kg over 1
+        }
     }
 }
