@@ -257,7 +257,11 @@ namespace DravoLio
             {
                 txt_VWeight.Text = "20";
             }
-            txt_ChargeWeight.Text = (Convert.ToDouble(txt_Weight.Text) > Convert.ToDouble(txt_VWeight.Text)) ? Convert.ToString(Convert.ToDouble(txt_Weight.Text) * 1000) : Convert.ToString(Convert.ToDouble(txt_VWeight.Text) * 1000);
+            // The weight box is left blank when its text is not a number (see onLeave); it then
+            // counts as 0, so the range check below asks for the weight.
+            double wgt;
+            double.TryParse(txt_Weight.Text, out wgt);
+            txt_ChargeWeight.Text = (wgt > Convert.ToDouble(txt_VWeight.Text)) ? Convert.ToString(wgt * 1000) : Convert.ToString(Convert.ToDouble(txt_VWeight.Text) * 1000);
 
             double cw = Double.Parse(txt_ChargeWeight.Text);
             if (cw <= 0 || cw > 100000)
@@ -364,7 +368,7 @@ namespace DravoLio
                             BookingHelper bh = new BookingHelper();
                             dtCodShipper = bh.FillCodShipper();
                             txt_shipperId.Text = rsp.data.shipment_id.ToString();
-                            if (!(rsp.data.shipment_contact_person.ToString().Equals("")) && !(rsp.data.shipment_contact_person == null))
+                            if (!(rsp.data.shipment_contact_person == null) && !(rsp.data.shipment_contact_person.ToString().Equals("")))
                             {
                                 txt_FromName.Enabled = false;
                                 txt_FromName.ReadOnly = true;

@@ -109,9 +109,11 @@ namespace DravoLio
 
                 // The stored consignment number is the city code plus the digits without dashes.
                 // The items, detail row and add-ons must all use this same form so they match.
+                // AddItems gives null after showing the error of a cell it cannot read, and the
+                // saved record then goes on without items.
                 System.Collections.Generic.List<eDAL.COD_Items> givenItems = AddItems(comFunction.d_City_code + txt_Disc_cnno.Text.Trim().Replace("-", ""));
 
-                if (givenItems.Count > 0)
+                if (givenItems != null && givenItems.Count > 0)
                 {
                     bookingHelper.Add(givenItems);
 
@@ -155,13 +157,14 @@ namespace DravoLio
             }
 
             // Add-ons are saved only after a successful main save, since a failed save returned
-            // earlier. The status update runs even when the add-on grid is empty.
+            // earlier. The status update runs even when the add-on grid is empty or one of its
+            // cells cannot be read (AddVasBookingDetail then shows the error and gives null).
             if (comFunction.Get_VAS_Status() == "1")
             {
                 System.Collections.Generic.List<eDAL.VasBooking> vasItems = AddVasBookingDetail();
 
 
-                if (vasItems.Count > 0)
+                if (vasItems != null && vasItems.Count > 0)
                 {
                     bookingHelper.Add_Booking_Vas_Info_CN(vasItems, cn_detail_Id);
 

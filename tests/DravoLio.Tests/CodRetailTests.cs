@@ -104,6 +104,34 @@ namespace DravoLio.Tests
         }
 
         [Fact]
+        public void Retail_COD_weight_box_left_blank_asks_for_the_weight()
+        {
+            Exception thrown = null;
+            var msgs = Open(f =>
+            {
+                F<ComboBox>(f, "cmb_City").SelectedValue = "2";
+                F<TextBox>(f, "txt_Weight").Text = "";
+                try { Call(f, "txt_Weight_Validating", f, new System.ComponentModel.CancelEventArgs()); } catch (TargetInvocationException e) { thrown = e.InnerException; }
+            });
+            Assert.Null(thrown);
+            Assert.Contains(msgs, m => m.Contains("Weight must be entered between 0.25kg to 100kg"));
+        }
+
+        [Fact]
+        public void Retail_COD_shipper_without_a_contact_person_leaves_the_name_to_type()
+        {
+            System.Drawing.Color name = System.Drawing.Color.Empty;
+            var msgs = Open(f =>
+            {
+                F<MaskedTextBox>(f, "txt_FromMob").Text = "03001234568";
+                Call(f, "txt_FromMob_Validated", f, EventArgs.Empty);
+                name = F<TextBox>(f, "txt_FromName").BackColor;
+            });
+            Assert.DoesNotContain(msgs, m => m.Contains("Object reference"));
+            Assert.Equal(System.Drawing.Color.Gold, name);
+        }
+
+        [Fact]
         public void Discount_booking_offers_the_schemes_cities_and_services_and_saves_two_CNs_with_the_discount()
         {
             var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
@@ -160,6 +188,46 @@ namespace DravoLio.Tests
                 Assert.Equal($"COD cash 5%|{disc}", string.Join("|", Row($"select Discount_Code, Discount_Amount from cod_discount_booking_detail where cn_number = '{cn}'").Values));
                 Assert.Contains(cn, slip);
             }
+        }
+
+        [Fact]
+        public void Discount_booking_on_a_flat_scheme_takes_it_again_for_each_kg_of_an_overnight_over_1_kg()
+        {
+            var cns = new List<string>();
+            frmCodElroliaCnDiscount d = null;
+            var msgs = Open(f =>
+            {
+                var t = new System.Windows.Forms.Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    d = Application.OpenForms.OfType<frmCodElroliaCnDiscount>().FirstOrDefault(x => x.Visible);
+                    if (d == null) return;
+                    t.Stop();
+                    F<ComboBox>(d, "cmbDiscount").SelectedIndex = 1;   // COD flat 20
+                    Shipper(d, "txt_Disc_FromMob");
+                    Item(d, "1500");
+                    foreach (var (type, kg) in new[] { (17, "2"), (2, "0.5") })   // pricing the DETAIN reprices the queued bookings
+                    {
+                        F<ComboBox>(d, "cmb_Disc_ship_type").SelectedValue = type;
+                        F<ComboBox>(d, "cmb_Disc_City").SelectedValue = "2";
+                        F<MaskedTextBox>(d, "txt_Disc_Mobto").Text = "03211234567";
+                        F<TextBox>(d, "txt_Disc_ToName").Text = "Sara Iqbal";
+                        F<TextBox>(d, "txt_Disc_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
+                        F<TextBox>(d, "txt_Disc_Weight").Text = kg;
+                        Call(d, "txt_Disc_Weight_Validating", d, new System.ComponentModel.CancelEventArgs());
+                        cns.Add("KH" + F<TextBox>(d, "txt_Disc_cnno").Text.Replace("-", ""));
+                        F<Button>(d, "btn_Disc_Add").PerformClick();
+                    }
+                    F<Button>(d, "cmd_Disc_Save").PerformClick();
+                    Pump(() => cns.All(cn => V($"select count(*) from cod_booking_detail where cn_number = '{cn}'") == "1"));
+                    d.DialogResult = DialogResult.Cancel;
+                };
+                t.Start();
+                F<Button>(f, "btndiscount").PerformClick();
+                t.Dispose(); d?.Dispose();
+            });
+            Assert.Contains(msgs, m => m.Contains("Data Inserted Successfully"));
+            Assert.Equal(new[] { "40", "20" }, cns.Select(cn => V($"select Discount from cod_booking_detail where cn_number = '{cn}'")));   // 2 kg: 20 and 20 for the kg over 1
         }
     }
 }
