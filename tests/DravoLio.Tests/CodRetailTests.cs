@@ -72,6 +72,24 @@ namespace DravoLio.Tests
             F<Button>(f, "btnAddItem").PerformClick();
         }
 
+        /// <summary>Opens frmCodElroliaCnDiscount through frmCodElroliaCn's discount button, runs the steps on it, then closes it (the messages shown are returned).</summary>
+        static List<string> Discount(Action<frmCodElroliaCnDiscount> steps) => Open(f =>
+        {
+            frmCodElroliaCnDiscount d = null;
+            var t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                d = Application.OpenForms.OfType<frmCodElroliaCnDiscount>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                t.Stop();
+                steps(d);
+                d.DialogResult = DialogResult.Cancel;
+            };
+            t.Start();
+            F<Button>(f, "btndiscount").PerformClick();
+            t.Dispose(); d?.Dispose();
+        });
+
         [Fact]
         public void Retail_COD_booking_is_booked_on_the_COD_service_saved_and_its_receipt_printed()
         {
@@ -137,42 +155,30 @@ namespace DravoLio.Tests
             var before = Directory.Exists(Printed) ? Directory.GetFiles(Printed) : new string[0];
             string loaded = null, cities = null, services = null;
             var cns = new List<string>(); var discounts = new List<string>();
-            frmCodElroliaCnDiscount d = null;
-            var msgs = Open(f =>
+            var msgs = Discount(d =>
             {
-                var t = new System.Windows.Forms.Timer { Interval = 200 };
-                t.Tick += (s, e) =>
+                Func<string> names = () => string.Join(",", F<ComboBox>(d, "cmb_Disc_City").Items.Cast<CODCity>().Select(c => c.name));
+                loaded = names();
+                F<ComboBox>(d, "cmbDiscount").SelectedIndex = 0;
+                cities = names();
+                services = string.Join(",", F<ComboBox>(d, "cmb_Disc_ship_type").Items.Cast<Shipment>().Select(c => c.Shipment_Code_Id));
+                F<ComboBox>(d, "cmb_Disc_ship_type").SelectedValue = 17;
+                Shipper(d, "txt_Disc_FromMob");
+                Item(d, "100");
+                Item(d, "1500");   // the item stays for the next consignment
+                foreach (var city in new[] { "2", "1" })
                 {
-                    d = Application.OpenForms.OfType<frmCodElroliaCnDiscount>().FirstOrDefault(x => x.Visible);
-                    if (d == null) return;
-                    t.Stop();
-                    Func<string> names = () => string.Join(",", F<ComboBox>(d, "cmb_Disc_City").Items.Cast<CODCity>().Select(c => c.name));
-                    loaded = names();
-                    F<ComboBox>(d, "cmbDiscount").SelectedIndex = 0;
-                    cities = names();
-                    services = string.Join(",", F<ComboBox>(d, "cmb_Disc_ship_type").Items.Cast<Shipment>().Select(c => c.Shipment_Code_Id));
-                    F<ComboBox>(d, "cmb_Disc_ship_type").SelectedValue = 17;
-                    Shipper(d, "txt_Disc_FromMob");
-                    Item(d, "100");
-                    Item(d, "1500");   // the item stays for the next consignment
-                    foreach (var city in new[] { "2", "1" })
-                    {
-                        F<ComboBox>(d, "cmb_Disc_City").SelectedValue = city;
-                        F<MaskedTextBox>(d, "txt_Disc_Mobto").Text = "03211234567";
-                        F<TextBox>(d, "txt_Disc_ToName").Text = "Sara Iqbal";
-                        F<TextBox>(d, "txt_Disc_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
-                        Call(d, "txt_Disc_ChargeWeight_Validating_1", d, new System.ComponentModel.CancelEventArgs());
-                        discounts.Add(F<TextBox>(d, "txt_Disc_Amount").Text);
-                        cns.Add("KH" + F<TextBox>(d, "txt_Disc_cnno").Text.Replace("-", ""));
-                        F<Button>(d, "btn_Disc_Add").PerformClick();
-                    }
-                    F<Button>(d, "cmd_Disc_Save").PerformClick();
-                    Pump(() => Directory.Exists(Printed) && Directory.GetFiles(Printed, "CodDiscountSlip_*").Except(before).Any());
-                    d.DialogResult = DialogResult.Cancel;
-                };
-                t.Start();
-                F<Button>(f, "btndiscount").PerformClick();
-                t.Dispose(); d?.Dispose();
+                    F<ComboBox>(d, "cmb_Disc_City").SelectedValue = city;
+                    F<MaskedTextBox>(d, "txt_Disc_Mobto").Text = "03211234567";
+                    F<TextBox>(d, "txt_Disc_ToName").Text = "Sara Iqbal";
+                    F<TextBox>(d, "txt_Disc_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
+                    Call(d, "txt_Disc_ChargeWeight_Validating_1", d, new System.ComponentModel.CancelEventArgs());
+                    discounts.Add(F<TextBox>(d, "txt_Disc_Amount").Text);
+                    cns.Add("KH" + F<TextBox>(d, "txt_Disc_cnno").Text.Replace("-", ""));
+                    F<Button>(d, "btn_Disc_Add").PerformClick();
+                }
+                F<Button>(d, "cmd_Disc_Save").PerformClick();
+                Pump(() => Directory.Exists(Printed) && Directory.GetFiles(Printed, "CodDiscountSlip_*").Except(before).Any());
             });
             Assert.Equal("KARACHI,LAHORE,ISLAMABAD", loaded);   // the COD cities open as destinations
             Assert.Equal("KARACHI,LAHORE", cities);             // the scheme's
@@ -194,37 +200,25 @@ namespace DravoLio.Tests
         public void Discount_booking_on_a_flat_scheme_takes_it_again_for_each_kg_of_an_overnight_over_1_kg()
         {
             var cns = new List<string>();
-            frmCodElroliaCnDiscount d = null;
-            var msgs = Open(f =>
+            var msgs = Discount(d =>
             {
-                var t = new System.Windows.Forms.Timer { Interval = 200 };
-                t.Tick += (s, e) =>
+                F<ComboBox>(d, "cmbDiscount").SelectedIndex = 1;   // COD flat 20
+                Shipper(d, "txt_Disc_FromMob");
+                Item(d, "1500");
+                foreach (var (type, kg) in new[] { (17, "2"), (2, "0.5") })   // pricing the DETAIN reprices the queued bookings
                 {
-                    d = Application.OpenForms.OfType<frmCodElroliaCnDiscount>().FirstOrDefault(x => x.Visible);
-                    if (d == null) return;
-                    t.Stop();
-                    F<ComboBox>(d, "cmbDiscount").SelectedIndex = 1;   // COD flat 20
-                    Shipper(d, "txt_Disc_FromMob");
-                    Item(d, "1500");
-                    foreach (var (type, kg) in new[] { (17, "2"), (2, "0.5") })   // pricing the DETAIN reprices the queued bookings
-                    {
-                        F<ComboBox>(d, "cmb_Disc_ship_type").SelectedValue = type;
-                        F<ComboBox>(d, "cmb_Disc_City").SelectedValue = "2";
-                        F<MaskedTextBox>(d, "txt_Disc_Mobto").Text = "03211234567";
-                        F<TextBox>(d, "txt_Disc_ToName").Text = "Sara Iqbal";
-                        F<TextBox>(d, "txt_Disc_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
-                        F<TextBox>(d, "txt_Disc_Weight").Text = kg;
-                        Call(d, "txt_Disc_Weight_Validating", d, new System.ComponentModel.CancelEventArgs());
-                        cns.Add("KH" + F<TextBox>(d, "txt_Disc_cnno").Text.Replace("-", ""));
-                        F<Button>(d, "btn_Disc_Add").PerformClick();
-                    }
-                    F<Button>(d, "cmd_Disc_Save").PerformClick();
-                    Pump(() => cns.All(cn => V($"select count(*) from cod_booking_detail where cn_number = '{cn}'") == "1"));
-                    d.DialogResult = DialogResult.Cancel;
-                };
-                t.Start();
-                F<Button>(f, "btndiscount").PerformClick();
-                t.Dispose(); d?.Dispose();
+                    F<ComboBox>(d, "cmb_Disc_ship_type").SelectedValue = type;
+                    F<ComboBox>(d, "cmb_Disc_City").SelectedValue = "2";
+                    F<MaskedTextBox>(d, "txt_Disc_Mobto").Text = "03211234567";
+                    F<TextBox>(d, "txt_Disc_ToName").Text = "Sara Iqbal";
+                    F<TextBox>(d, "txt_Disc_AddTo").Text = "House 12, Street 5, Gulberg III, Lahore";
+                    F<TextBox>(d, "txt_Disc_Weight").Text = kg;
+                    Call(d, "txt_Disc_Weight_Validating", d, new System.ComponentModel.CancelEventArgs());
+                    cns.Add("KH" + F<TextBox>(d, "txt_Disc_cnno").Text.Replace("-", ""));
+                    F<Button>(d, "btn_Disc_Add").PerformClick();
+                }
+                F<Button>(d, "cmd_Disc_Save").PerformClick();
+                Pump(() => cns.All(cn => V($"select count(*) from cod_booking_detail where cn_number = '{cn}'") == "1"));
             });
             Assert.Contains(msgs, m => m.Contains("Data Inserted Successfully"));
             Assert.Equal(new[] { "40", "20" }, cns.Select(cn => V($"select Discount from cod_booking_detail where cn_number = '{cn}'")));   // 2 kg: 20 and 20 for the kg over 1
