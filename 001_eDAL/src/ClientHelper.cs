@@ -219,14 +219,11 @@ where cr.client_rate_id=A.client_rate_id and cr.shipment_code_id=s.shipment_code
  then 'S' else cz1.color_zone end ) 
 AND C.CITY_ID =@City_id and cr.client_id = @client_id and s.shipment_code_id ="+ ship_code_id + " and cr.city_id=a.city_id and Cr.CITY_ID =@Station";
                 }
-                // This text has no join between client_rate and additional_kg_rates on
-                // client_rate_id. Each rate row of the station pairs with every matching
-                // additional rate row, and cz joins with no condition. Callers should expect
-                // repeated rates.
+                // Codes 27 and 28 take the additional rates of area T, code 37 those of area K.
                 if (ship_code_id == 27 || ship_code_id == 28 || ship_code_id == 37)
                 {
-                    cmd.CommandText = "SELECT A.rate,c.zone,c.zone_name,g.is_zone,g.area_name from client_rate cr,additional_kg_rates a ,shipment_codes s,geo_area g,city c,zone_color cz " +
-                                        "WHERE cr.shipment_code_id=s.shipment_code_id and g.geo_area_id=A.geo_area_id "
+                    cmd.CommandText = "SELECT A.rate,c.zone,c.zone_name,g.is_zone,g.area_name from client_rate cr,additional_kg_rates a ,shipment_codes s,geo_area g,city c " +
+                                        "WHERE cr.client_rate_id=A.client_rate_id and cr.shipment_code_id=s.shipment_code_id and g.geo_area_id=A.geo_area_id "
                                         + "and g.area_code=iif(s.shipment_code_id=37,'K','T') "
                                        + "AND C.CITY_ID =@City_id and cr.client_id = @client_id and s.shipment_code_id =" + ship_code_id + " and cr.city_id=a.city_id and Cr.CITY_ID =@Station";
 
