@@ -412,19 +412,21 @@ namespace eDAL
         // update sync status of noncore Booking
         public bool UpdateNonCoreSyncStatus(string cn_lst)
         {
+            SqlConnection con = new SqlConnection(GlobalVariables.connString);
+            SqlCommand cmd = con.CreateCommand();
             try
             {
-                SqlConnection con = new SqlConnection(GlobalVariables.connString);
-                SqlCommand cmd = con.CreateCommand();
                 con.Open();
                 // The ids are bound as parameters, one per list entry. Any failure, including a
                 // bad id, is reported only as false.
                 cmd.CommandText = "update noncore_booking set Sync=1 where Id in (" + AddListParams(cmd, "@id", cn_lst) + ");";
                 int result = cmd.ExecuteNonQuery();
+                con.Close();
                 return true;
             }
             catch (Exception)
             {
+                con.Close();
                 return false;
             }
         }
@@ -751,19 +753,21 @@ namespace eDAL
         // update sms status of NonCore Booking
         public bool UpdateNonCoreSMSStatus(string cn_lst)
         {
+            SqlConnection con = new SqlConnection(GlobalVariables.connString);
+            SqlCommand cmd = con.CreateCommand();
             try
             {
-                SqlConnection con = new SqlConnection(GlobalVariables.connString);
-                SqlCommand cmd = con.CreateCommand();
                 con.Open();
                 // The list is handled the same way as in the sync update, and any failure is
                 // reported only as false.
                 cmd.CommandText = "update noncore_booking set Is_SMS_Send=1 where Id in (" + AddListParams(cmd, "@id", cn_lst) + ");";
                 int result = cmd.ExecuteNonQuery();
+                con.Close();
                 return true;
             }
             catch (Exception)
             {
+                con.Close();
                 return false;
             }
         }
@@ -1585,10 +1589,10 @@ order by sale_date desc, sale_time desc;";
         // update sms status of service attest booking
         public bool UpdateServiceAttestSmsStatus(string cn)
         {
+            SqlConnection con = new SqlConnection(GlobalVariables.connString);
+            SqlCommand cmd = con.CreateCommand();
             try
             {
-                SqlConnection con = new SqlConnection(GlobalVariables.connString);
-                SqlCommand cmd = con.CreateCommand();
                 con.Open();
                 // The same @cn parameter serves both updates. The result of each is not checked,
                 // and any exception returns false.
@@ -1597,10 +1601,12 @@ order by sale_date desc, sale_time desc;";
                 int result = cmd.ExecuteNonQuery();
                 cmd.CommandText = "update booking_info set Is_Sms_Send = 1 where CN_NUMBER = @cn;";
                 int res1 = cmd.ExecuteNonQuery();
+                con.Close();
                 return true;
             }
             catch (Exception)
             {
+                con.Close();
                 return false;
             }
         }
@@ -1608,19 +1614,21 @@ order by sale_date desc, sale_time desc;";
         // update sync status of service attest
         public bool UpdateServiceAttestSyncStatus(string cn_lst)
         {
+            SqlConnection con = new SqlConnection(GlobalVariables.connString);
+            SqlCommand cmd = con.CreateCommand();
             try
             {
-                SqlConnection con = new SqlConnection(GlobalVariables.connString);
-                SqlCommand cmd = con.CreateCommand();
                 con.Open();
                 // The whole argument is used as a single CN, not as a list.
                 cmd.CommandText = "update service_attest_booking set Sync=1 where cn_number = @cn;";
                 cmd.Parameters.Add(new SqlParameter("@cn", (object)cn_lst ?? ""));
                 int result = cmd.ExecuteNonQuery();
+                con.Close();
                 return true;
             }
             catch (Exception)
             {
+                con.Close();
                 return false;
             }
         }
