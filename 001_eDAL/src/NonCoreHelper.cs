@@ -230,7 +230,7 @@ namespace eDAL
         public bool SaveBooking(List<NonCoreBooking> lst)
         {
             SqlConnection con = new SqlConnection(GlobalVariables.connString);
-            SqlCommand cmd = con.CreateCommand(); SqlTransaction sqlTranc;
+            SqlCommand cmd = con.CreateCommand(); SqlTransaction sqlTranc = null;
             // This is milliseconds since 1970-01-01 in local time, not UTC. It is stamped as lut
             // on every row of the batch. At one second past midnight on 1970-01-02 it would be
             // 86401000.
@@ -328,7 +328,10 @@ namespace eDAL
             }
             catch (Exception ex)
             {
-
+                // A failed insert rolls the batch back and closes the connection before the
+                // error goes on to the caller.
+                sqlTranc?.Rollback();
+                con.Close();
                 throw ex;
             }
         }
